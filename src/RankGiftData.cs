@@ -1,0 +1,27 @@
+using System.Xml;
+using System.Xml.Schema;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+using System.IO;
+using System.Text;
+using UnityEngine;
+public class RankGiftData
+{
+    [XmlAttribute]
+    public int rank;
+    [XmlAttribute]
+    public int diamond;
+
+    /// <summary>
+    /// Loads the rank gift table; the name matches the experience loader but the element type is
+    /// RankGiftData.
+    /// </summary>
+    public static List<RankGiftData> LoadLevelExpData(string xmlString)
+    {
+        XmlSerializer serializer = new XmlSerializer(typeof(List<RankGiftData>));
+        MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
+        // A root that does not match the list type throws rather than returning null.
+        List<RankGiftData> ary = serializer.Deserialize(stream) as List<RankGiftData>;
+        return ary;
+    }
+}

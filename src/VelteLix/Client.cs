@@ -1,0 +1,68 @@
+namespace VelteLix
+{
+	using System;
+	using System.IO;
+	using System.Net.Sockets;
+	using System.Threading;
+	using System.Collections.Generic;
+	
+	/// <summary>
+	/// Reads newline-terminated text from one accepted connection on its own thread and passes
+	/// every line to the callback.
+	/// </summary>
+	public class Client
+	{
+		private Thread _tread;
+		private StreamReader _streamReader;
+		private bool _running = true;
+		private OnReceiveMessage _onRecvMsg;
+		private NetworkStream _ns;
+		
+		private List<Client> _clientList;
+		
+		public Client(List<Client> clientList,TcpClient client,OnReceiveMessage recvMsg)
+		{
+			this._onRecvMsg = recvMsg;
+			this._clientList = clientList;
+			_ns = client.GetStream();
+			_streamReader = new StreamReader(_ns);
+			
+			ThreadStart ts = new ThreadStart(this.startTread);
+			_tread = new Thread(ts);
+			_tread.Start();
+		}
+		
+		private void startTread() {
+			string strLine;
+			while (_running)
+			{
+				try {
+					//注意: ReadLine()读是一行内容
+					strLine = _streamReader.ReadLine();
+					if (strLine != null)
+					{
+						// Drains every line available; ReadLine returns null once the peer closes
+						// the stream, which ends the inner loop.
+						while (strLine != null)
+						{
+							this._onRecvMsg(this,strLine);
+							strLine = _streamReader.ReadLine();
+						}
+					}
+					
+				}catch(Exception e){
+					UnityEngine.Debug.Log(e.Message+"\n"+ e.StackTrace);
+					// Any read error ends the thread for good; the Client stays in the list until
+					// stop() is called.
+					break;
+				}
+				Thread.Sleep(20);
+			}
+			
+		}
+		public void stop() {
+			_running = false;
+			_clientList.Remove(this);
+		}
+	}
+}

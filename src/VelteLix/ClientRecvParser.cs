@@ -1,0 +1,50 @@
+using UnityEngine;
+using System.Xml;
+
+namespace VelteLix{
+	/// <summary>
+	/// Client receive XML脚本关系
+	/// </summary>
+	public class ClientRecvParser {
+
+		public ClientRecvParser(){
+		}
+
+		/// <summary>
+		/// Parser the specified xml.
+		/// </summary>
+		/// <param name="xml">Xml.</param>
+		public HashMap parser(string xml){
+			HashMap map = null;
+			try{
+				map = new HashMap();
+				XmlDocument doc = new XmlDocument();
+				doc.XmlResolver = null;
+				doc.LoadXml(xml);
+				XmlNodeList node = doc.DocumentElement.ChildNodes;
+				foreach (XmlElement itemRole in node) 
+				{
+                    int id = StringUtil.chgInt(itemRole.Attributes["id"].Value);
+					string name=StringUtil.chgSpace(itemRole.Attributes["name"].Value);
+					string process=StringUtil.chgSpace(itemRole.Attributes["process"].Value);
+					string bean=StringUtil.chgSpace(itemRole.Attributes["bean"].Value);
+					string info=StringUtil.chgSpace(itemRole.Attributes["info"].Value);
+
+					OrderXMLBean orderXMLBean = new OrderXMLBean();
+                    orderXMLBean.id = id;
+					orderXMLBean.name = name;
+					orderXMLBean.process = process;
+					orderXMLBean.bean = bean;
+					orderXMLBean.info = info;
+
+					map.put(name, orderXMLBean);
+                    map.put(id, orderXMLBean);
+				}
+			}catch(System.Exception e){
+				Debug.Log (e.Message + "\n" + e.StackTrace);
+				return null;
+			}
+			return map;
+		}
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+
+namespace VelteLix {
+	/// <summary>
+	/// One raycast hit with its distance from the camera, used for sorting.
+	/// </summary>
+	public class HitGameObjectBean{
+		public float d;
+		public GameObject go;
+		public RaycastHit hit;
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Collections;
+
+namespace VelteLix
+{
+	/**
+	 * json 工具类　
+	 */	
+	public class JsonUtil
+	{
+		public JsonUtil()
+        {
+        }
+        
+        public static Hashtable toHashtable(string json)
+        {
+			// Returns null when the JSON does not deserialize to a Hashtable.
+			return JsonFx.Json.JsonReader.Deserialize(json, typeof(Hashtable)) as Hashtable;
+        }
+        
+        public static string toJson(object obj)
+        {
+			if (obj == null)
+				return string.Empty;
+			
+			string str = JsonFx.Json.JsonWriter.Serialize(obj);
+			str = System.Text.RegularExpressions.Regex.Unescape(str);
+			return str;
+
+        }
+
+        public static object toObject(string json, Type type)
+        {
+            return JsonFx.Json.JsonReader.Deserialize(json, type);
+        }
+	}
+}
