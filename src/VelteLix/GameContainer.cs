@@ -45,6 +45,7 @@ public class GameContainer {
             if (comp == null)
             {
                 comp = _go.AddComponent(ClassUtil.getClassType(type));
+                _eventMap.put(type, comp);
             }
             scriptcs = (MonoEventDispatcher)comp;
             if (scriptcs == null)

@@ -69,7 +69,7 @@ namespace VelteLix
             Point tpos;
             
             //首点不在X轴位置开始
-            int start = getFirstIndex(list);
+            int start = getFirstIndex(innerList);
             if (start == -1)
             {
                 return false;

@@ -1,0 +1,23 @@
+// The start: does Unity's part for the game's scripts on the stand-in engine. It boots the game
+// as its first scene does, then runs the frame loop for the seconds asked, printing the game's log.
+using System;
+using System.Globalization;
+using UnityEngine;
+using VelteLix;
+
+public static class Program
+{
+	public static void Main(string[] args)
+	{
+		float seconds = args.Length > 0 ? float.Parse(args[0], CultureInfo.InvariantCulture) : 3f;
+		Boot();
+		Engine.Run(seconds);
+		Debug.Log("ran " + Time.frameCount + " frames, " + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + " s");
+	}
+
+	/// <summary>What the first scene puts in place at start.</summary>
+	static void Boot()
+	{
+		var tick = Tick.instance;
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Loading of resources and scenes by name.
+/// </summary>
+public class SceneTools
+{
+	public static Object LoadResources(string path)
+	{
+		return Resources.Load(path);
+	}
+
+	public static Object LoadResources(string path, System.Type type)
+	{
+		return Resources.Load(path, type);
+	}
+}

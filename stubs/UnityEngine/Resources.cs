@@ -1,0 +1,61 @@
+// Stand-in for UnityEngine.Resources and TextAsset (the engine is not available here): loads from
+// the Resources folder beside the built assemblies. Text files give a TextAsset, prefab files a
+// GameObject; art (textures, clips, materials, ...) is a blank placeholder of the type asked for.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+namespace UnityEngine
+{
+	public static class Resources
+	{
+		static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
+		internal static string Root { get { return Path.Combine(AppContext.BaseDirectory, "Resources"); } }
+
+		public static Object Load(string path) { return Load(path, typeof(Object)); }
+		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
+
+		public static Object Load(string path, Type systemTypeInstance)
+		{
+			string key = path + "|" + systemTypeInstance.Name;
+			Object asset;
+			if (loaded.TryGetValue(key, out asset) && asset != null) return asset;
+			asset = Read(path, systemTypeInstance);
+			if (asset != null) loaded[key] = asset;
+			return asset;
+		}
+
+		static Object Read(string path, Type type)
+		{
+			string file = Find(path);
+			if (file != null && file.EndsWith(".prefab"))
+				return type.IsAssignableFrom(typeof(GameObject)) ? Prefab.Load(file, path) : null;
+			if (file != null && type.IsAssignableFrom(typeof(TextAsset)))
+				return new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
+			if (type == typeof(Object) || type == typeof(GameObject) || type == typeof(TextAsset)) return null;
+			var art = (Object)Activator.CreateInstance(type, true);
+			art.name = Path.GetFileName(path);
+			return art;
+		}
+
+		static string Find(string path)
+		{
+			string dir = Path.GetDirectoryName(Path.Combine(Root, path));
+			if (!Directory.Exists(dir)) return null;
+			foreach (var f in Directory.GetFiles(dir, Path.GetFileName(path) + ".*"))
+				if (Path.GetFileNameWithoutExtension(f) == Path.GetFileName(path)) return f;
+			return null;
+		}
+	}
+
+	public class TextAsset : Object
+	{
+		readonly byte[] data;
+		public TextAsset() : this(new byte[0]) { }
+		internal TextAsset(byte[] data) { this.data = data; }
+		public string text { get { return Encoding.UTF8.GetString(data).TrimStart('\uFEFF'); } }
+		public byte[] bytes { get { return data; } }
+		public override string ToString() { return text; }
+	}
+}
