@@ -1,0 +1,68 @@
+// Stand-in for UnityEngine.Application and AsyncOperation (the engine is not available here): a
+// desktop player that is online. Scenes are not written, so loading one keeps only the objects
+// kept with DontDestroyOnLoad (an additive load keeps all), then reports done.
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace UnityEngine
+{
+	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
+	public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
+	public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
+
+	public static class Application
+	{
+		static string dataPath;
+
+		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
+		public static bool isEditor { get { return false; } }
+		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
+		public static ThreadPriority backgroundLoadingPriority = ThreadPriority.Normal;
+		public static string loadedLevelName { get; private set; } = "";
+		/// <summary>The URLs opened, in order (nothing is shown).</summary>
+		public static readonly List<string> openedURLs = new List<string>();
+
+		/// <summary>A folder of this run's own.</summary>
+		public static string persistentDataPath
+		{
+			get
+			{
+				if (dataPath == null)
+				{
+					dataPath = Path.Combine(Path.GetTempPath(), "game-data-" + Environment.ProcessId);
+					Directory.CreateDirectory(dataPath);
+				}
+				return dataPath;
+			}
+		}
+
+		public static void OpenURL(string url) { openedURLs.Add(url); }
+
+		public static void LoadLevel(string name)
+		{
+			Engine.UnloadScene();
+			loadedLevelName = name;
+		}
+
+		public static AsyncOperation LoadLevelAsync(string name)
+		{
+			LoadLevel(name);
+			return new AsyncOperation(Time.frameCount + 1);
+		}
+
+		public static AsyncOperation LoadLevelAdditiveAsync(string name)
+		{
+			loadedLevelName = name;
+			return new AsyncOperation(Time.frameCount + 1);
+		}
+	}
+
+	public class AsyncOperation : YieldInstruction
+	{
+		readonly int doneFrame;
+		internal AsyncOperation(int doneFrame) { this.doneFrame = doneFrame; }
+		public bool isDone { get { return Time.frameCount >= doneFrame; } }
+		public float progress { get { return isDone ? 1f : 0f; } }
+	}
+}
