@@ -16,5 +16,19 @@ namespace VelteLix
 			}
 			return type;
 		}
+
+		/// <summary>
+		/// Sets the object's public field of that name from text, converted to the field's type;
+		/// an object without that field is left as it is.
+		/// </summary>
+		public static void setFieldValue(object obj, string field, string text)
+		{
+			System.Reflection.FieldInfo info = obj.GetType().GetField(field);
+			if (info == null)
+			{
+				return;
+			}
+			info.SetValue(obj, Convert.ChangeType(text, info.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+		}
 	}
 }

@@ -83,9 +83,7 @@ namespace VelteLix {
 					}
 				} catch(Exception e) {
 					UnityEngine.Debug.Log(e.Message+"\n"+ e.StackTrace);
-					// A frame that fails to decode clears the buffer; the length check below still
-					// reads the saved counts.
-					_socketByte = null;
+					// A frame that fails to decode is dropped; the frames after it are still read.
 				}
 				if(curLen > _dataLen+5) {//长度 大于完整长度，那么后面的看看再次做处理
 					// Example: with 30 bytes buffered and _dataLen of 20, the first 25 bytes form

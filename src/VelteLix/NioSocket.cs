@@ -7,7 +7,7 @@ namespace VelteLix {
 	
 	/// <summary>
 	/// Wraps one non-blocking TCP socket and turns its connect, receive and close outcomes into
-	/// dispatched events; received bytes go through ProtoBufManager, which keeps partial frames
+	/// dispatched events; received bytes go through JsonManager, which keeps partial frames
 	/// between reads.
 	/// </summary>
 	public class NioSocket : EventDispatcher {
@@ -16,11 +16,11 @@ namespace VelteLix {
 		private AsyncCallback _recieveCallBack;
 		/// <summary>
 		/// Receive buffer of 10240 bytes; a frame longer than this arrives over several reads and
-		/// is joined by ProtoBufManager.
+		/// is joined by JsonManager.
 		/// </summary>
 		private byte[] _messageBuff = new byte[1024*10];
 		private int _policyDelay = 500;
-		private ProtoBufManager _pm = new ProtoBufManager();
+		private JsonManager _pm = new JsonManager();
 		
 		public NioSocket () {
 			

@@ -13,7 +13,7 @@ namespace VelteLix {
 		private NioSocket _socket;
 		private WebOrderManager _webSocket;
 		
-		private ProtoBufManager _pm = new ProtoBufManager();
+		private JsonManager _pm = new JsonManager();
 		private bool _keepActive = false;
 		private int _port = 0;
 		private int _msgid;
