@@ -19,5 +19,9 @@ public static class Program
 	static void Boot()
 	{
 		var tick = Tick.instance;
+		GameData.clientRecvMap = XMLParser.parserClientRecvXML(Resources.Load("config/clientRecv").ToString());
+		GameData.clientSendMap = XMLParser.parserClientSendXML(Resources.Load("config/clientSend").ToString());
+		GameData.webOrderRecvMap = XMLParser.parserWebOrderRecvXML(Resources.Load("config/webOrderRecv").ToString());
+		GameData.socket = new Sockets();
 	}
 }

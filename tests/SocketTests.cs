@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+using VelteLix;
+using Xunit;
+
+/// <summary>The socket client (TCP and HTTP) against the server stand-in, and the local line server.</summary>
+public class SocketTests : World
+{
+	static readonly string RecvConfig = Path.Combine(AppContext.BaseDirectory, "Resources", "config", "clientRecv.xml");
+
+	public SocketTests()
+	{
+		GameData.clientRecvMap = XMLParser.parserClientRecvXML(Resources.Load("config/clientRecv").ToString());
+	}
+
+	static List<Events> Record(EventDispatcher d, params string[] types)
+	{
+		var got = new List<Events>();
+		foreach (var t in types) d.addEventListener(t, e => got.Add(e));
+		return got;
+	}
+
+	static int FreePort()
+	{
+		var l = new TcpListener(IPAddress.Loopback, 0);
+		l.Start();
+		int port = ((IPEndPoint)l.LocalEndpoint).Port;
+		l.Stop();
+		return port;
+	}
+
+	static Sockets Connected(int port)
+	{
+		var socket = new Sockets();
+		var done = Record(socket, Events.SOCKET_CONNECT_SUCCESS);
+		socket.connect("127.0.0.1", port, false);
+		Assert.True(Engine.RunUntil(() => done.Count > 0, 5));
+		return socket;
+	}
+
+	[Fact]
+	public void ConnectSendReceiveAndServerClose()
+	{
+		using (var server = new GameServer(RecvConfig))
+		{
+			int port = server.Listen();
+			var socket = new Sockets();
+			var got = Record(socket, Events.SOCKET_CONNECT_SUCCESS, Events.SOCKET_RECEIVE_ORDER, Events.SOCKET_CLOSE, Events.SOCKET_CONNECT_ERROR);
+			socket.connect("127.0.0.1", port, false);
+			Engine.Run(0.4f);
+			Assert.Empty(got);
+			Assert.True(Engine.RunUntil(() => got.Count > 0, 5));
+			Assert.Equal(Events.SOCKET_CONNECT_SUCCESS, got[0].type);
+			Assert.True(Time.time >= 0.5f);
+
+			var bean = new KeepActiveSendBean { cmd = "active" };
+			socket.send(bean);
+			Assert.Equal("1", bean.msgid);
+			Assert.True(Engine.RunUntil(() => got.Count > 1, 5));
+			Assert.Equal(Events.SOCKET_RECEIVE_ORDER, got[1].type);
+			var order = Assert.IsType<KeepActiveSendBean>(got[1].data.get("ORDER"));
+			Assert.Equal("active", order.cmd);
+			Assert.Equal("1", order.msgid);
+
+			server.CloseClients();
+			Assert.True(Engine.RunUntil(() => got.Count > 2, 5));
+			Assert.Equal(Events.SOCKET_CLOSE, got[2].type);
+		}
+	}
+
+	[Fact]
+	public void ConnectToAPortWithNoListenerGivesConnectError()
+	{
+		var socket = new Sockets();
+		var got = Record(socket, Events.SOCKET_CONNECT_SUCCESS, Events.SOCKET_CONNECT_ERROR);
+		socket.connect("127.0.0.1", FreePort(), false);
+		Assert.True(Engine.RunUntil(() => got.Count > 0, 5));
+		Assert.Equal(Events.SOCKET_CONNECT_ERROR, got[0].type);
+	}
+
+	[Fact]
+	public void KeepAliveGoesOutAfterEachQuietFiveSecondsAndASendPutsItOff()
+	{
+		using (var server = new GameServer(RecvConfig))
+		{
+			var socket = Connected(server.Listen());
+			Func<int, bool> serverHas = n => SpinWait.SpinUntil(() => server.Received.Length >= n, 2000) && server.Received.Length == n;
+			socket.startKeepActive();
+			Engine.Run(4.8f);
+			Thread.Sleep(200);
+			Assert.Empty(server.Received);
+			Engine.Run(0.3f);
+			Assert.True(serverHas(1));
+			Assert.Contains("\"cmd\":\"active\"", server.Received[0]);
+
+			Engine.Run(2f);
+			socket.send(new KeepActiveSendBean { cmd = "active" });
+			Assert.True(serverHas(2));
+			Engine.Run(4.8f);
+			Thread.Sleep(200);
+			Assert.Equal(2, server.Received.Length);
+			Engine.Run(0.3f);
+			Assert.True(serverHas(3));
+			socket.close();
+		}
+	}
+
+	[Fact]
+	public void OrdersOverHttpComeBackOnTheSameSocket()
+	{
+		using (var server = new GameServer(RecvConfig))
+		{
+			var socket = new Sockets();
+			GameData.socket = socket;
+			socket.isHTTP = true;
+			socket.host = "127.0.0.1";
+			socket.port = server.ListenHttp();
+			var got = Record(socket, Events.SOCKET_RECEIVE_ORDER);
+			socket.send(new KeepActiveSendBean { cmd = "active" });
+			Assert.True(Engine.RunUntil(() => got.Count > 0, 5));
+			Assert.Equal("1", Assert.IsType<KeepActiveSendBean>(got[0].data.get("ORDER")).msgid);
+			Assert.Single(server.Received);
+		}
+	}
+
+	[Fact]
+	public void LineServerHandsOnEachLineAndStops()
+	{
+		var server = new SocketServer();
+		server._port = FreePort();
+		var lines = new List<string>();
+		server.addEventListener(Events.SOCKET_RECEIVE_ORDER, e => lines.Add((string)e.data.get("message")));
+		server.start();
+		var client = new TcpClient();
+		Assert.True(SpinWait.SpinUntil(() => { try { client.Connect("127.0.0.1", server._port); return true; } catch (SocketException) { return false; } }, 3000));
+		var bytes = System.Text.Encoding.UTF8.GetBytes("hello\nworld\n");
+		client.GetStream().Write(bytes, 0, bytes.Length);
+		Assert.True(Engine.RunUntil(() => lines.Count == 2, 5));
+		Assert.Equal(new[] { "hello", "world" }, lines);
+
+		client.Close();
+		server.stopListening();
+		Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", server._port));
+	}
+}
