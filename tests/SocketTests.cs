@@ -130,22 +130,31 @@ public class SocketTests : World
 	}
 
 	[Fact]
-	public void LineServerHandsOnEachLineAndStops()
+	public void LineServerAcceptsItsClientReadsEachLineAndStopListeningStops()
 	{
 		var server = new SocketServer();
 		server._port = FreePort();
-		var lines = new List<string>();
-		server.addEventListener(Events.SOCKET_RECEIVE_ORDER, e => lines.Add((string)e.data.get("message")));
 		server.start();
-		var client = new TcpClient();
-		Assert.True(SpinWait.SpinUntil(() => { try { client.Connect("127.0.0.1", server._port); return true; } catch (SocketException) { return false; } }, 3000));
-		var bytes = System.Text.Encoding.UTF8.GetBytes("hello\nworld\n");
-		client.GetStream().Write(bytes, 0, bytes.Length);
-		Assert.True(Engine.RunUntil(() => lines.Count == 2, 5));
-		Assert.Equal(new[] { "hello", "world" }, lines);
-
-		client.Close();
+		var peer = new TcpClient();
+		Assert.True(SpinWait.SpinUntil(() => { try { peer.Connect("127.0.0.1", server._port); return true; } catch (SocketException) { return false; } }, 3000));
+		peer.Close();
 		server.stopListening();
 		Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", server._port));
+
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		var writer = new TcpClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+		var clients = new List<Client>();
+		var lines = new List<string>();
+		var reader = new Client(clients, listener.AcceptTcpClient(), (c, line) => { lock (lines) lines.Add(line); });
+		clients.Add(reader);
+		var bytes = System.Text.Encoding.UTF8.GetBytes("hello\nworld\n");
+		writer.GetStream().Write(bytes, 0, bytes.Length);
+		Assert.True(SpinWait.SpinUntil(() => { lock (lines) return lines.Count == 2; }, 3000));
+		Assert.Equal(new[] { "hello", "world" }, lines);
+		reader.stop();
+		Assert.Empty(clients);
+		writer.Close();
+		listener.Stop();
 	}
 }

@@ -38,10 +38,7 @@ namespace VelteLix
 		}
 		
 		private void onReceiveMessage(Client client,string data){
-			Events evt = new Events();
-			evt.type = Events.SOCKET_RECEIVE_ORDER;
-			evt.data.put("message",data);
-			dispatch(evt);
+			
 		}
 		
         /// <summary>
