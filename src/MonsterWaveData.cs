@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 
 using VelteLix;
-using com.u3d.bases.debug;
 
 public class MonsterWaveData
 {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using System;
 using UnityEngine;
-using com.u3d.bases.debug;
 
 
 public class CharacterShopData

@@ -1,5 +1,4 @@
 using System;
-using DicClass;
 using UnityEngine;
 
 namespace VelteLix
@@ -17,10 +16,10 @@ namespace VelteLix
 		/// order. If any init or put throws, the map comes back holding only the rows added before
 		/// the failure, and the return value looks the same as a full table.
 		/// </summary>
-		public DicClass.HashMap parser ()
+		public HashMap parser ()
 		{
 			// Created outside the try so the rows added before an exception are still returned.
-			DicClass.HashMap dicarmylevelup = new DicClass.HashMap (null);
+			HashMap dicarmylevelup = new HashMap (null);
 
 			try {
 			//dic用<key, value> 形式为Key value

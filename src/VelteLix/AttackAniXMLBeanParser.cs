@@ -1,5 +1,4 @@
 using System;
-using DicClass;
 using UnityEngine;
 
 namespace VelteLix
@@ -15,11 +14,11 @@ namespace VelteLix
 		/// Rows are keyed by the first init argument, and the timing values are passed as text. An
 		/// exception is logged, and the rows added so far are still returned.
 		/// </summary>
-		public DicClass.HashMap parser ()
+		public HashMap parser ()
 		{
 			
 			
-			DicClass.HashMap dicattackani = new DicClass.HashMap (null);
+			HashMap dicattackani = new HashMap (null);
 			try {
 				AttackAniXMLBean attackani = new AttackAniXMLBean ();
 				attackani.init ("NanJunZhu1_GongJi_1",                      

@@ -1,5 +1,4 @@
 using System;
-using DicClass;
 using UnityEngine;
 
 namespace VelteLix
@@ -15,9 +14,9 @@ namespace VelteLix
 		/// Rows are keyed by the first init argument. In each row, the sixth and seventh arguments
 		/// are "Barrier_" and "S_Barrier_" plus the eighth, e.g. CaoDi_1.
 		/// </summary>
-		public DicClass.HashMap parser ()
+		public HashMap parser ()
 		{
-			DicClass.HashMap dicbarrier = new DicClass.HashMap (null);
+			HashMap dicbarrier = new HashMap (null);
 			
 			try {
 				

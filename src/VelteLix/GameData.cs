@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using VelteLix;
 using System;
-using Dorvitec;
 
 namespace VelteLix
 {

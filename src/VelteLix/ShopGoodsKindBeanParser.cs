@@ -10,10 +10,10 @@ namespace VelteLix
 		/// logged and the entries added before it stay in the table. The codes are not unique: B4
 		/// and B5 each belong to two categories, so a code alone does not pick out one category.
 		/// </summary>
-		public global::HashMap parser()
+		public HashMap parser()
 		{
 			//字符串哈希表
-			global::HashMap hashMap = new global::HashMap(null);
+			HashMap hashMap = new HashMap(null);
 			try
 			{
 				// A new bean is created for each entry. The variable is reused only as a name, so

@@ -331,18 +331,18 @@ namespace VelteLix
 				// BaoShi11 uses the 33rd, BaoShi21 the 34th, BaoShi31 the 35th and BaoShi41 the
 				// 36th. The third argument is "宝石" for all four gems, so only the code and the
 				// fourth argument are unique.
-				goods78.init("BaoShi11","BaoShi","宝石","一级火力宝石",string.Empty,"Y",string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,"60","50",string.Empty,string.Empty,string.Empty,"Image_Hong","增加50点火力");
+				goods78.init("BaoShi11","BaoShi","宝石","一级火力宝石",string.Empty,"Y",string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,"60","50",string.Empty,string.Empty,string.Empty,"Image_Hong","增加50点火力");
 				cs.put("BaoShi11",goods78);
 				ShopGoodsListBean goods79 = new ShopGoodsListBean();
 				// The "50" in this entry's slot and the "50" in its description are separate
 				// literals. Changing one does not change the other.
-				goods79.init("BaoShi21","BaoShi","宝石","一级射程宝石",string.Empty,"Y",string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,"60",string.Empty,"50",string.Empty,string.Empty,"Image_Huang","增加50点射程");
+				goods79.init("BaoShi21","BaoShi","宝石","一级射程宝石",string.Empty,"Y",string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,"60",string.Empty,"50",string.Empty,string.Empty,"Image_Huang","增加50点射程");
 				cs.put("BaoShi21",goods79);
 				ShopGoodsListBean goods80 = new ShopGoodsListBean();
-				goods80.init("BaoShi31","BaoShi","宝石","一级弹夹宝石",string.Empty,"Y",string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,"60",string.Empty,string.Empty,"50",string.Empty,"Image_Lan","增加50点弹夹");
+				goods80.init("BaoShi31","BaoShi","宝石","一级弹夹宝石",string.Empty,"Y",string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,"60",string.Empty,string.Empty,"50",string.Empty,"Image_Lan","增加50点弹夹");
 				cs.put("BaoShi31",goods80);
 				ShopGoodsListBean goods81 = new ShopGoodsListBean();
-				goods81.init("BaoShi41","BaoShi","宝石","一级瞄准宝石",string.Empty,"Y",string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,"60",string.Empty,string.Empty,string.Empty,"50","Image_Lv","增加50点命中");
+				goods81.init("BaoShi41","BaoShi","宝石","一级瞄准宝石",string.Empty,"Y",string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,"60",string.Empty,string.Empty,string.Empty,"50","Image_Lv","增加50点命中");
 				cs.put("BaoShi41",goods81);
 				// On success, the fully built map returns from inside the try.
 				return cs;

@@ -1,0 +1,6 @@
+/// <summary>
+/// EventHandleFunction (Event管理): a plain type until the step that uses its members fills it.
+/// </summary>
+public class EventHandleFunction
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// GiftTaskPanelCenter (礼包任务界面): a plain type until the step that uses its members fills it.
+/// </summary>
+public class GiftTaskPanelCenter
+{
+}

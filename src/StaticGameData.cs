@@ -1,0 +1,117 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The game's static data tables, each read once from its XML file under config/data/ on first use.
+/// </summary>
+public class StaticGameData
+{
+	static List<WeaponData> weaponDatas;
+	static List<CharacterShopData> characterShopDatas;
+	static List<SceneData> sceneDatas;
+	static Dictionary<int, MonsterData> monsterDatas;
+	static Dictionary<int, DamagableItemZerosDataTest> damagableItemZerosDatasTest;
+
+	static string LoadText(string name)
+	{
+		return string.Empty + SceneTools.LoadResources("config/data/" + name);
+	}
+
+	static List<WeaponData> WeaponDatas
+	{
+		get
+		{
+			if (weaponDatas == null) weaponDatas = WeaponData.LoadWeaponData(LoadText("WeaponData")) ?? new List<WeaponData>();
+			return weaponDatas;
+		}
+	}
+
+	/// <summary>The weapon of that id; null for an id the table does not hold.</summary>
+	public static WeaponData GetWeaponData(int id)
+	{
+		foreach (WeaponData data in WeaponDatas)
+		{
+			if (data.id == id) return data;
+		}
+		return null;
+	}
+
+	/// <summary>The weapons the character's shop lists, in its order; empty for an unknown character.</summary>
+	public static List<WeaponData> GetCharacterWeaponData(int charID)
+	{
+		if (characterShopDatas == null) characterShopDatas = CharacterShopData.LoadCharacterShopData(LoadText("CharacterShopData")) ?? new List<CharacterShopData>();
+		List<WeaponData> weapons = new List<WeaponData>();
+		foreach (CharacterShopData shop in characterShopDatas)
+		{
+			if (shop.charID != charID) continue;
+			foreach (int id in shop.weapons)
+			{
+				WeaponData data = GetWeaponData(id);
+				if (data != null) weapons.Add(data);
+			}
+		}
+		return weapons;
+	}
+
+	/// <summary>The scenes in file order: scene N is SceneDatas[N - 1].</summary>
+	public static List<SceneData> SceneDatas
+	{
+		get
+		{
+			if (sceneDatas == null) sceneDatas = SceneData.LoadData(LoadText("SceneData"));
+			return sceneDatas;
+		}
+	}
+
+	/// <summary>The map of that id in its scene (MapData.GetSceneID); null for an unknown map.</summary>
+	public static MapData GetMapData(int mapID)
+	{
+		foreach (SceneData scene in SceneDatas)
+		{
+			if (scene.sceneID != MapData.GetSceneID(mapID) || scene.maps == null) continue;
+			foreach (MapData map in scene.maps)
+			{
+				if (map.mapID == mapID) return map;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>The monsters by MonsterID.</summary>
+	public static Dictionary<int, MonsterData> MonsterDatas
+	{
+		get
+		{
+			if (monsterDatas == null)
+			{
+				monsterDatas = new Dictionary<int, MonsterData>();
+				foreach (MonsterData data in MonsterData.LoadMonsterData(LoadText("MonsterData"))) monsterDatas[data.MonsterID] = data;
+			}
+			return monsterDatas;
+		}
+	}
+
+	/// <summary>The damagable scene objects' base lives, by map id (sceneIDE).</summary>
+	public static Dictionary<int, DamagableItemZerosDataTest> DamagableItemZerosDatasTest
+	{
+		get
+		{
+			if (damagableItemZerosDatasTest == null)
+			{
+				damagableItemZerosDatasTest = new Dictionary<int, DamagableItemZerosDataTest>();
+				foreach (DamagableItemZerosDataTest data in DamagableItemZerosDataTest.LoadData(LoadText("DamagableItemZerosData"))) damagableItemZerosDatasTest[data.sceneIDE] = data;
+			}
+			return damagableItemZerosDatasTest;
+		}
+	}
+
+	/// <summary>The entry of that object name in the list; null when none has it.</summary>
+	public static DamagableMapData getDamagableItemZeroData(List<DamagableMapData> list, string objName)
+	{
+		foreach (DamagableMapData data in list)
+		{
+			if (data.objName == objName) return data;
+		}
+		return null;
+	}
+}
