@@ -19,5 +19,8 @@ public static class Program
 	static void Boot()
 	{
 		var tick = Tick.instance;
+		BeanParser.parser();
+		new HeadLabelParser().parserXML(string.Empty + SceneTools.LoadResources("config/headlabel/headLabel"));
+		Debug.Log("tables loaded: " + GameData.roleLevelXMLMap.count + " role levels, " + GameData.shopGoodsListXMLMap.count + " shop goods, " + GameData.headLabelXMLMap.count + " head labels");
 	}
 }

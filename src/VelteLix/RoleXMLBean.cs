@@ -17,14 +17,14 @@ namespace VelteLix
 		public string value10;
 		public string value11;
 		public string value12;
-		public string libraryName;
+		public string value13;
 		public string value14;
 		public string value15;
 		public string value16;
 		public string value17;
 		public string value18;
 
-		public void init(string id, string name, string value3, string value4, string value5, string value6, string value7, string value8, string value9, string value10, string value11, string value12, string libraryName, string value14, string value15, string value16, string value17, string value18)
+		public void init(string id, string name, string value3, string value4, string value5, string value6, string value7, string value8, string value9, string value10, string value11, string value12, string value13, string value14, string value15, string value16, string value17, string value18)
 		{
 			this.id = id;
 			this.name = name;
@@ -38,7 +38,7 @@ namespace VelteLix
 			this.value10 = value10;
 			this.value11 = value11;
 			this.value12 = value12;
-			this.libraryName = libraryName;
+			this.value13 = value13;
 			this.value14 = value14;
 			this.value15 = value15;
 			this.value16 = value16;

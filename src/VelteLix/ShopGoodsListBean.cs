@@ -11,12 +11,12 @@ namespace VelteLix
 		public string showName;
 		public string value5;
 		public string value6;
-		public string value7;
-		public string value8;
-		public string value9;
+		public string price;
+		public string libName;
+		public string aiName;
 		public string value10;
 		public string value11;
-		public string value12;
+		public string skillName;
 		public string value13;
 		public string value14;
 		public string value15;
@@ -41,10 +41,10 @@ namespace VelteLix
 		public string value34;
 		public string value35;
 		public string value36;
-		public string libName;
+		public string icon;
 		public string describe;
 
-		public void init(string goodsID, string goodsKind, string name, string showName, string value5, string value6, string value7, string value8, string value9, string value10, string value11, string value12, string value13, string value14, string value15, string value16, string value17, string value18, string value19, string value20, string value21, string value22, string value23, string value24, string value25, string value26, string value27, string value28, string value29, string value30, string value31, string value32, string value33, string value34, string value35, string value36, string libName, string describe)
+		public void init(string goodsID, string goodsKind, string name, string showName, string value5, string value6, string price, string libName, string aiName, string value10, string value11, string skillName, string value13, string value14, string value15, string value16, string value17, string value18, string value19, string value20, string value21, string value22, string value23, string value24, string value25, string value26, string value27, string value28, string value29, string value30, string value31, string value32, string value33, string value34, string value35, string value36, string icon, string describe)
 		{
 			this.goodsID = goodsID;
 			this.goodsKind = goodsKind;
@@ -52,12 +52,12 @@ namespace VelteLix
 			this.showName = showName;
 			this.value5 = value5;
 			this.value6 = value6;
-			this.value7 = value7;
-			this.value8 = value8;
-			this.value9 = value9;
+			this.price = price;
+			this.libName = libName;
+			this.aiName = aiName;
 			this.value10 = value10;
 			this.value11 = value11;
-			this.value12 = value12;
+			this.skillName = skillName;
 			this.value13 = value13;
 			this.value14 = value14;
 			this.value15 = value15;
@@ -82,7 +82,7 @@ namespace VelteLix
 			this.value34 = value34;
 			this.value35 = value35;
 			this.value36 = value36;
-			this.libName = libName;
+			this.icon = icon;
 			this.describe = describe;
 		}
 	}
