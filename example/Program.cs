@@ -19,9 +19,12 @@ public static class Program
 	static void Boot()
 	{
 		var tick = Tick.instance;
+		BeanParser.parser();
+		new HeadLabelParser().parserXML(string.Empty + SceneTools.LoadResources("config/headlabel/headLabel"));
 		GameData.clientRecvMap = XMLParser.parserClientRecvXML(Resources.Load("config/clientRecv").ToString());
 		GameData.clientSendMap = XMLParser.parserClientSendXML(Resources.Load("config/clientSend").ToString());
 		GameData.webOrderRecvMap = XMLParser.parserWebOrderRecvXML(Resources.Load("config/webOrderRecv").ToString());
 		GameData.socket = new Sockets();
+		Debug.Log("tables loaded: " + GameData.roleLevelXMLMap.count + " role levels, " + GameData.shopGoodsListXMLMap.count + " shop goods, " + GameData.headLabelXMLMap.count + " head labels");
 	}
 }
