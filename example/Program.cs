@@ -19,5 +19,6 @@ public static class Program
 	static void Boot()
 	{
 		var tick = Tick.instance;
+		GamePool.instance.parseLibraryXML();
 	}
 }

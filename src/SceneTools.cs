@@ -14,4 +14,14 @@ public class SceneTools
 	{
 		return Resources.Load(path, type);
 	}
+
+	public static void LoadLevel(string name)
+	{
+		Application.LoadLevel(name);
+	}
+
+	public static AsyncOperation LoadLevelAsync(string name)
+	{
+		return Application.LoadLevelAsync(name);
+	}
 }

@@ -328,7 +328,7 @@ namespace VelteLix
 			for (int i = 0; i <= preLoadList.Count - 1; i++)
 			{
 				preLoadBean = preLoadList[i];
-				if (preLoadBean == null && preLoadBean.libraryName != string.Empty)
+				if (preLoadBean == null || preLoadBean.libraryName == string.Empty)
 				{
 					continue;
 				}
@@ -1020,6 +1020,7 @@ namespace VelteLix
 					saveData.ID = string.Empty + SaveData.IDIndex++;
 				}
 				saveData.libraryName = resourcePath;
+				saveData.fromGamePool = true;
 				// These captured values are what gcGameObject and createGameObject restore on
 				// reuse.
 				saveData.rotation = go.transform.rotation.eulerAngles;

@@ -82,20 +82,22 @@ namespace VelteLix {
 		}
 
 		public void enter(int sceneID, string loadType) {
-			// A call made while _async is set is ignored; enter itself never assigns _async, so
-			// this check only blocks calls when some other code has set it.
+			// A call made while an asynchronous load is under way is ignored.
 			if (_async != null) {
 				return;
 			}
 
 			_sceneID = sceneID;
 			if (loadType == SceneType.AdditiveAsync) {
+				_async = Application.LoadLevelAdditiveAsync (sceneID);
 				_timer.start ();
 			}
 			else if(loadType == SceneType.Async) {
+				_async = Application.LoadLevelAsync (sceneID);
 				_timer.start ();
 			}
 			else if (loadType == SceneType.Sync) {
+				Application.LoadLevel (sceneID);
 				// A synchronous load still reports COMPLETE after the one second delay, not
 				// immediately.
 				dispatchCompleteEvent();

@@ -56,6 +56,24 @@ namespace UnityEngine
 			loadedLevelName = name;
 			return new AsyncOperation(Time.frameCount + 1);
 		}
+
+		/// <summary>Levels by build index: with no build list, the index is the level's name. An
+		/// asynchronous load by index takes LoadFrames frames, its progress rising.</summary>
+		const int LoadFrames = 10;
+
+		public static void LoadLevel(int index) { LoadLevel(index.ToString()); }
+
+		public static AsyncOperation LoadLevelAsync(int index)
+		{
+			LoadLevel(index);
+			return new AsyncOperation(Time.frameCount + LoadFrames);
+		}
+
+		public static AsyncOperation LoadLevelAdditiveAsync(int index)
+		{
+			loadedLevelName = index.ToString();
+			return new AsyncOperation(Time.frameCount + LoadFrames);
+		}
 	}
 
 	public class AsyncOperation : YieldInstruction
@@ -63,6 +81,7 @@ namespace UnityEngine
 		readonly int doneFrame;
 		internal AsyncOperation(int doneFrame) { this.doneFrame = doneFrame; }
 		public bool isDone { get { return Time.frameCount >= doneFrame; } }
-		public float progress { get { return isDone ? 1f : 0f; } }
+		public float progress { get { return isDone ? 1f : (float)(Time.frameCount - startFrame) / (doneFrame - startFrame); } }
+		readonly int startFrame = Time.frameCount;
 	}
 }

@@ -152,6 +152,9 @@ namespace UnityEngine
 			foreach (var go in Engine.SceneObjects()) if (go.tag == tag && go.activeInHierarchy) return go;
 			return null;
 		}
+
+		public Renderer renderer { get { return GetComponent<Renderer>(); } }
+		public Collider collider { get { return GetComponent<Collider>(); } }
 	}
 
 	public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }

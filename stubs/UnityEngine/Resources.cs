@@ -47,6 +47,20 @@ namespace UnityEngine
 				if (Path.GetFileNameWithoutExtension(f) == Path.GetFileName(path)) return f;
 			return null;
 		}
+
+		/// <summary>Lets go of every loaded asset: what no script still holds is freed, and a later Load reads the file again.</summary>
+		public static AsyncOperation UnloadUnusedAssets()
+		{
+			loaded.Clear();
+			return new AsyncOperation(Time.frameCount);
+		}
+
+		/// <summary>Lets go of one loaded asset; a later Load of its path reads the file again.</summary>
+		public static void UnloadAsset(Object assetToUnload)
+		{
+			foreach (var key in new List<string>(loaded.Keys))
+				if (ReferenceEquals(loaded[key], assetToUnload)) loaded.Remove(key);
+		}
 	}
 
 	public class TextAsset : Object

@@ -1,0 +1,25 @@
+using System.IO;
+using System.Text;
+using UnityEngine;
+
+/// <summary>
+/// Functions and values the game's scripts share.
+/// </summary>
+public class CommonFunction
+{
+	/// <summary>The map being played.</summary>
+	public static int currentMapID = 0;
+
+	/// <summary>Writes text to the file at path (UTF-8), after what it holds when append is set.</summary>
+	public static void WriteFile(string path, string text, bool append)
+	{
+		if (append)
+		{
+			File.AppendAllText(path, text, new UTF8Encoding(false));
+		}
+		else
+		{
+			File.WriteAllText(path, text, new UTF8Encoding(false));
+		}
+	}
+}
