@@ -23,6 +23,7 @@ namespace UnityEngine
 	{
 		static readonly Regex ValueLine = new Regex(@"^(.+?)\s+(\w+)\.(\w+)\s*=\s*(.*)$");
 		static readonly Regex ObjectLine = new Regex(@"^(.+?):\s*(.*)$");
+		static readonly Dictionary<string, Type> components = new Dictionary<string, Type>();
 		const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
 		internal static GameObject Load(string file, string path)
@@ -45,8 +46,8 @@ namespace UnityEngine
 					var listed = new List<Type>();
 					foreach (string name in m.Groups[2].Value.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries))
 					{
-						Type type = Engine.FindType(name);
-						if (type == null || !typeof(Component).IsAssignableFrom(type)) { Fault(file, n, "no component " + name); continue; }
+						Type type = ComponentType(name);
+						if (type == null) { Fault(file, n, "no component " + name); continue; }
 						if (type == typeof(Transform)) continue;
 						listed.Add(type);
 						// A component already added for a [RequireComponent] of an earlier one counts as listed.
@@ -66,6 +67,26 @@ namespace UnityEngine
 			{
 				Engine.creatingAsset = wasCreatingAsset;
 			}
+		}
+
+		/// <summary>The component type of that name (other assemblies may have types of the same name).</summary>
+		static Type ComponentType(string name)
+		{
+			Type type;
+			if (components.TryGetValue(name, out type)) return type;
+			type = Engine.FindType(name);
+			if (type == null || !typeof(Component).IsAssignableFrom(type))
+			{
+				type = null;
+				foreach (Assembly asm in AppDomain.CurrentDomain.GetAssemblies())
+				{
+					Type[] all;
+					try { all = asm.GetTypes(); } catch (ReflectionTypeLoadException e) { all = e.Types.Where(x => x != null).ToArray(); }
+					type = all.FirstOrDefault(x => (x.FullName == name || x.Name == name) && typeof(Component).IsAssignableFrom(x));
+					if (type != null) break;
+				}
+			}
+			return components[name] = type;
 		}
 
 		static void Fault(string file, int n, string message)
@@ -98,7 +119,7 @@ namespace UnityEngine
 			object target = go;
 			if (component != "GameObject")
 			{
-				Type type = Engine.FindType(component);
+				Type type = ComponentType(component);
 				target = type == null ? null : go.GetComponent(type);
 				if (target == null) throw new Exception(path + " has no component " + component);
 			}
