@@ -66,7 +66,7 @@ public class PoolTests : World
 	[Fact]
 	public void CopiesCastNoShadowsAndGetTheirFirstColourBack()
 	{
-		string path = PrefabTests.WritePrefab("Barrel", "/: MeshRenderer");
+		string path = WritePrefab("Barrel", "/: MeshRenderer");
 		var prefab = (GameObject)Resources.Load(path, typeof(GameObject));
 		prefab.renderer.material.color = Color.red;
 		GameObject barrel = GamePool.spawn(path);

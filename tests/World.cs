@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using VelteLix;
 using UnityEngine;
 
@@ -9,5 +11,14 @@ public abstract class World
 	{
 		Engine.Reset();
 		Tick.instance.removeAllEvents();
+	}
+
+	/// <summary>Writes a prefab file of the test's own under Resources/tests/; gives its path.</summary>
+	internal static string WritePrefab(string name, string text)
+	{
+		string dir = Path.Combine(AppContext.BaseDirectory, "Resources", "tests");
+		Directory.CreateDirectory(dir);
+		File.WriteAllText(Path.Combine(dir, name + ".prefab"), text);
+		return "tests/" + name;
 	}
 }
