@@ -273,18 +273,21 @@ namespace UnityEngine
 			return value;
 		}
 
-		internal static Type FindType(string name)
+		/// <summary>A loaded type by full or bare name; with baseType, only one derived from it.</summary>
+		internal static Type FindType(string name, Type baseType = null)
 		{
 			Type type;
-			if (types.TryGetValue(name, out type)) return type;
+			string key = name + "|" + baseType;
+			if (types.TryGetValue(key, out type)) return type;
 			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
 			{
 				Type[] all;
 				try { all = asm.GetTypes(); } catch (ReflectionTypeLoadException e) { all = e.Types.Where(x => x != null).ToArray(); }
+				all = all.Where(x => baseType == null || baseType.IsAssignableFrom(x)).ToArray();
 				type = all.FirstOrDefault(x => x.FullName == name) ?? all.FirstOrDefault(x => x.Name == name);
 				if (type != null) break;
 			}
-			return types[name] = type;
+			return types[key] = type;
 		}
 
 		// ---- messages ----

@@ -23,7 +23,6 @@ namespace UnityEngine
 	{
 		static readonly Regex ValueLine = new Regex(@"^(.+?)\s+(\w+)\.(\w+)\s*=\s*(.*)$");
 		static readonly Regex ObjectLine = new Regex(@"^(.+?):\s*(.*)$");
-		static readonly Dictionary<string, Type> components = new Dictionary<string, Type>();
 		const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
 		internal static GameObject Load(string file, string path)
@@ -72,21 +71,7 @@ namespace UnityEngine
 		/// <summary>The component type of that name (other assemblies may have types of the same name).</summary>
 		static Type ComponentType(string name)
 		{
-			Type type;
-			if (components.TryGetValue(name, out type)) return type;
-			type = Engine.FindType(name);
-			if (type == null || !typeof(Component).IsAssignableFrom(type))
-			{
-				type = null;
-				foreach (Assembly asm in AppDomain.CurrentDomain.GetAssemblies())
-				{
-					Type[] all;
-					try { all = asm.GetTypes(); } catch (ReflectionTypeLoadException e) { all = e.Types.Where(x => x != null).ToArray(); }
-					type = all.FirstOrDefault(x => (x.FullName == name || x.Name == name) && typeof(Component).IsAssignableFrom(x));
-					if (type != null) break;
-				}
-			}
-			return components[name] = type;
+			return Engine.FindType(name, typeof(Component));
 		}
 
 		static void Fault(string file, int n, string message)
