@@ -83,6 +83,7 @@ public class PoolTests : World
 	public void IdleCopiesAndTexturesAreReleasedAfter180Seconds()
 	{
 		var pool = new GamePool();
+		Engine.Run(1, 0.1f);
 		GameObject fx = pool.createGameObject(Fx);
 		pool.gcGameObject(fx);
 		Texture2D photo = pool.getTexture("UI/Photo/head1");
