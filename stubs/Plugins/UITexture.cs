@@ -1,0 +1,2 @@
+// Stand-in for NGUI's UITexture (not served by any registry): nothing is drawn; its members come with the steps that use them.
+public class UITexture : UIWidget { }
