@@ -22,4 +22,11 @@ public class CommonFunction
 			File.WriteAllText(path, text, new UTF8Encoding(false));
 		}
 	}
+
+	/// <summary>The player's character (tagged "Player"); refresh looks for it afresh.</summary>
+	public static GameObject getMainPlayer(bool refresh)
+	{
+		GameObject[] players = FindTag.instance.finds("Player", refresh);
+		return players.Length > 0 ? players[0] : null;
+	}
 }

@@ -11,6 +11,9 @@ namespace UnityEngine
 		public GameObject gameObject { get { return owner; } }
 		public Transform transform { get { return owner == null ? null : owner.transform; } }
 		public string tag { get { return owner.tag; } set { owner.tag = value; } }
+		public Renderer renderer { get { return owner.renderer; } }
+		public Collider collider { get { return owner.collider; } }
+		public Rigidbody rigidbody { get { return owner.rigidbody; } }
 
 		public Component GetComponent(Type type) { return owner.GetComponent(type); }
 		public Component GetComponent(string type) { return owner.GetComponent(type); }

@@ -20,8 +20,6 @@ namespace UnityEngine
 		static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 		static float fixedTime;
 		internal static bool creatingAsset;
-		/// <summary>Runs after each FixedUpdate pass (physics hooks in here).</summary>
-		internal static event Action fixedStep;
 
 		const int WaitFrame = 0, WaitTime = 1, WaitEnd = 2, WaitFixed = 3, WaitRoutine = 4;
 
@@ -56,7 +54,7 @@ namespace UnityEngine
 				Time.time = fixedTime;
 				Time.deltaTime = Time.fixedDeltaTime;
 				CallAll("FixedUpdate");
-				if (fixedStep != null) fixedStep();
+				Physics.Simulate(Time.fixedDeltaTime);
 				Resume(c => c.waitKind == WaitFixed);
 			}
 			Time.time = frameTime;

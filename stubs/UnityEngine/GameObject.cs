@@ -153,8 +153,14 @@ namespace UnityEngine
 			return null;
 		}
 
+		public static GameObject[] FindGameObjectsWithTag(string tag)
+		{
+			return Engine.SceneObjects().Where(go => go.tag == tag && go.activeInHierarchy).ToArray();
+		}
+
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
+		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 	}
 
 	public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }

@@ -1,0 +1,6 @@
+/// <summary>
+/// SkillData: its members come with the steps that use them.
+/// </summary>
+public class SkillData
+{
+}
