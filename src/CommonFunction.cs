@@ -29,4 +29,17 @@ public class CommonFunction
 		GameObject[] players = FindTag.instance.finds("Player", refresh);
 		return players.Length > 0 ? players[0] : null;
 	}
+
+	// step 7: ground, screen, gun weight
+	/// <summary>The point of the walkable ground straight below (or above) pos; pos itself off the ground.</summary>
+	public static Vector3 getRoadPosition(Vector3 pos)
+	{
+		RaycastHit hit;
+		if (Physics.Raycast(new Ray(pos + Vector3.up * 100f, Vector3.down), out hit, Mathf.Infinity, 1 << GameConstants.walkableLayer))
+		{
+			return hit.point;
+		}
+		return pos;
+	}
+	// end step 7
 }

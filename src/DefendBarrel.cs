@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 
 using VelteLix;
-using CsShared;
 
 public class DefendBarrel : DamagableBarrel
 {

@@ -1,6 +1,50 @@
+using UnityEngine;
+
 /// <summary>
-/// FollowTarget (跟随目标): a plain type until the step that uses its members fills it.
+/// FollowTarget (跟随目标): the camera's follower, on the camera. Each frame it keeps the camera
+/// distance behind its target (along the target's flat forward) and height above it, looking at the
+/// point lookAtH above the target; distance and height stay within maxDistance and maxHeight. In a 2D
+/// scene the camera sits on the target. Disabled, it stops following.
 /// </summary>
-public class FollowTarget
+public class FollowTarget : MonoBehaviour
 {
+	public Transform target;
+	public float distance = 10f;
+	public float height = 10f;
+	public float lookAtH = 1f;
+	public float maxDistance = 10f;
+	public float maxHeight = 10f;
+	public bool is2DScene;
+
+	/// <summary>Whether the follower has stopped: disabled, or without a target.</summary>
+	public bool isStopFollow()
+	{
+		return !enabled || target == null;
+	}
+
+	/// <summary>Puts the camera at once where the follower keeps it.</summary>
+	public void setCameraToPosition()
+	{
+		if (target == null)
+		{
+			return;
+		}
+		if (is2DScene)
+		{
+			transform.position = target.position;
+			return;
+		}
+		float d = Mathf.Min(distance, maxDistance);
+		float h = Mathf.Min(height, maxHeight);
+		Vector3 back = target.forward;
+		back.y = 0;
+		back = back.sqrMagnitude > 0 ? back.normalized : Vector3.forward;
+		transform.position = target.position - back * d + Vector3.up * h;
+		transform.LookAt(target.position + Vector3.up * lookAtH);
+	}
+
+	void LateUpdate()
+	{
+		setCameraToPosition();
+	}
 }

@@ -16,4 +16,19 @@ public class GameConstants
 	public const long MAX_NOT_SPEAK_PASS_TIME = 5000;
 	/// <summary>Seconds to wait for an answer before an order is asked again.</summary>
 	public const float requestServerMaxDelay = 10;
+
+	// step 7: camera and touch
+	/// <summary>The perspective (3D) kind of camera that MoveScene.setCameraKind takes; another is orthographic (2.5D).</summary>
+	public const string CameraPerspective = "CameraPerspective";
+	/// <summary>The perspective camera's field of view, in degrees.</summary>
+	public const float fieldOfView = 45f;
+	/// <summary>A map tile's width and height in the 2.5D scenes, in pixels.</summary>
+	public const float tileW = 128f;
+	public const float tileH = 64f;
+	/// <summary>Share of a camera distance tween done per second (1 / its seconds).</summary>
+	public const float tweenCameraMoveSpeed = 2f;
+	/// <summary>The layer of the interface's objects (NGUI) and of the walkable ground.</summary>
+	public const int uiLayer = 8;
+	public const int walkableLayer = 10;
+	// end step 7
 }

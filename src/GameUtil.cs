@@ -14,4 +14,37 @@ public class GameUtil
 		}
 		go.renderer.material.color = color;
 	}
+
+	// step 7: camera shake, touch point on the ground
+	/// <summary>A damageable item breaking shakes the camera (GameData.cameraShake, where the scene has one).</summary>
+	public static void damagableItemDestoryShakeCamera()
+	{
+		if (VelteLix.GameData.cameraShake != null)
+		{
+			VelteLix.GameData.cameraShake.Shake();
+		}
+	}
+
+	/// <summary>The world point under a screen point: where the main camera's ray meets the walkable
+	/// ground, else the ground plane (y 0); zero without a camera.</summary>
+	public static Vector3 GetWorldPos(Vector2 screenPos)
+	{
+		Camera camera = VelteLix.GameData.camera;
+		if (camera == null)
+		{
+			return Vector3.zero;
+		}
+		Ray ray = camera.ScreenPointToRay(screenPos);
+		RaycastHit hit;
+		if (Physics.Raycast(ray, out hit, Mathf.Infinity, 1 << GameConstants.walkableLayer))
+		{
+			return hit.point;
+		}
+		if (Mathf.Abs(ray.direction.y) < 1e-6f)
+		{
+			return ray.origin;
+		}
+		return ray.GetPoint(-ray.origin.y / ray.direction.y);
+	}
+	// end step 7
 }

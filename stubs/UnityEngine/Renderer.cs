@@ -29,6 +29,13 @@ namespace UnityEngine
 			}
 			set { m_Material = value; instanced = true; }
 		}
+
+		/// <summary>The shared materials: the one material this renderer holds.</summary>
+		public Material[] sharedMaterials
+		{
+			get { return m_Material == null ? new Material[0] : new[] { m_Material }; }
+			set { sharedMaterial = value.Length > 0 ? value[0] : null; }
+		}
 	}
 
 	public class MeshRenderer : Renderer
