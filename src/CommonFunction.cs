@@ -22,4 +22,45 @@ public class CommonFunction
 			File.WriteAllText(path, text, new UTF8Encoding(false));
 		}
 	}
+
+	// step 5: the UI camera, the gun in the player's hands
+	/// <summary>The object of the camera that draws the NGUI interface (GameData.ngui2DCamera, set at boot).</summary>
+	public static GameObject getUICamera()
+	{
+		return VelteLix.GameData.ngui2DCamera;
+	}
+
+	/// <summary>
+	/// Puts the gun of that id in the hands of the player (the object tagged "Player"): each gun mount
+	/// gets the gun's model from the pool ("weapon_" + model name) where the pool has one, and the
+	/// Weapon the gun's model name. Gives the player; null without a player or for an unknown gun.
+	/// </summary>
+	public static GameObject changeWeapon(int gunID)
+	{
+		GameObject player = GameObject.FindWithTag("Player");
+		WeaponData weaponData = StaticGameData.GetWeaponData(gunID);
+		if (player == null || weaponData == null)
+		{
+			return null;
+		}
+		Weapon weapon = player.GetComponent<Weapon>();
+		for (int i = 0; i < weapon.gunTransforms.Length; i++)
+		{
+			Transform old = weapon.gunTransforms[i];
+			GameObject gun = VelteLix.GamePool.spawn("weapon_" + weaponData.modelName, true);
+			if (gun == null || old == null)
+			{
+				continue;
+			}
+			gun.transform.parent = old.parent;
+			gun.transform.localPosition = old.localPosition;
+			gun.transform.localRotation = old.localRotation;
+			gun.transform.localScale = old.localScale;
+			weapon.gunTransforms[i] = gun.transform;
+			VelteLix.GamePool.despawn(old.gameObject);
+		}
+		weapon.gunName = weaponData.modelName;
+		return player;
+	}
+	// end step 5
 }

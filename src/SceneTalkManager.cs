@@ -1,11 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// SceneTalkManager (场景对话): runs a scene's dialogues. Its members come with the steps that use them.
+/// SceneTalkManager (场景对话): runs a scene's dialogues; it knows the battle scene's manager.
 /// </summary>
 public class SceneTalkManager : MonoBehaviour
 {
 	public static SceneTalkManager instance;
+
+	// step 5: the battle scene's manager (null outside a battle)
+	public BattleSceneManager battleSceneManager;
 
 	void Awake()
 	{

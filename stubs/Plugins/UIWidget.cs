@@ -1,3 +1,15 @@
 // Stand-in for NGUI's UIWidget (not served by any registry), the base of its labels, sprites and
-// textures: nothing is drawn; its members come with the steps that use them.
-public class UIWidget : UnityEngine.MonoBehaviour { }
+// textures: nothing is drawn; it holds the colour and alpha the scripts set and read.
+using UnityEngine;
+
+public class UIWidget : MonoBehaviour
+{
+	public Color color = Color.white;
+
+	/// <summary>The widget's opacity: the alpha of its colour.</summary>
+	public float alpha
+	{
+		get { return color.a; }
+		set { Color c = color; c.a = value; color = c; }
+	}
+}

@@ -11,6 +11,10 @@ namespace UnityEngine
 		public GameObject gameObject { get { return owner; } }
 		public Transform transform { get { return owner == null ? null : owner.transform; } }
 		public string tag { get { return owner.tag; } set { owner.tag = value; } }
+		public Rigidbody rigidbody { get { return owner.rigidbody; } }
+		public Animation animation { get { return owner.animation; } }
+		public AudioSource audio { get { return owner.audio; } }
+		public Camera camera { get { return owner.camera; } }
 
 		public Component GetComponent(Type type) { return owner.GetComponent(type); }
 		public Component GetComponent(string type) { return owner.GetComponent(type); }

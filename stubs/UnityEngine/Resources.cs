@@ -30,7 +30,11 @@ namespace UnityEngine
 		{
 			string file = Find(path);
 			if (file != null && file.EndsWith(".prefab"))
-				return type.IsAssignableFrom(typeof(GameObject)) ? Prefab.Load(file, path) : null;
+			{
+				if (type.IsAssignableFrom(typeof(GameObject))) return Prefab.Load(file, path);
+				// A component type gives that component of the prefab's root, as in Unity.
+				return typeof(Component).IsAssignableFrom(type) ? Prefab.Load(file, path).GetComponent(type) : null;
+			}
 			if (file != null && type.IsAssignableFrom(typeof(TextAsset)))
 				return new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
 			if (type == typeof(Object) || type == typeof(GameObject) || type == typeof(TextAsset)) return null;

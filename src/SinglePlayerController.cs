@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// SinglePlayerController: the PlayerController of the player playing on this device: the sticks'
+/// directions go to the movement motor, buffs to the character's PlayerBuffManager.
+/// </summary>
+public class SinglePlayerController : PlayerController
+{
+    /// <summary>True while the player holds fire.</summary>
+    public bool fire;
+
+    public override void SetMoveDir(Vector2 dir)
+    {
+        movementMoter.moveDir = dir;
+    }
+
+    public override void SetFaceDirPriority(Vector2 dir)
+    {
+        faceDirPriority = dir;
+        movementMoter.faceDir = dir;
+    }
+
+    /// <summary>Adds the buff of that id with that value and duration (a refresh when it is on).</summary>
+    public override void OnTryAddBuff(PlayerBuff buffID, float duration, float buffValue)
+    {
+        BuffBase buff = BuffBase.GetBuffInstance(buffID, CharState);
+        buff.duration = duration;
+        buff.buffValue = buffValue;
+        CharState.buffManager.AddBuff(buff);
+    }
+}

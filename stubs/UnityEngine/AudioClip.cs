@@ -1,0 +1,6 @@
+// Stand-in for UnityEngine.AudioClip (the engine is not available here): art, nothing is heard; a
+// clip loaded by path is a blank placeholder named after the path.
+namespace UnityEngine
+{
+	public class AudioClip : Object { }
+}
