@@ -23,6 +23,13 @@ public class CommonFunction
 		}
 	}
 
+	/// <summary>The player's character (tagged "Player"); refresh looks for it afresh.</summary>
+	public static GameObject getMainPlayer(bool refresh)
+	{
+		GameObject[] players = FindTag.instance.finds("Player", refresh);
+		return players.Length > 0 ? players[0] : null;
+	}
+
 	// step 5: the UI camera, the gun in the player's hands
 	/// <summary>The object of the camera that draws the NGUI interface (GameData.ngui2DCamera, set at boot).</summary>
 	public static GameObject getUICamera()
@@ -37,7 +44,7 @@ public class CommonFunction
 	/// </summary>
 	public static GameObject changeWeapon(int gunID)
 	{
-		GameObject player = GameObject.FindWithTag("Player");
+		GameObject player = getMainPlayer(true);
 		WeaponData weaponData = StaticGameData.GetWeaponData(gunID);
 		if (player == null || weaponData == null)
 		{
