@@ -41,6 +41,27 @@ public class CommonFunction
 		}
 		return pos;
 	}
+
+	/// <summary>The interface's size: a fixed height of 640 and the width of the screen's shape.</summary>
+	public static float ScreenH
+	{
+		get { return 640f; }
+	}
+
+	public static float ScreenW
+	{
+		get { return ScreenH * Screen.width / Screen.height; }
+	}
+
+	/// <summary>The gun's weight slows the character: its move speed is the base speed over the weight (at least 1).</summary>
+	public static void changeGunWeight(GameObject player, WeaponData weaponData)
+	{
+		PlayerMovementMoter moter = player.GetComponent<PlayerMovementMoter>();
+		if (moter != null)
+		{
+			moter.moveSpeed = GameConstants.playerMoveSpeed / Mathf.Max(1f, weaponData.weight);
+		}
+	}
 	// end step 7
 
 	// step 5: the UI camera, the gun in the player's hands

@@ -7,4 +7,24 @@ public class CsConst
 	public const int BASE_GOLD_PRICE = 1000;
 	/// <summary>Base of every diamond price.</summary>
 	public const int BASE_DIAMOND_PRICE = 10;
+
+	// step 7: values that grow with the map's level
+	/// <summary>A breakable object's life at the map level: base life, a fifth more each level above 1.</summary>
+	public static int CalculateItemHealth(float baseLife, int level)
+	{
+		return (int)(baseLife * (1 + 0.2f * (level - 1)));
+	}
+
+	/// <summary>A zombie's health (and what scales like it) at the map level: a quarter more each level above 1.</summary>
+	public static int CalculateZombieHealth(float baseValue, int level)
+	{
+		return (int)(baseValue * (1 + 0.25f * (level - 1)));
+	}
+
+	/// <summary>A defence fence's HP at the map level: a half more each level above 1.</summary>
+	public static int CalculateDefendBarrelHP(float baseLife, int level)
+	{
+		return (int)(baseLife * (1 + 0.5f * (level - 1)));
+	}
+	// end step 7
 }

@@ -5,8 +5,6 @@ using VelteLix;
 
 //2013-07-18 修改可破坏道具伤害相关配置，改为从XML中读取生命值
 
-public delegate void OnHealthChange(float percentage);
-
 // 可破坏的道具的类
 public class DamagableItem : DamagableObject
 {

@@ -1,8 +1,11 @@
 using UnityEngine;
 
 /// <summary>
-/// EnemyStatus: its members come with the steps that use them.
+/// EnemyStatus: a zombie's state: whether it lives, its monster data.
 /// </summary>
 public class EnemyStatus : MonoBehaviour
 {
+	// step 7
+	public bool alive = true;
+	public MonsterData data;
 }

@@ -30,5 +30,7 @@ public class GameConstants
 	/// <summary>The layer of the interface's objects (NGUI) and of the walkable ground.</summary>
 	public const int uiLayer = 8;
 	public const int walkableLayer = 10;
+	/// <summary>The character's move speed with a gun of weight 1, in units a second.</summary>
+	public const float playerMoveSpeed = 5f;
 	// end step 7
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// GlobalPlayerInfo (玩家全局信息): the player's state across scenes, on an object that boot keeps
-/// (DontDestroyOnLoad): the mode of the game being played.
+/// (DontDestroyOnLoad): the mode of the game being played and its map.
 /// </summary>
 public class GlobalPlayerInfo : MonoBehaviour
 {
@@ -10,6 +10,8 @@ public class GlobalPlayerInfo : MonoBehaviour
 
 	// step 5
 	public GameMode currentGameMode = GameMode.SingleMission;
+	// step 7
+	public int currentMapID;
 
 	void Awake()
 	{

@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using VelteLix;
 /// <summary>
-/// Skill entry built for the hero details panel; SkillId holds the owning character's id,
-/// SkillIDXML the skill's own id used for text and texture lookups.
+/// Skill entry built for the hero details panel; SkillId and SkillIDXML hold the skill's id, used
+/// for text and texture lookups.
 /// </summary>
 public class SkillDataInfo
 {
@@ -136,7 +136,7 @@ public class HeroHome : MonoBehaviour {
 					// Only skills of type 1 are listed; other types are skipped.
 					if (skillData.SkillType == 1) {
 						SkillDataInfo skillDataInfo = new SkillDataInfo ();
-						skillDataInfo.SkillId = skillData.CharID;
+						skillDataInfo.SkillId = skillData.SkillID;
 						skillDataInfo.SkillIDXML = skillData.SkillID;
 						skillDataInfo.SkillDes = StaticGameScripts.GetSceneScript ("SelectCharacter").GetScript ("SkillDesc" + skillData.SkillID);
 						skillDataInfo.SkillPic = SceneTools.LoadResources ("Texture/Skill/bg_" + skillData.SkillID + "_100") as Texture;
@@ -166,7 +166,7 @@ public class HeroHome : MonoBehaviour {
 			foreach (SkillData skillData in StaticGameData.CharSkillData[newHeroId]) {
 				if (skillData.SkillType == 1) {
 					SkillDataInfo skillDataInfo = new SkillDataInfo ();
-					skillDataInfo.SkillId = skillData.CharID;
+					skillDataInfo.SkillId = skillData.SkillID;
 					skillDataInfo.SkillIDXML = skillData.SkillID;
 					skillDataInfo.SkillDes = StaticGameScripts.GetSceneScript ("SelectCharacter").GetScript ("SkillDesc" + skillData.SkillID);
 					skillDataInfo.SkillPic = SceneTools.LoadResources ("Texture/Skill/bg_" + skillData.SkillID + "_100") as Texture;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// PlayerStoreData (玩家存档数据): what the player owns and has chosen: the characters with their
-/// outfits, the selected one, the guns owned. A new store holds the first character with the
+/// outfits, the selected one, the guns owned, whether it fires by itself. A new store holds the first character with the
 /// default gun.
 /// </summary>
 public class PlayerStoreData
@@ -50,4 +50,18 @@ public class PlayerStoreData
 		return false;
 	}
 	// end step 5
+
+	// step 7: auto fire, the guns a character can use
+	public bool AutoFire;
+
+	/// <summary>Whether the character at charIndex (charData[charIndex]) can use the gun: its shop lists it.</summary>
+	public bool CanUseGun(int gunID, int charIndex)
+	{
+		foreach (WeaponData weapon in StaticGameData.GetCharacterWeaponData(charData[charIndex].charID))
+		{
+			if (weapon.id == gunID) return true;
+		}
+		return false;
+	}
+	// end step 7
 }

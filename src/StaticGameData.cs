@@ -114,4 +114,46 @@ public class StaticGameData
 		}
 		return null;
 	}
+
+	// step 7: breakable objects' data, map levels
+	static List<DamagableItemData> damagableItemDatas;
+
+	/// <summary>The breakable object of that objId; null for an id the table does not hold.</summary>
+	public static DamagableItemData GetDamagableItem(int objId)
+	{
+		if (damagableItemDatas == null) damagableItemDatas = DamagableItemData.LoadData(LoadText("DamagableItemData")) ?? new List<DamagableItemData>();
+		foreach (DamagableItemData data in damagableItemDatas)
+		{
+			if (data.objId == objId) return data;
+		}
+		return null;
+	}
+
+	/// <summary>The difficulty level of the map in that mode: the map's Level, 1 for an unknown map.</summary>
+	public static int GetMapLevel(int mapID, GameMode mode)
+	{
+		MapData map = GetMapData(mapID);
+		return map == null ? 1 : map.Level;
+	}
+
+	static Dictionary<int, List<SkillData>> charSkillData;
+
+	/// <summary>The characters' skills by CharID, in file order.</summary>
+	public static Dictionary<int, List<SkillData>> CharSkillData
+	{
+		get
+		{
+			if (charSkillData == null)
+			{
+				charSkillData = new Dictionary<int, List<SkillData>>();
+				foreach (SkillData data in SkillData.LoadData(LoadText("SkillData")))
+				{
+					if (!charSkillData.ContainsKey(data.CharID)) charSkillData[data.CharID] = new List<SkillData>();
+					charSkillData[data.CharID].Add(data);
+				}
+			}
+			return charSkillData;
+		}
+	}
+	// end step 7
 }

@@ -1,6 +1,6 @@
 /// <summary>
-/// TaskModule (任务): the maps' missions and the player's progress in them. Its members come with
-/// the steps that use them.
+/// TaskModule (任务): the maps' missions and the player's progress in them: the objects destroyed
+/// for the destroy missions, by objId.
 /// </summary>
 public class TaskModule
 {
@@ -17,4 +17,16 @@ public class TaskModule
 			return _instance;
 		}
 	}
+
+	// step 7: destroy missions
+	/// <summary>How many objects of each objId were destroyed in the mission.</summary>
+	public System.Collections.Generic.Dictionary<int, int> destroyedObjs = new System.Collections.Generic.Dictionary<int, int>();
+
+	public void OnDestroyObj(int objId)
+	{
+		int count;
+		destroyedObjs.TryGetValue(objId, out count);
+		destroyedObjs[objId] = count + 1;
+	}
+	// end step 7
 }

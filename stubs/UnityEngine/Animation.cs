@@ -1,5 +1,8 @@
-// Stand-in for UnityEngine.Animation (the engine is not available here): nothing is animated; it
-// holds whether its clip plays.
+// Stand-in for UnityEngine.Animation, AnimationState and AnimationClip (the engine is not available
+// here): nothing is animated; it holds whether its clip plays, its clips' states (by name) and which
+// of them plays.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
 	public class Animation : Behaviour
@@ -20,6 +23,76 @@ namespace UnityEngine
 		public void Stop()
 		{
 			playing = false;
+			// step 7
+			playingState = null;
 		}
+
+		// step 7: clips by name
+		/// <summary>The clips the object's inspector gives.</summary>
+		public AnimationClip[] clips = new AnimationClip[0];
+		[System.NonSerialized] Dictionary<string, AnimationState> states;
+		[System.NonSerialized] AnimationState playingState;
+
+		Dictionary<string, AnimationState> States
+		{
+			get
+			{
+				if (states == null)
+				{
+					states = new Dictionary<string, AnimationState>();
+					foreach (AnimationClip c in clips) if (c != null) AddClip(c, c.name);
+				}
+				return states;
+			}
+		}
+
+		public void AddClip(AnimationClip clip, string newName)
+		{
+			States[newName] = new AnimationState { name = newName, clip = clip };
+		}
+
+		/// <summary>The state of the clip of that name; null for a name it has no clip of.</summary>
+		public AnimationState this[string name]
+		{
+			get { AnimationState state; return States.TryGetValue(name, out state) ? state : null; }
+		}
+
+		/// <summary>Plays the clip of that name from its start, at full weight; false for a name it has no clip of.</summary>
+		public bool Play(string animation)
+		{
+			AnimationState state = this[animation];
+			if (state == null)
+			{
+				Debug.LogWarning("The animation state " + animation + " could not be played because it couldn't be found!");
+				return false;
+			}
+			state.weight = 1f;
+			playingState = state;
+			playing = true;
+			return true;
+		}
+
+		/// <summary>Whether the clip of that name is the one playing.</summary>
+		public bool IsPlaying(string name)
+		{
+			return playing && playingState != null && playingState.name == name;
+		}
+		// end step 7
+	}
+
+	// step 7
+	public class AnimationState
+	{
+		public string name;
+		public float weight;
+		public AnimationClip clip;
+
+		public float length { get { return clip == null ? 0f : clip.length; } }
+	}
+
+	public class AnimationClip : Object
+	{
+		/// <summary>The clip's length in seconds (art: the value it is given).</summary>
+		public float length;
 	}
 }

@@ -7,5 +7,11 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip clip)
 		{
 		}
+
+		// step 7
+		/// <summary>Stops what it plays; nothing is heard here.</summary>
+		public void Stop()
+		{
+		}
 	}
 }

@@ -302,6 +302,20 @@ namespace UnityEngine
 			return methods[key] = m;
 		}
 
+		/// <summary>As FindMethod; of overloads with one parameter, the one that takes the value.</summary>
+		static MethodInfo FindMethod(Type type, string name, object value)
+		{
+			var m = FindMethod(type, name);
+			if (m == null || value == null || m.GetParameters().Length == 0 || m.GetParameters()[0].ParameterType.IsInstanceOfType(value)) return m;
+			for (var t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+			{
+				var o = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+					.FirstOrDefault(x => x.Name == name && x.GetParameters().Length == 1 && x.GetParameters()[0].ParameterType.IsInstanceOfType(value));
+				if (o != null) return o;
+			}
+			return m;
+		}
+
 		static object Invoke(MonoBehaviour mb, MethodInfo m, object value)
 		{
 			try
@@ -326,7 +340,7 @@ namespace UnityEngine
 
 		internal static object CallMethod(MonoBehaviour mb, string name, object value)
 		{
-			var m = FindMethod(mb.GetType(), name);
+			var m = FindMethod(mb.GetType(), name, value);
 			if (m == null) { Debug.LogError("Method " + name + " not found on " + mb.GetType().Name); return null; }
 			return Invoke(mb, m, value);
 		}
@@ -336,7 +350,7 @@ namespace UnityEngine
 			bool found = false;
 			foreach (var mb in Behaviours(go))
 			{
-				var m = FindMethod(mb.GetType(), name);
+				var m = FindMethod(mb.GetType(), name, value);
 				if (m == null) continue;
 				found = true;
 				Invoke(mb, m, value);

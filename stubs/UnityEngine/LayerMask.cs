@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.LayerMask (the engine is not available here): the project's layers by name.
+// Stand-in for UnityEngine.LayerMask (the engine is not available here): the project's layers by
+// name; a mask of layers as a number.
 namespace UnityEngine
 {
 	public struct LayerMask
@@ -6,5 +7,11 @@ namespace UnityEngine
 		static readonly string[] names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "", "NGUI", "myPlayer" };
 
 		public static int NameToLayer(string layerName) { return System.Array.IndexOf(names, layerName); }
+
+		// step 7: the mask's bits
+		public int value;
+
+		public static implicit operator int(LayerMask mask) { return mask.value; }
+		public static implicit operator LayerMask(int intVal) { return new LayerMask { value = intVal }; }
 	}
 }

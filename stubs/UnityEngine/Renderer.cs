@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Renderer, MeshRenderer and Material (the engine is not available here):
-// nothing is drawn; a material holds the colours the scripts set and read.
+// nothing is drawn; a material holds the colours and main texture the scripts set and read.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -54,9 +54,12 @@ namespace UnityEngine
 		{
 			name = source.name;
 			colors = new Dictionary<string, Color>(source.colors);
+			mainTexture = source.mainTexture;
 		}
 
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
+		// step 7
+		public Texture mainTexture;
 
 		public bool HasProperty(string propertyName) { return colors.ContainsKey(propertyName) || propertyName == "_MainTex"; }
 
