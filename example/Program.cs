@@ -26,6 +26,24 @@ public static class Program
 		GameData.webOrderRecvMap = XMLParser.parserWebOrderRecvXML(Resources.Load("config/webOrderRecv").ToString());
 		GameData.socket = new Sockets();
 		GamePool.instance.parseLibraryXML();
+		PlaceScene();
 		Debug.Log("tables loaded: " + GameData.roleLevelXMLMap.count + " role levels, " + GameData.shopGoodsListXMLMap.count + " shop goods, " + GameData.headLabelXMLMap.count + " head labels");
+	}
+
+	/// <summary>The scene's objects the scripts find in place: the player's info, the main camera
+	/// following its target, the touch control on them, the hero preview with its name label.</summary>
+	static void PlaceScene()
+	{
+		var info = new GameObject("GlobalPlayerInfo");
+		info.AddComponent<GlobalPlayerInfo>();
+		UnityEngine.Object.DontDestroyOnLoad(info);
+		GameData.cameraTarget = new GameObject("CameraTarget");
+		var camera = new GameObject("Main Camera") { tag = "MainCamera" };
+		camera.AddComponent<Camera>();
+		GameData.followTarget = camera.AddComponent<FollowTarget>();
+		GameData.followTarget.target = GameData.cameraTarget.transform;
+		TouchControl.instance.start();
+		new GameObject("HeroName").AddComponent<UILabel>();
+		GameData.herohome = new GameObject("HeroHome").AddComponent<HeroHome>();
 	}
 }
