@@ -11,12 +11,13 @@ public static class Program
 	{
 		float seconds = args.Length > 0 ? float.Parse(args[0], CultureInfo.InvariantCulture) : 3f;
 		Boot();
+		BattleScene();
 		Engine.Run(seconds);
 		Debug.Log("ran " + Time.frameCount + " frames, " + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + " s");
 	}
 
 	/// <summary>What the first scene puts in place at start.</summary>
-	static void Boot()
+	public static void Boot()
 	{
 		var tick = Tick.instance;
 		BeanParser.parser();
@@ -28,4 +29,21 @@ public static class Program
 		GamePool.instance.parseLibraryXML();
 		Debug.Log("tables loaded: " + GameData.roleLevelXMLMap.count + " role levels, " + GameData.shopGoodsListXMLMap.count + " shop goods, " + GameData.headLabelXMLMap.count + " head labels");
 	}
+
+	// step 5
+	/// <summary>What the battle scene holds: the player's global info (kept across scenes), the
+	/// scene's manager, its interface with the UI camera, and the player's character with its controller
+	/// in use. Gives the player.</summary>
+	public static GameObject BattleScene()
+	{
+		UnityEngine.Object.DontDestroyOnLoad(new GameObject("GlobalPlayerInfo", typeof(GlobalPlayerInfo)));
+		var manager = new GameObject("BattleSceneManager", typeof(BattleSceneManager), typeof(SceneTalkManager));
+		SceneTalkManager.instance.battleSceneManager = manager.GetComponent<BattleSceneManager>();
+		var ui = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/Prefab/BattleSceneNGUI"));
+		GameData.ngui2DCamera = ui.transform.Find("Camera").gameObject;
+		var player = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Char/Player"));
+		player.GetComponent<PlayerController>().SetUse(new PlayerControllerImp());
+		return player;
+	}
+	// end step 5
 }

@@ -245,8 +245,18 @@ namespace UnityEngine
 				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					if (f.IsInitOnly || f.IsNotSerialized || !f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
+					// As in Unity, a field of a plain class that is not [Serializable] is not copied: the
+					// copy keeps the object its own field initializer made.
+					if (PlainUnserialized(f.FieldType)) continue;
 					f.SetValue(to, CopyValue(f.GetValue(from), map));
 				}
+		}
+
+		static bool PlainUnserialized(Type type)
+		{
+			return type.IsClass && type != typeof(string) && !type.IsArray && !typeof(Object).IsAssignableFrom(type)
+				&& !typeof(IList).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type)
+				&& !type.IsDefined(typeof(SerializableAttribute), false);
 		}
 
 		static object CopyValue(object value, Dictionary<Object, Object> map)
@@ -277,15 +287,29 @@ namespace UnityEngine
 			Type type;
 			string key = name + "|" + baseType;
 			if (types.TryGetValue(key, out type)) return type;
+			type = SearchType(name, baseType);
+			if (type == null)
+			{
+				// .NET loads an assembly on first use: load what the loaded ones reference, then look again.
+				foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+					foreach (var reference in asm.GetReferencedAssemblies())
+						try { System.Reflection.Assembly.Load(reference); } catch (Exception) { }
+				type = SearchType(name, baseType);
+			}
+			return types[key] = type;
+		}
+
+		static Type SearchType(string name, Type baseType)
+		{
 			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
 			{
 				Type[] all;
 				try { all = asm.GetTypes(); } catch (ReflectionTypeLoadException e) { all = e.Types.Where(x => x != null).ToArray(); }
 				all = all.Where(x => baseType == null || baseType.IsAssignableFrom(x)).ToArray();
-				type = all.FirstOrDefault(x => x.FullName == name) ?? all.FirstOrDefault(x => x.Name == name);
-				if (type != null) break;
+				Type type = all.FirstOrDefault(x => x.FullName == name) ?? all.FirstOrDefault(x => x.Name == name);
+				if (type != null) return type;
 			}
-			return types[key] = type;
+			return null;
 		}
 
 		// ---- messages ----
