@@ -37,7 +37,8 @@ public static class Program
 	public static GameObject BattleScene()
 	{
 		UnityEngine.Object.DontDestroyOnLoad(new GameObject("GlobalPlayerInfo", typeof(GlobalPlayerInfo)));
-		var manager = new GameObject("BattleSceneManager", typeof(BattleSceneManager), typeof(SceneTalkManager));
+		var manager = new GameObject("BattleSceneManager", typeof(BattleSceneManager));
+		new GameObject("SceneTalkManager", typeof(SceneTalkManager));
 		SceneTalkManager.instance.battleSceneManager = manager.GetComponent<BattleSceneManager>();
 		var ui = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/Prefab/BattleSceneNGUI"));
 		GameData.ngui2DCamera = ui.transform.Find("Camera").gameObject;
