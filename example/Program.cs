@@ -16,7 +16,7 @@ public static class Program
 	}
 
 	/// <summary>What the first scene puts in place at start.</summary>
-	static void Boot()
+	public static void Boot()
 	{
 		var tick = Tick.instance;
 		BeanParser.parser();

@@ -8,11 +8,6 @@ using Xunit;
 /// <summary>The frame codec, the order configs and the JSON, protobuf and map encoders.</summary>
 public class CodecTests : World
 {
-	public CodecTests()
-	{
-		GameData.clientRecvMap = XMLParser.parserClientRecvXML(Resources.Load("config/clientRecv").ToString());
-	}
-
 	[ProtoContract]
 	public class Score
 	{

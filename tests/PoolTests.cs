@@ -9,8 +9,7 @@ public class PoolTests : World
 
 	public PoolTests()
 	{
-		// As at boot, then at the start of a battle scene.
-		GamePool.instance.parseLibraryXML();
+		// At the start of a battle scene.
 		GamePool.instance.LoadScene("scene_101");
 	}
 
@@ -82,7 +81,7 @@ public class PoolTests : World
 	[Fact]
 	public void IdleCopiesAndTexturesAreReleasedAfter180Seconds()
 	{
-		var pool = new GamePool();
+		GamePool pool = GamePool.instance;
 		Engine.Run(1, 0.1f);
 		GameObject fx = pool.createGameObject(Fx);
 		pool.gcGameObject(fx);

@@ -14,11 +14,6 @@ public class SocketTests : World
 {
 	static readonly string RecvConfig = Path.Combine(AppContext.BaseDirectory, "Resources", "config", "clientRecv.xml");
 
-	public SocketTests()
-	{
-		GameData.clientRecvMap = XMLParser.parserClientRecvXML(Resources.Load("config/clientRecv").ToString());
-	}
-
 	static List<Events> Record(EventDispatcher d, params string[] types)
 	{
 		var got = new List<Events>();
@@ -52,12 +47,13 @@ public class SocketTests : World
 			int port = server.Listen();
 			var socket = new Sockets();
 			var got = Record(socket, Events.SOCKET_CONNECT_SUCCESS, Events.SOCKET_RECEIVE_ORDER, Events.SOCKET_CLOSE, Events.SOCKET_CONNECT_ERROR);
+			float start = Time.time;
 			socket.connect("127.0.0.1", port, false);
 			Engine.Run(0.4f);
 			Assert.Empty(got);
 			Assert.True(Engine.RunUntil(() => got.Count > 0, 5));
 			Assert.Equal(Events.SOCKET_CONNECT_SUCCESS, got[0].type);
-			Assert.True(Time.time >= 0.5f);
+			Assert.True(Time.time - start >= 0.5f);
 
 			var bean = new KeepActiveSendBean { cmd = "active" };
 			socket.send(bean);
@@ -72,6 +68,21 @@ public class SocketTests : World
 			Assert.True(Engine.RunUntil(() => got.Count > 2, 5));
 			Assert.Equal(Events.SOCKET_CLOSE, got[2].type);
 		}
+	}
+
+	[Fact]
+	public void TheSameRequestWithinTheMaxDelayIsHeldBackAndAfterItGoesOutAgain()
+	{
+		var socket = new Sockets();
+		var request = new HashMap();
+		request.put("cmd", "rankList");
+		Engine.Run(20.5f);
+		Assert.True(socket.sendCheckDelay(request));
+		Engine.Run(GameConstants.requestServerMaxDelay - 1);
+		Assert.False(socket.sendCheckDelay(request));
+		Engine.Run(2f);
+		Assert.True(socket.sendCheckDelay(request));
+		Assert.False(socket.sendCheckDelay(request));
 	}
 
 	[Fact]

@@ -1,18 +1,44 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using VelteLix;
 using UnityEngine;
 
-/// <summary>Each test starts from a clean world of the stand-in engine, with the frame event's
-/// listeners of earlier tests gone, the Tick that runs the event queue in place, as at boot, and the
-/// dispatchers' clock (getTimer) back at the engine's time.</summary>
+/// <summary>The start's boot runs once, as when the game starts. Each test then starts from a clean
+/// world that keeps what boot put in place: its objects, and of the frame event's listeners only
+/// boot's (those of earlier tests are gone); the dispatchers' clock is at the engine's time.</summary>
 public abstract class World
 {
-	protected World()
+	static readonly List<GameObject> booted;
+	static readonly Hashtable bootListeners;
+	static readonly FieldInfo eventMap = typeof(EventDispatcher).GetField("_eventMap", BindingFlags.NonPublic | BindingFlags.Instance);
+
+	static World()
 	{
 		Engine.Reset();
-		Tick.instance.removeAllEvents();
+		Program.Boot();
+		booted = Engine.Roots();
+		bootListeners = Copy(FrameListeners());
+	}
+
+	protected World()
+	{
+		Engine.Reset(booted);
+		Hashtable listeners = FrameListeners();
+		listeners.Clear();
+		foreach (DictionaryEntry e in Copy(bootListeners)) listeners[e.Key] = e.Value;
 		EventDispatcher.runMethod(Time.time);
+	}
+
+	static Hashtable FrameListeners() { return ((HashMap)eventMap.GetValue(Tick.instance)).getInstance(); }
+
+	static Hashtable Copy(Hashtable table)
+	{
+		var copy = new Hashtable();
+		foreach (DictionaryEntry e in table) copy[e.Key] = new ArrayList((ArrayList)e.Value);
+		return copy;
 	}
 
 	/// <summary>Writes a prefab file of the test's own under Resources/tests/; gives its path.</summary>

@@ -25,7 +25,7 @@ namespace VelteLix
 		public static long chgLong(object value)
 		{
 			long result;
-			return long.TryParse(chgSpace("" + value), NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : 0;
+			return long.TryParse(chgSpace("" + value), NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : (long)chgFloat(value);
 		}
 
 		public static float chgFloat(object value)

@@ -40,6 +40,21 @@ namespace UnityEngine
 			Time.timeScale = 1;
 		}
 
+		/// <summary>A clean world but for the given root objects, with what they hold and run: the
+		/// rest goes without callbacks; time goes on.</summary>
+		public static void Reset(ICollection<GameObject> keep)
+		{
+			Func<GameObject, bool> kept = go => keep.Contains(go.transform.root.gameObject);
+			foreach (var go in objects.Where(o => !kept(o))) { go.destroyed = true; foreach (var c in go.components) c.destroyed = true; }
+			objects.RemoveAll(o => !kept(o));
+			pendingDestroy.Clear();
+			coroutines.RemoveAll(co => !kept(co.owner.gameObject));
+			invokes.RemoveAll(i => !kept(i.owner.gameObject));
+		}
+
+		/// <summary>The objects at the root of the world.</summary>
+		public static List<GameObject> Roots() { return SceneObjects().Where(o => o.transform.parent == null).ToList(); }
+
 		/// <summary>Runs one frame of deltaTime seconds.</summary>
 		public static void Frame(float deltaTime = 1f / 30f)
 		{
