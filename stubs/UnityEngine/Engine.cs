@@ -50,6 +50,7 @@ namespace UnityEngine
 			pendingDestroy.Clear();
 			coroutines.RemoveAll(co => !kept(co.owner.gameObject));
 			invokes.RemoveAll(i => !kept(i.owner.gameObject));
+			Time.timeScale = 1;
 		}
 
 		/// <summary>The objects at the root of the world.</summary>
