@@ -40,6 +40,22 @@ namespace UnityEngine
 			Time.timeScale = 1;
 		}
 
+		/// <summary>A clean world but for the given root objects, with what they hold and run: the
+		/// rest goes without callbacks; time goes on.</summary>
+		public static void Reset(ICollection<GameObject> keep)
+		{
+			Func<GameObject, bool> kept = go => keep.Contains(go.transform.root.gameObject);
+			foreach (var go in objects.Where(o => !kept(o))) { go.destroyed = true; foreach (var c in go.components) c.destroyed = true; }
+			objects.RemoveAll(o => !kept(o));
+			pendingDestroy.Clear();
+			coroutines.RemoveAll(co => !kept(co.owner.gameObject));
+			invokes.RemoveAll(i => !kept(i.owner.gameObject));
+			Time.timeScale = 1;
+		}
+
+		/// <summary>The objects at the root of the world.</summary>
+		public static List<GameObject> Roots() { return SceneObjects().Where(o => o.transform.parent == null).ToList(); }
+
 		/// <summary>Runs one frame of deltaTime seconds.</summary>
 		public static void Frame(float deltaTime = 1f / 30f)
 		{
@@ -245,8 +261,18 @@ namespace UnityEngine
 				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					if (f.IsInitOnly || f.IsNotSerialized || !f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
+					// As in Unity, a field of a plain class that is not [Serializable] is not copied: the
+					// copy keeps the object its own field initializer made.
+					if (PlainUnserialized(f.FieldType)) continue;
 					f.SetValue(to, CopyValue(f.GetValue(from), map));
 				}
+		}
+
+		static bool PlainUnserialized(Type type)
+		{
+			return type.IsClass && type != typeof(string) && !type.IsArray && !typeof(Object).IsAssignableFrom(type)
+				&& !typeof(IList).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type)
+				&& !type.IsDefined(typeof(SerializableAttribute), false);
 		}
 
 		static object CopyValue(object value, Dictionary<Object, Object> map)
@@ -277,15 +303,29 @@ namespace UnityEngine
 			Type type;
 			string key = name + "|" + baseType;
 			if (types.TryGetValue(key, out type)) return type;
+			type = SearchType(name, baseType);
+			if (type == null)
+			{
+				// .NET loads an assembly on first use: load what the loaded ones reference, then look again.
+				foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+					foreach (var reference in asm.GetReferencedAssemblies())
+						try { System.Reflection.Assembly.Load(reference); } catch (Exception) { }
+				type = SearchType(name, baseType);
+			}
+			return types[key] = type;
+		}
+
+		static Type SearchType(string name, Type baseType)
+		{
 			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
 			{
 				Type[] all;
 				try { all = asm.GetTypes(); } catch (ReflectionTypeLoadException e) { all = e.Types.Where(x => x != null).ToArray(); }
 				all = all.Where(x => baseType == null || baseType.IsAssignableFrom(x)).ToArray();
-				type = all.FirstOrDefault(x => x.FullName == name) ?? all.FirstOrDefault(x => x.Name == name);
-				if (type != null) break;
+				Type type = all.FirstOrDefault(x => x.FullName == name) ?? all.FirstOrDefault(x => x.Name == name);
+				if (type != null) return type;
 			}
-			return types[key] = type;
+			return null;
 		}
 
 		// ---- messages ----
