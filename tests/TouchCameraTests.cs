@@ -1,0 +1,205 @@
+using System.Collections.Generic;
+using RootMotion.FinalIK;
+using UnityEngine;
+using VelteLix;
+using Xunit;
+
+/// <summary>Touch sticks, the scene camera, aim IK, the fly-through camera, mesh combining, on the
+/// camera and touch control the start puts in place.</summary>
+public class TouchCameraTests : World
+{
+	/// <summary>A screen point (pixels) of a point in the interface's units from its bottom left.</summary>
+	static Vector3 Screen(float x, float y)
+	{
+		return new Vector3(x * UnityEngine.Screen.width / CommonFunction.ScreenW, y * UnityEngine.Screen.height / CommonFunction.ScreenH, 0);
+	}
+
+	[Fact]
+	public void TheLeftStickMovesThePlayerAndTheRightAimsAtTheNearestLiveZombieAndFires()
+	{
+		GameObject player = Program.BattleScene();
+		var pad = new GameObject("Pad");
+		pad.SetActive(false);
+		pad.transform.parent = player.transform;
+		var input = pad.AddComponent<PadInput>();
+		input.moveContainer = new GameObject("Move");
+		input.moveContainer.transform.localPosition = new Vector3(-300, -200, 0);
+		input.fireContainer = new GameObject("Fire");
+		input.fireContainer.transform.localPosition = new Vector3(300, -200, 0);
+		input.leftJoystick = new GameObject("Knob", typeof(UISprite), typeof(GameUIAnchor)).GetComponent<UISprite>();
+		pad.SetActive(true);
+		var zombies = new List<EnemyStatus>();
+		foreach (Vector3 at in new[] { new Vector3(3, 0, 1), new Vector3(3, 0, 0.2f), new Vector3(-3, 0, 0), new Vector3(9, 0, 0) })
+		{
+			zombies.Add(new GameObject("Zombie", typeof(EnemyStatus)) { tag = "Zombie" }.GetComponent<EnemyStatus>());
+			zombies[zombies.Count - 1].transform.position = at;
+		}
+		zombies[1].alive = false;
+		var moter = player.GetComponent<PlayerMovementMoter>();
+		float left = CommonFunction.ScreenW / 2 - 300, right = CommonFunction.ScreenW / 2 + 300;
+
+		TouchControl.instance.touchDown(1, 0, Screen(left, 120 + 100));
+		TouchControl.instance.touchDown(2, 1, Screen(right + 100, 120));
+		Engine.Frame();
+		Assert.Equal(0, moter.moveDir.x, 3);
+		Assert.True(moter.moveDir.y > 0);
+		Vector2 toZombie = new Vector2(3, 1).normalized;
+		Assert.Equal(toZombie.x, moter.faceDir.x, 3);
+		Assert.Equal(toZombie.y, moter.faceDir.y, 3);
+		Assert.True(player.GetComponent<SinglePlayerController>().fire);
+		Assert.Equal(1, GuideManager.Instance.GetGuide(GuideIdentifier.BattlePlayOperation).Phase);
+
+		TouchControl.instance.touchUp(1, 0, Screen(left, 220));
+		TouchControl.instance.touchUp(1, 1, Screen(right + 100, 120));
+		Engine.Frame();
+		Assert.Equal(Vector2.zero, moter.moveDir);
+		Assert.Equal(Vector2.zero, moter.faceDir);
+		Assert.False(player.GetComponent<SinglePlayerController>().fire);
+		input.enabled = false;
+	}
+
+	[Fact]
+	public void ADragPansWithinRangeZoomAndDoubleTapKeepTheirLimitsATapPicksTheNearest()
+	{
+		FollowTarget follow = GameData.followTarget;
+		GameData.cameraTarget.transform.position = Vector3.zero;
+		TouchControl.instance.setCameraDH(20, 10, 1);
+		TouchControl.instance.setMoveRange(new Rect(-5, -5, 10, 10));
+		TouchControl.instance.move(1, 0, Vector3.zero, Vector3.zero, new Vector3(4, 0, 2), Vector2.zero, true);
+		Assert.Equal(new Vector3(-2, 0, -1), GameData.cameraTarget.transform.position);
+		TouchControl.instance.move(1, 0, Vector3.zero, Vector3.zero, new Vector3(40, 0, -40), Vector2.zero, true);
+		Assert.Equal(new Vector3(-5, 0, 5), GameData.cameraTarget.transform.position);
+		Engine.Frame();
+		Assert.Equal(new Vector3(-5, 10, -15), Camera.main.transform.position);
+
+		TouchControl.instance.zoom(-1000);
+		Assert.Equal(7.5f, follow.height);
+		Assert.Equal(15f, follow.distance);
+		TouchControl.instance.zoom(-1000);
+		Assert.Equal(5f, follow.height);
+		TouchControl.instance.zoom(3);
+		Assert.Equal(5.05f, follow.height, 4);
+		TouchControl.instance.setMaxDistance(true);
+		TouchControl.instance.doubleClick();
+		Engine.Run(1f);
+		Assert.Equal(10f, follow.distance, 1);
+		TouchControl.instance.doubleClick();
+		Engine.Run(1f);
+		Assert.Equal(20f, follow.distance, 1);
+
+		GameData.cameraTarget.transform.position = Vector3.zero;
+		Engine.Frame();
+		Vector3 cam = Camera.main.transform.position, look = new Vector3(0, 1, 0);
+		var near = new GameObject("Near", typeof(BoxCollider));
+		near.transform.position = look;
+		new GameObject("Far", typeof(BoxCollider)).transform.position = cam + (look - cam) * 1.1f;
+		var ground = new GameObject("Ground", typeof(BoxCollider)) { layer = GameConstants.walkableLayer };
+		ground.GetComponent<BoxCollider>().size = new Vector3(100, 1, 100);
+		ground.transform.position = new Vector3(0, -1, 0);
+		var got = new Dictionary<string, Events>();
+		Dispatcher.Method record = e => got[e.type] = e;
+		TouchControl.instance.addEventListener(Events.TOUCH_DOWN, record);
+		TouchControl.instance.addEventListener(Events.TOUCH_CLICK, record);
+		Vector3 tap = Camera.main.WorldToScreenPoint(look);
+		TouchControl.instance.touchDown(1, 0, tap);
+		TouchControl.instance.click(1, 0, tap);
+		Engine.Frame();
+		TouchControl.instance.removeEventListener(Events.TOUCH_DOWN, record);
+		TouchControl.instance.removeEventListener(Events.TOUCH_CLICK, record);
+		Assert.Same(near, got[Events.TOUCH_DOWN].data.get("go"));
+		Assert.Same(near, got[Events.TOUCH_CLICK].data.get("go"));
+		Vector3 world = (Vector3)got[Events.TOUCH_CLICK].data.get("worldPos");
+		Assert.Equal(-0.5f, world.y, 3);
+		Assert.Equal(0, world.x, 3);
+	}
+
+	[Fact]
+	public void SettingTheLookAtPointMovesTheAimTargetThereSmoothly()
+	{
+		var body = new GameObject("Body");
+		body.SetActive(false);
+		body.AddComponent<AimIK>();
+		var ik = body.AddComponent<IKTarget>();
+		ik.target = new GameObject("Target").transform;
+		ik.target.parent = body.transform;
+		ik.target.position = new Vector3(0, 1, 2);
+		var muzzle = new GameObject("Muzzle", typeof(QiangKouAnchor));
+		muzzle.transform.parent = body.transform;
+		body.SetActive(true);
+		ik.qiangKou = muzzle;
+		Assert.False(ik.aimIK.enabled);
+		ik.aimIKEnabled = true;
+		Assert.True(ik.aimIK.enabled);
+		muzzle.transform.position = new Vector3(0, 1, 1);
+		Engine.Frame();
+		Assert.Equal(new Vector3(0, 1, 1), ik.qiangKouAnchor.position);
+
+		ik.lookAtPosition = new Vector3(2, 1, 5);
+		Engine.Frame();
+		Assert.True(ik.lookAtPosition.x > 0 && ik.lookAtPosition.x < 2);
+		Engine.Run(0.5f);
+		Assert.Equal(2, ik.lookAtPosition.x, 3);
+		Assert.Equal(5, ik.lookAtPosition.z, 3);
+		ik.close = true;
+		ik.aimIKEnabled = true;
+		Assert.False(ik.aimIK.enabled);
+	}
+
+	[Fact]
+	public void TheFlyCamFliesTheWaypointsInALoop()
+	{
+		var path = new GameObject("Waypoints");
+		path.SetActive(false);
+		path.AddComponent<WaypointCam>();
+		foreach (Vector3 at in new[] { new Vector3(0, 0, 40), new Vector3(40, 0, 40) })
+		{
+			var point = new GameObject("Point");
+			point.transform.parent = path.transform;
+			point.transform.position = at;
+		}
+		path.SetActive(true);
+		var fly = new GameObject("FlyCam").AddComponent<FlyCam>();
+		fly.transform.position = new Vector3(0, 0, -20);
+		fly.rotateSpeed = 3;
+		fly.moveSpeed = 10;
+		var visits = new List<int>();
+		for (int frame = 0; frame < 900 && visits.Count < 5; frame++)
+		{
+			Engine.Frame();
+			for (int i = 0; i < WaypointCam.waypoints.Length; i++)
+				if ((WaypointCam.waypoints[i].position - fly.transform.position).magnitude < 10 && (visits.Count == 0 || visits[visits.Count - 1] != i))
+					visits.Add(i);
+		}
+		Assert.Equal(new[] { 0, 1, 2, 0, 1 }, visits);
+	}
+
+	[Fact]
+	public void CombineChildrenJoinsTheMeshesOfEachMaterialAndHidesTheirRenderers()
+	{
+		var quad = new Mesh { vertices = new[] { Vector3.zero, Vector3.right, Vector3.up, Vector3.one }, triangles = new[] { 0, 2, 1, 2, 3, 1 } };
+		Material stone = new MeshRenderer().material, wood = new MeshRenderer().material;
+		var root = new GameObject("Fence");
+		root.transform.position = new Vector3(10, 0, 0);
+		var parts = new List<Renderer>();
+		foreach (float x in new[] { 0f, 2f, 4f })
+		{
+			var part = new GameObject("Part", typeof(MeshFilter), typeof(MeshRenderer));
+			part.transform.parent = root.transform;
+			part.transform.localPosition = new Vector3(x, 0, 0);
+			part.GetComponent<MeshFilter>().sharedMesh = quad;
+			part.renderer.sharedMaterial = x < 4 ? stone : wood;
+			parts.Add(part.renderer);
+		}
+		root.AddComponent<CombineChildren>();
+		Engine.Frame();
+
+		Assert.All(parts, r => Assert.False(r.enabled));
+		Mesh stoneMesh = null;
+		foreach (Transform child in root.transform)
+			if (child.name == "Combined mesh" && child.GetComponent<MeshFilter>().mesh.vertices.Length == 8)
+				stoneMesh = child.GetComponent<MeshFilter>().mesh;
+		Assert.NotNull(stoneMesh);
+		Assert.Equal(new Vector3(3, 1, 1), stoneMesh.vertices[7]);
+		Assert.Equal(new[] { 0, 2, 1, 2, 3, 1, 4, 6, 5, 6, 7, 5 }, stoneMesh.triangles);
+	}
+}
