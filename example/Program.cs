@@ -31,8 +31,9 @@ public static class Program
 		Debug.Log("tables loaded: " + GameData.roleLevelXMLMap.count + " role levels, " + GameData.shopGoodsListXMLMap.count + " shop goods, " + GameData.headLabelXMLMap.count + " head labels");
 	}
 
-	/// <summary>The scene's objects the scripts find in place: the main camera
-	/// following its target, the touch control on them, the hero preview with its name label.</summary>
+	/// <summary>The scene's objects the scripts find in place: the main camera following its target,
+	/// the touch control on them, the hero preview with its name label. Scenes are not written, so
+	/// these stand for every scene's own and are kept across scene loads.</summary>
 	static void PlaceScene()
 	{
 		GameData.cameraTarget = new GameObject("CameraTarget");
@@ -41,8 +42,13 @@ public static class Program
 		GameData.followTarget = camera.AddComponent<FollowTarget>();
 		GameData.followTarget.target = GameData.cameraTarget.transform;
 		TouchControl.instance.start();
-		new GameObject("HeroName").AddComponent<UILabel>();
+		var heroName = new GameObject("HeroName");
+		heroName.AddComponent<UILabel>();
 		GameData.herohome = new GameObject("HeroHome").AddComponent<HeroHome>();
+		foreach (var go in new[] { GameData.cameraTarget, camera, heroName, GameData.herohome.gameObject })
+		{
+			UnityEngine.Object.DontDestroyOnLoad(go);
+		}
 	}
 
 	// step 5

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using VelteLix;
 using Xunit;
@@ -37,8 +38,8 @@ public class BreakableTests : World
 		GameObject go = Place("Crate", "DamagableItem", "/ DamagableItem.objId = 1\n", Vector3.zero);
 		var probe = go.AddComponent<Probe>();
 		var item = go.GetComponent<DamagableItem>();
-		Transform bar = System.Array.Find(GamePool.instance.getTempGamePool().GetComponentsInChildren<HealthBar>(),
-			b => b.followTransform == go.transform.Find("Anchor")).bar;
+		Transform bar = Engine.Roots().SelectMany(r => r.GetComponentsInChildren<HealthBar>())
+			.First(b => b.followTransform == go.transform.Find("Anchor")).bar;
 		Assert.Equal(100, item.MaxLife);
 
 		item.ApplyDamage(new BuffDmgInfo(30, 0, player));

@@ -1,0 +1,65 @@
+using System.Linq;
+using UnityEngine;
+using VelteLix;
+using Xunit;
+
+/// <summary>The hero preview the start puts in place, and the battle shop's guide trigger.</summary>
+public class HeroHomeTests : World
+{
+	[Fact]
+	public void TheHeroComesWithNameDescriptionSkillsLockAndAModelWithItsGunAndInputOff()
+	{
+		GameData.herohome.HeroId = 1;
+		HeroMan hero = GameData.herohome.AllHero;
+		Assert.Equal("Soldier", hero.Name);
+		Assert.Equal("A steady shooter.", hero.Des);
+		Assert.False(hero.IsLock);
+		Assert.Equal(new[] { 5001, 5002 }, hero.SkillItems.Select(s => s.SkillId));
+		Assert.Equal("Sends damage back.", hero.SkillItems[1].SkillDes);
+		Assert.Equal("Soldier", GameObject.Find("HeroName").GetComponent<UILabel>().text);
+
+		GameObject model = hero.HeroModel;
+		Assert.True(model.rigidbody.isKinematic);
+		Assert.False(model.GetComponent<PadInput>().enabled);
+		Assert.False(model.GetComponent<PlayerMovementMoter>().enabled);
+		Assert.False(model.GetComponent<SpecialSkillsController>().enabled);
+		Assert.True(model.animation.IsPlaying("rest"));
+		Assert.False(model.transform.Find("light").gameObject.activeSelf);
+		Assert.Equal(LayerMask.NameToLayer("myPlayer"), model.layer);
+		Transform gun = model.GetComponent<Weapon>().gunTransforms[0];
+		Assert.Equal("Hand", gun.parent.name);
+		Assert.Equal("Pistol", model.GetComponent<Weapon>().gunName);
+	}
+
+	[Fact]
+	public void AHeroWhoseGunItCannotUseGetsTheDefaultGun()
+	{
+		PlayerStoreData store = PlayerStoreData.Instance;
+		if (store.charData.Count < 2) store.charData.Add(new CharData(2) { isLocked = true });
+		store.charData[1].outfit.currentGunID = 72;
+		HeroMan hero = GameData.herohome.getAllHero(2);
+		Assert.True(hero.IsLock);
+		Assert.Equal("Lolita", hero.Name);
+		Assert.Equal(5011, hero.SkillItems.Single().SkillIDXML);
+		Assert.Equal(GameConstants.DefaultGunID, store.charData[1].outfit.currentGunID);
+		Assert.Equal("Hero2-pistol(Clone)", hero.HeroModel.name);
+	}
+
+	[Fact]
+	public void ThePlayerEnteringTheBattleShopTriggerAdvancesTheGuideAndTheTriggerGoes()
+	{
+		GameObject player = Program.BattleScene();
+		player.AddComponent<CapsuleCollider>();
+		player.transform.position = new Vector3(10, 0, 0);
+		string path = WritePrefab("ShopTrigger", "/: BattleShopTrigger SphereCollider\n/ SphereCollider.isTrigger = true\n");
+		GameObject trigger = GamePool.spawn(path, Vector3.zero, Quaternion.identity);
+		GuideProcessBase guide = GuideManager.Instance.GetGuide(GuideIdentifier.UseBattleShop);
+		Engine.Frame();
+		Assert.Equal(0, guide.Phase);
+		Assert.True(trigger.activeSelf);
+		player.transform.position = Vector3.zero;
+		Engine.Frame();
+		Assert.Equal(1, guide.Phase);
+		Assert.False(trigger.activeSelf);
+	}
+}
