@@ -46,5 +46,20 @@ public class GameUtil
 		}
 		return ray.GetPoint(-ray.origin.y / ray.direction.y);
 	}
+
+	/// <summary>Where a world point shows in the interface: the main camera's screen point in the
+	/// interface's units (CommonFunction.ScreenW/ScreenH) right of and below its top-left corner, as
+	/// GameUIAnchor.relativeOffset takes it.</summary>
+	public static Vector3 WorldToUIPosition(Vector3 worldPos)
+	{
+		Vector3 screen = VelteLix.GameData.camera.WorldToScreenPoint(worldPos);
+		return new Vector3(screen.x / Screen.width * CommonFunction.ScreenW, (Screen.height - screen.y) / Screen.height * CommonFunction.ScreenH, 0);
+	}
+
+	/// <summary>The offset of that length along dir.</summary>
+	public static Vector3 getDirDistancePos(Vector3 dir, float distance)
+	{
+		return dir.normalized * distance;
+	}
 	// end step 7
 }

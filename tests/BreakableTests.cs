@@ -29,7 +29,7 @@ public class BreakableTests : World
 		string path = WritePrefab(name, "/: " + component + " MeshRenderer BoxCollider Animation\nAnchor:\n"
 			+ "/ " + component + ".healthBarPrefab = Item/HealthBar\n/ " + component + ".healthBarAnchor = Anchor\n"
 			+ "/ " + component + ".mainRender = /\n/ GameObject.layer = " + layer + "\n" + values);
-		return GamePool.spawn(path, at, Quaternion.identity);
+		return (GameObject)Object.Instantiate(Resources.Load(path), at, Quaternion.identity);
 	}
 
 	[Fact]
@@ -61,6 +61,35 @@ public class BreakableTests : World
 		Assert.Equal(51, barrel.MaxLife);
 	}
 
+	/// <summary>A controller that counts what reaches it.</summary>
+	class Counting : DamagableItemController
+	{
+		public int hits, reports;
+		public Counting(DamagableItem item) : base(item) { }
+		public override void ApplyDamage(BuffDmgInfo buffDmg) { hits++; }
+		public override void SendDamageInfo() { reports++; }
+	}
+
+	[Fact]
+	public void ABrokenItemTakesNoMoreHitsButAnApplierlessOneAndASetControllerTakesTheHitsAndReportsEachSecond()
+	{
+		var item = Place("Crate3", "DamagableItem", "/ DamagableItem.objId = 1\n", Vector3.zero).GetComponent<DamagableItem>();
+		item.OnDamageApplying(120, player);
+		item.OnDamageApplying(10, null);
+		Assert.Equal(-30, item.Life);
+		item.OnDamageApplying(10, player);
+		Assert.Equal(-30, item.Life);
+
+		var other = Place("Crate4", "DamagableItem", "/ DamagableItem.objId = 1\n", Vector3.zero).GetComponent<DamagableItem>();
+		var controller = new Counting(other);
+		other.Controller = controller;
+		other.ApplyDamage(new BuffDmgInfo(30, 0, player));
+		Engine.Run(2.05f);
+		Assert.Equal(1, controller.hits);
+		Assert.Equal(100, other.Life);
+		Assert.Equal(3, controller.reports);
+	}
+
 	[Fact]
 	public void TheBarrelPlaysItsStagesAndGoesAfterItsDestroyClip()
 	{
@@ -77,9 +106,9 @@ public class BreakableTests : World
 		Assert.False(barrel.alive);
 		Assert.False(go.collider.enabled);
 		Engine.Run(0.5f);
-		Assert.True(go.activeSelf);
+		Assert.True(go != null);
 		Engine.Run(0.6f);
-		Assert.False(go.activeSelf);
+		Assert.True(go == null);
 	}
 
 	[Fact]
@@ -142,7 +171,7 @@ public class BreakableTests : World
 			+ "/ DefendBarrel.healthBarPrefab = Item/HealthBar\n/ DefendBarrel.healthBarAnchor = Anchor\n/ DefendBarrel.baseLife = 100\n"
 			+ "/ DefendBarrel.damageAnimations = Anim/f1, Anim/f2, Anim/f3\n/ Animation.clips = Anim/f1, Anim/f2, Anim/f3\n"
 			+ "/ SphereCollider.isTrigger = true\n/ SphereCollider.radius = 3\n/ GameObject.tag = ZombieTarget\n");
-		GameObject go = GamePool.spawn(path, Vector3.zero, Quaternion.identity);
+		var go = (GameObject)Object.Instantiate(Resources.Load(path));
 		go.name = "DefendModeFence";
 		var fence = go.GetComponent<DefendBarrel>();
 		var zombie = new GameObject("Zombie") { tag = "Zombie" };

@@ -52,14 +52,13 @@ public class HeroHomeTests : World
 		player.AddComponent<CapsuleCollider>();
 		player.transform.position = new Vector3(10, 0, 0);
 		string path = WritePrefab("ShopTrigger", "/: BattleShopTrigger SphereCollider\n/ SphereCollider.isTrigger = true\n");
-		GameObject trigger = GamePool.spawn(path, Vector3.zero, Quaternion.identity);
+		var trigger = (GameObject)Object.Instantiate(Resources.Load(path));
 		GuideProcessBase guide = GuideManager.Instance.GetGuide(GuideIdentifier.UseBattleShop);
 		Engine.Frame();
 		Assert.Equal(0, guide.Phase);
-		Assert.True(trigger.activeSelf);
 		player.transform.position = Vector3.zero;
 		Engine.Frame();
 		Assert.Equal(1, guide.Phase);
-		Assert.False(trigger.activeSelf);
+		Assert.True(trigger == null);
 	}
 }

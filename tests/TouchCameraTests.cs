@@ -14,10 +14,9 @@ public class TouchCameraTests : World
 		return new Vector3(x * UnityEngine.Screen.width / CommonFunction.ScreenW, y * UnityEngine.Screen.height / CommonFunction.ScreenH, 0);
 	}
 
-	[Fact]
-	public void TheLeftStickMovesThePlayerAndTheRightAimsAtTheNearestLiveZombieAndFires()
+	/// <summary>The sticks on the player, with the move stick left and the fire stick right of the interface's bottom.</summary>
+	static PadInput Pad(GameObject player)
 	{
-		GameObject player = Program.BattleScene();
 		var pad = new GameObject("Pad");
 		pad.SetActive(false);
 		pad.transform.parent = player.transform;
@@ -28,6 +27,14 @@ public class TouchCameraTests : World
 		input.fireContainer.transform.localPosition = new Vector3(300, -200, 0);
 		input.leftJoystick = new GameObject("Knob", typeof(UISprite), typeof(GameUIAnchor)).GetComponent<UISprite>();
 		pad.SetActive(true);
+		return input;
+	}
+
+	[Fact]
+	public void TheLeftStickMovesThePlayerAndTheRightAimsAtTheNearestLiveZombieAndFires()
+	{
+		GameObject player = Program.BattleScene();
+		PadInput input = Pad(player);
 		var zombies = new List<EnemyStatus>();
 		foreach (Vector3 at in new[] { new Vector3(3, 0, 1), new Vector3(3, 0, 0.2f), new Vector3(-3, 0, 0), new Vector3(9, 0, 0) })
 		{
@@ -55,6 +62,28 @@ public class TouchCameraTests : World
 		Assert.Equal(Vector2.zero, moter.moveDir);
 		Assert.Equal(Vector2.zero, moter.faceDir);
 		Assert.False(player.GetComponent<SinglePlayerController>().fire);
+		input.enabled = false;
+	}
+
+	[Fact]
+	public void AFingerOwnsOneStickOnlyAndOneSlidingIntoAStickClaimsIt()
+	{
+		GameObject player = Program.BattleScene();
+		PadInput input = Pad(player);
+		var fire = player.GetComponent<SinglePlayerController>();
+		float left = CommonFunction.ScreenW / 2 - 300, right = CommonFunction.ScreenW / 2 + 300;
+		TouchControl.instance.touchDown(1, 0, Screen(left, 120));
+		TouchControl.instance.move(1, 0, Screen(right, 120), Vector3.zero, Vector3.zero, Vector2.zero, true);
+		Engine.Frame();
+		Assert.False(fire.fire);
+		Assert.True(player.GetComponent<PlayerMovementMoter>().moveDir.x > 0);
+		TouchControl.instance.move(2, 1, Screen(right, 150), Vector3.zero, Vector3.zero, Vector2.zero, true);
+		Engine.Frame();
+		Assert.True(fire.fire);
+		TouchControl.instance.touchUp(2, 0, Screen(right, 120));
+		Engine.Frame();
+		Assert.Equal(Vector2.zero, player.GetComponent<PlayerMovementMoter>().moveDir);
+		Assert.True(fire.fire);
 		input.enabled = false;
 	}
 
@@ -87,15 +116,16 @@ public class TouchCameraTests : World
 		Engine.Run(1f);
 		Assert.Equal(20f, follow.distance, 1);
 
-		GameData.cameraTarget.transform.position = Vector3.zero;
+		TouchControl.instance.setMoveRange(new Rect());
+		GameData.cameraTarget.transform.position = new Vector3(200, 0, 200);
 		Engine.Frame();
-		Vector3 cam = Camera.main.transform.position, look = new Vector3(0, 1, 0);
+		Vector3 cam = Camera.main.transform.position, look = new Vector3(200, 1, 200);
 		var near = new GameObject("Near", typeof(BoxCollider));
 		near.transform.position = look;
 		new GameObject("Far", typeof(BoxCollider)).transform.position = cam + (look - cam) * 1.1f;
 		var ground = new GameObject("Ground", typeof(BoxCollider)) { layer = GameConstants.walkableLayer };
 		ground.GetComponent<BoxCollider>().size = new Vector3(100, 1, 100);
-		ground.transform.position = new Vector3(0, -1, 0);
+		ground.transform.position = new Vector3(200, -1, 200);
 		var got = new Dictionary<string, Events>();
 		Dispatcher.Method record = e => got[e.type] = e;
 		TouchControl.instance.addEventListener(Events.TOUCH_DOWN, record);
@@ -110,7 +140,7 @@ public class TouchCameraTests : World
 		Assert.Same(near, got[Events.TOUCH_CLICK].data.get("go"));
 		Vector3 world = (Vector3)got[Events.TOUCH_CLICK].data.get("worldPos");
 		Assert.Equal(-0.5f, world.y, 3);
-		Assert.Equal(0, world.x, 3);
+		Assert.Equal(200, world.x, 3);
 	}
 
 	[Fact]
