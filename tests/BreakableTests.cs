@@ -177,17 +177,22 @@ public class BreakableTests : World
 		var zombie = new GameObject("Zombie") { tag = "Zombie" };
 		UILabel mission = BattleSceneNGUI.instance.missionInfoLabel;
 		Assert.Equal(100, fence.MaxLife);
+		go.SendMessage("OnInitializeInstructor");
+		var marker = BattleSceneNGUI.instance.mainPanel.GetComponentInChildren<InstructedHealthObject>();
+		Assert.Same(go.transform.Find("Header"), marker.target);
 
 		fence.OnDamageApplying(30, player);
 		Assert.Equal(100, fence.Life);
 		fence.OnDamageApplying(30, zombie);
 		Assert.Equal(70, fence.Life);
+		Assert.Equal(0.7f, marker.healthPercentage, 3);
 		Assert.Equal("Defend the road block!", mission.text);
 		mission.text = "";
 		fence.OnDamageApplying(80, zombie);
 		Assert.Equal("", mission.text);
 		Assert.False(fence.alive);
 		Assert.False(go.collider.enabled);
+		Assert.True(marker.gameObject.activeSelf);
 
 		player.transform.position = new Vector3(0, 0, 1);
 		Engine.Run(2f);
