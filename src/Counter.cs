@@ -1,6 +1,18 @@
 /// <summary>
-/// Counter (统计): counts what the player does. Its members come with the steps that use them.
+/// Counter (统计): counts what the player does: heroes unlocked and weapons got.
 /// </summary>
 public class Counter
 {
+	public static int unlockCharCount;
+	public static int getWeaponCount;
+
+	public static void OnUnlockChar(int charID)
+	{
+		unlockCharCount++;
+	}
+
+	public static void OnGetWeapon()
+	{
+		getWeaponCount++;
+	}
 }

@@ -16,4 +16,8 @@ public class GameConstants
 	public const long MAX_NOT_SPEAK_PASS_TIME = 5000;
 	/// <summary>Seconds to wait for an answer before an order is asked again.</summary>
 	public const float requestServerMaxDelay = 10;
+	/// <summary>Layer of the NGUI interface.</summary>
+	public const int uiLayer = 8;
+	/// <summary>Whether a purchase with gold or diamonds asks the player to confirm first.</summary>
+	public const bool rechargeTwoAlert = false;
 }

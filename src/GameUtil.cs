@@ -14,4 +14,20 @@ public class GameUtil
 		}
 		go.renderer.material.color = color;
 	}
+
+	/// <summary>
+	/// Where the main camera shows a world point, as a GameUIAnchor's relativeOffset: from the
+	/// screen's centre, in screen sizes.
+	/// </summary>
+	public static Vector3 WorldToUIPosition(Vector3 worldPos)
+	{
+		Vector3 screen = Camera.main.WorldToScreenPoint(worldPos);
+		return new Vector3(screen.x / Screen.width - 0.5f, screen.y / Screen.height - 0.5f, 0f);
+	}
+
+	/// <summary>The offset of that distance along dir.</summary>
+	public static Vector3 getDirDistancePos(Vector3 dir, float distance)
+	{
+		return dir.normalized * distance;
+	}
 }

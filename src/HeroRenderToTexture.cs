@@ -1,6 +1,8 @@
+using UnityEngine;
+
 /// <summary>
-/// HeroRenderToTexture (英雄渲染到贴图): a plain type until the step that uses its members fills it.
+/// HeroRenderToTexture (英雄渲染到贴图): the object that draws a hero into a texture for the menus.
 /// </summary>
-public class HeroRenderToTexture
+public class HeroRenderToTexture : MonoBehaviour
 {
 }

@@ -1,9 +1,24 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
+using UnityEngine;
+
 /// <summary>
-/// PlayerStoreData (玩家存档数据): what the player owns and has chosen. Its members come with the
-/// steps that use them.
+/// PlayerStoreData (玩家存档数据): what the player owns and has chosen: gold and diamonds, guns,
+/// characters (the selected one 1-based), auto-fire, level, the maps open to play and the loading
+/// tips met. A new save starts with the default gun and the characters of
+/// config/data/PlayerCharData; SaveData writes it to the persistent data folder.
 /// </summary>
 public class PlayerStoreData
 {
+	/// <summary>What gold or diamonds are spent on.</summary>
+	public enum ConsumptionType
+	{
+		BuySelectLevelWeapon,
+		UnlockPlayer,
+		UnlockMap
+	}
+
 	private static PlayerStoreData _instance;
 
 	public static PlayerStoreData Instance
@@ -13,8 +28,100 @@ public class PlayerStoreData
 			if (_instance == null)
 			{
 				_instance = new PlayerStoreData();
+				_instance.guns.Add(new CharacterArmData { id = GameConstants.DefaultGunID });
+				_instance.charData = PlayerCharData.LoadData(string.Empty + SceneTools.LoadResources("config/data/PlayerCharData"));
 			}
 			return _instance;
+		}
+	}
+
+	public int gold;
+	public int diamond;
+	public bool AutoFire;
+	public int Level = 1;
+	public int MaxLevel = 1;
+	/// <summary>The map being played.</summary>
+	public int CurrentID;
+	public string heroNickName = string.Empty;
+	public int EnterStartCount;
+	/// <summary>1-based: character N is charData[N - 1].</summary>
+	public int selectedCharID = 1;
+	public List<PlayerCharData> charData = new List<PlayerCharData>();
+	public List<CharacterArmData> guns = new List<CharacterArmData>();
+	public List<int> accessableMaps = new List<int>();
+	public List<int> avaliableLoadingInfoIDs = new List<int>();
+
+	public int Gold { get { return gold; } }
+	public int Diamond { get { return diamond; } }
+
+	[XmlIgnore]
+	public PlayerCharData SelectedChar { get { return charData[selectedCharID - 1]; } }
+
+	/// <summary>Adds value (negative to spend) to the gold.</summary>
+	public void setGold(int value, ConsumptionType type, string describe)
+	{
+		gold += value;
+		Debug.Log("gold " + value + " (" + type + ": " + describe + "), now " + gold);
+	}
+
+	/// <summary>Adds value (negative to spend) to the diamonds.</summary>
+	public void setDiamond(int value, ConsumptionType type, string describe)
+	{
+		diamond += value;
+		Debug.Log("diamond " + value + " (" + type + ": " + describe + "), now " + diamond);
+	}
+
+	public bool HasGun(int id)
+	{
+		return GetGun(id) != null;
+	}
+
+	/// <summary>The owned gun of that id; null when not owned.</summary>
+	public CharacterArmData GetGun(int id)
+	{
+		foreach (CharacterArmData gun in guns)
+		{
+			if (gun.id == id) return gun;
+		}
+		return null;
+	}
+
+	/// <summary>Gives the player the gun at grade 0, once.</summary>
+	public void BuyGun(int id)
+	{
+		if (!HasGun(id))
+		{
+			guns.Add(new CharacterArmData { id = id });
+		}
+	}
+
+	/// <summary>The character (0-based) can use the gun when its shop lists it.</summary>
+	public bool CanUseGun(int gunID, int charIndex)
+	{
+		foreach (WeaponData weapon in StaticGameData.GetCharacterWeaponData(charIndex + 1))
+		{
+			if (weapon.id == gunID) return true;
+		}
+		return false;
+	}
+
+	public bool IsMapAccessable(int mapID)
+	{
+		return accessableMaps.Contains(mapID);
+	}
+
+	public bool HasLoadingInfo(int id)
+	{
+		return avaliableLoadingInfoIDs.Contains(id);
+	}
+
+	/// <summary>Writes the save to PlayerStoreData.xml in the persistent data folder.</summary>
+	public void SaveData()
+	{
+		XmlSerializer serializer = new XmlSerializer(typeof(PlayerStoreData));
+		using (FileStream stream = File.Create(Path.Combine(Application.persistentDataPath, "PlayerStoreData.xml")))
+		{
+			serializer.Serialize(stream, this);
 		}
 	}
 }

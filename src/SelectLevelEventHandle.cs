@@ -1,6 +1,16 @@
+using UnityEngine;
+using VelteLix;
+
 /// <summary>
-/// SelectLevelEventHandle (关卡选择): a plain type until the step that uses its members fills it.
+/// SelectLevelEventHandle (关卡选择): the select-level screen's handler (on its scene's object of that
+/// name); it keeps the task panel data shown last.
 /// </summary>
-public class SelectLevelEventHandle
+public class SelectLevelEventHandle : MonoBehaviour
 {
+	public LevelTaskPanelData levelTaskPanelData;
+
+	public void SetLevelTaskPanelData(LevelTaskPanelData data)
+	{
+		levelTaskPanelData = data;
+	}
 }

@@ -11,6 +11,8 @@ public class StaticGameData
 	static List<SceneData> sceneDatas;
 	static Dictionary<int, MonsterData> monsterDatas;
 	static Dictionary<int, DamagableItemZerosDataTest> damagableItemZerosDatasTest;
+	static List<LoadingInfo> loadingInfoList;
+	static List<ItemData> itemList;
 
 	static string LoadText(string name)
 	{
@@ -113,5 +115,25 @@ public class StaticGameData
 			if (data.objName == objName) return data;
 		}
 		return null;
+	}
+
+	/// <summary>The loading-screen tips.</summary>
+	public static List<LoadingInfo> LoadingInfoList
+	{
+		get
+		{
+			if (loadingInfoList == null) loadingInfoList = LoadingInfo.LoadData(LoadText("LoadingInfo"));
+			return loadingInfoList;
+		}
+	}
+
+	/// <summary>The shop's items.</summary>
+	public static List<ItemData> ItemList
+	{
+		get
+		{
+			if (itemList == null) itemList = ItemData.LoadData(LoadText("ItemData"));
+			return itemList;
+		}
 	}
 }

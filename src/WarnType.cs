@@ -1,6 +1,8 @@
 /// <summary>
-/// WarnType (代币类型): a plain type until the step that uses its members fills it.
+/// WarnType (代币类型): the money a warning or purchase is about.
 /// </summary>
-public class WarnType
+public enum WarnType
 {
+	Gold,
+	Diamond
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using VelteLix;
-using Dispatcher;
 
 namespace VelteLix
 {

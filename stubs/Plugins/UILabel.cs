@@ -1,2 +1,8 @@
-// Stand-in for NGUI's UILabel (not served by any registry): nothing is drawn; its members come with the steps that use them.
-public class UILabel : UIWidget { }
+// Stand-in for NGUI's UILabel (not served by any registry): nothing is drawn; it keeps its text and
+// line settings.
+public class UILabel : UIWidget
+{
+	public string text = string.Empty;
+	public bool multiLine = true;
+	public int lineWidth;
+}

@@ -1,2 +1,8 @@
-// Stand-in for NGUI's UIPanel (not served by any registry): a plain type until a step uses its members.
-public class UIPanel : UnityEngine.MonoBehaviour { }
+// Stand-in for NGUI's UIPanel (not served by any registry): nothing is drawn; its alpha fades every
+// widget under it, as NGUI's does.
+using UnityEngine;
+
+public class UIPanel : MonoBehaviour
+{
+	public float alpha = 1f;
+}

@@ -1,2 +1,5 @@
-// Stand-in for NGUI's UIRoot (not served by any registry): a plain type until a step uses its members.
-public class UIRoot : UnityEngine.MonoBehaviour { }
+// Stand-in for NGUI's UIRoot (not served by any registry): the root object of the NGUI interface,
+// under which the UI camera and panels sit.
+using UnityEngine;
+
+public class UIRoot : MonoBehaviour { }

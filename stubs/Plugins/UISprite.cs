@@ -1,2 +1,6 @@
-// Stand-in for NGUI's UISprite (not served by any registry): nothing is drawn; its members come with the steps that use them.
-public class UISprite : UIWidget { }
+// Stand-in for NGUI's UISprite (not served by any registry): nothing is drawn; it keeps the name of
+// the atlas sprite it shows.
+public class UISprite : UIWidget
+{
+	public string spriteName = string.Empty;
+}

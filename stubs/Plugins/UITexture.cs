@@ -1,2 +1,20 @@
-// Stand-in for NGUI's UITexture (not served by any registry): nothing is drawn; its members come with the steps that use them.
-public class UITexture : UIWidget { }
+// Stand-in for NGUI's UITexture (not served by any registry): nothing is drawn; it keeps its texture
+// and a material of its own.
+using UnityEngine;
+
+public class UITexture : UIWidget
+{
+	Material mMaterial;
+
+	public Texture mainTexture;
+
+	public Material material
+	{
+		get
+		{
+			if (mMaterial == null) mMaterial = (Material)System.Activator.CreateInstance(typeof(Material), true);
+			return mMaterial;
+		}
+		set { mMaterial = value; }
+	}
+}

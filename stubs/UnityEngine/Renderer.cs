@@ -60,5 +60,15 @@ namespace UnityEngine
 		}
 
 		public void SetColor(string propertyName, Color color) { colors[propertyName] = color; }
+
+		readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
+		readonly Dictionary<string, Vector2> scales = new Dictionary<string, Vector2>();
+		readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
+
+		public Texture mainTexture { get { Texture t; return textures.TryGetValue("_MainTex", out t) ? t : null; } set { textures["_MainTex"] = value; } }
+		public void SetTextureScale(string propertyName, Vector2 scale) { scales[propertyName] = scale; }
+		public Vector2 GetTextureScale(string propertyName) { Vector2 v; return scales.TryGetValue(propertyName, out v) ? v : Vector2.one; }
+		public void SetTextureOffset(string propertyName, Vector2 offset) { offsets[propertyName] = offset; }
+		public Vector2 GetTextureOffset(string propertyName) { Vector2 v; return offsets.TryGetValue(propertyName, out v) ? v : Vector2.zero; }
 	}
 }

@@ -87,6 +87,8 @@ namespace UnityEngine
 		public string error { get { return done ? err : null; } }
 		public byte[] bytes { get { return done ? data : new byte[0]; } }
 		public string text { get { return done ? Encoding.UTF8.GetString(data).TrimStart('\uFEFF') : ""; } }
+		/// <summary>The downloaded image as a texture (art is blank: it holds no pixels); null before it is done, on an error or with no bytes.</summary>
+		public Texture2D texture { get { return done && err == null && data != null && data.Length > 0 ? new Texture2D() : null; } }
 		public Dictionary<string, string> responseHeaders { get { return headers; } }
 
 		internal static string EscapeURL(string s) { return Uri.EscapeDataString(s); }

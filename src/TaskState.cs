@@ -1,0 +1,8 @@
+/// <summary>
+/// Where a mission stands.
+/// </summary>
+public enum TaskState
+{
+	Doing,
+	Finished
+}
