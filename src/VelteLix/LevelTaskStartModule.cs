@@ -225,7 +225,7 @@ namespace VelteLix
             {
                 if (PlayerStoreData.Instance.Gold >= weaponPriceData._buyPrice)
                 {
-                    PlayerStoreData.Instance.setDiamond(-weaponPriceData._buyPrice, PlayerStoreData.ConsumptionType.BuySelectLevelWeapon, "购买关卡界面推荐武器" + GameData.tuijianGunId);
+                    PlayerStoreData.Instance.setGold(-weaponPriceData._buyPrice, PlayerStoreData.ConsumptionType.BuySelectLevelWeapon, "购买关卡界面推荐武器" + GameData.tuijianGunId);
                     giveXuanGuanTuiJianGun();
                 }
                 else

@@ -47,9 +47,6 @@ namespace VelteLix
         {
             _lookAtGo = targetGo;
 
-            // _lookAtGo is cleared right after assignment, so the branch below always takes the
-            // remove path.
-            _lookAtGo = null;
             if (_lookAtGo != null)
             {
                 addEventListener(Events.ENTER_FRAME, enterFrame);
