@@ -81,9 +81,10 @@ public class CommonFunction
 		Debug.Log("success: " + text);
 	}
 
-	/// <summary>The player's character in the scene (tagged Player).</summary>
-	public static GameObject getMainPlayer(bool includeInactive)
+	/// <summary>The player's character (tagged "Player"); refresh looks for it afresh.</summary>
+	public static GameObject getMainPlayer(bool refresh)
 	{
-		return GameObject.FindWithTag("Player");
+		GameObject[] players = FindTag.instance.finds("Player", refresh);
+		return players.Length > 0 ? players[0] : null;
 	}
 }

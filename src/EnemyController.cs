@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// EnemyController: a plain type until the step that uses its members fills it.
+/// EnemyController: its members come with the steps that use them.
 /// </summary>
 public class EnemyController : MonoBehaviour
 {
