@@ -26,6 +26,44 @@ public static class Program
 		GameData.webOrderRecvMap = XMLParser.parserWebOrderRecvXML(Resources.Load("config/webOrderRecv").ToString());
 		GameData.socket = new Sockets();
 		GamePool.instance.parseLibraryXML();
+		PlaceKeptObjects();
+		Engine.levelLoaded = PlaceScene;
 		Debug.Log("tables loaded: " + GameData.roleLevelXMLMap.count + " role levels, " + GameData.shopGoodsListXMLMap.count + " shop goods, " + GameData.headLabelXMLMap.count + " head labels");
+	}
+
+	/// <summary>The first scene's objects kept across scenes: the player's info (with the music's
+	/// AudioSource), the NGUI root with its camera and panels, and the 3D anchor of head labels and texts.</summary>
+	static void PlaceKeptObjects()
+	{
+		var info = new GameObject("GlobalPlayerInfo", typeof(GlobalPlayerInfo), typeof(AudioSource));
+		UnityEngine.Object.DontDestroyOnLoad(info);
+		var ui = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/UIRoot"));
+		ui.name = "UIRoot";
+		UnityEngine.Object.DontDestroyOnLoad(ui);
+		GameData.nguiRootGO = ui;
+		GameData.nguiRoot = ui.GetComponent<UIRoot>();
+		GameData.ngui2DCamera = ui.transform.Find("Camera").gameObject;
+		GameData.HpPanel = ui.transform.Find("HpPanel").GetComponent<UIPanel>();
+		GameData.ThreeDTalkPanel = ui.transform.Find("ThreeDTalkPanel").GetComponent<UIPanel>();
+		GameData.ui3DAnchorGO = new GameObject("UI3DAnchor");
+		UnityEngine.Object.DontDestroyOnLoad(GameData.ui3DAnchorGO);
+	}
+
+	/// <summary>What a scene holds, put in place when the game loads it (SceneObjects/&lt;scene&gt;; the
+	/// battle scenes share one): the loading screen goes under the NGUI root, as the Loading scene's UI.</summary>
+	static void PlaceScene(string name)
+	{
+		if (name == "Loading")
+		{
+			var view = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/View/LoadingView"));
+			view.name = "LoadingView";
+			view.transform.parent = GameData.nguiRootGO.transform;
+			return;
+		}
+		string key = name.StartsWith("scene_") ? "Battle" : name;
+		var prefab = Resources.Load("SceneObjects/" + key) as GameObject;
+		if (prefab == null) return;
+		var go = (GameObject)UnityEngine.Object.Instantiate(prefab);
+		go.name = key;
 	}
 }

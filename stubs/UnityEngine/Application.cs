@@ -43,6 +43,7 @@ namespace UnityEngine
 		{
 			Engine.UnloadScene();
 			loadedLevelName = name;
+			if (Engine.levelLoaded != null) Engine.levelLoaded(name);
 		}
 
 		public static AsyncOperation LoadLevelAsync(string name)

@@ -52,6 +52,10 @@ namespace UnityEngine
 			invokes.RemoveAll(i => !kept(i.owner.gameObject));
 		}
 
+		/// <summary>The host's part in a scene load: scenes are not written, so the host puts the named
+		/// scene's objects in place here (called after the old scene's objects go).</summary>
+		public static Action<string> levelLoaded;
+
 		/// <summary>The objects at the root of the world.</summary>
 		public static List<GameObject> Roots() { return SceneObjects().Where(o => o.transform.parent == null).ToList(); }
 
