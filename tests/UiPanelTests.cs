@@ -1,0 +1,152 @@
+using System.Linq;
+using UnityEngine;
+using VelteLix;
+using Xunit;
+
+/// <summary>The UI modules and panels, on the scenes the start puts in place as the game loads them.</summary>
+public class UiPanelTests : World, System.IDisposable
+{
+	/// <summary>A loading screen left under the kept NGUI root would load its level in a later test.</summary>
+	public void Dispose()
+	{
+		foreach (LoadingView view in GameData.nguiRootGO.GetComponentsInChildren<LoadingView>(true)) Object.DestroyImmediate(view.gameObject);
+	}
+
+	static PlayerStoreData Save { get { return PlayerStoreData.Instance; } }
+
+	static T Find<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
+
+	static void Click(Component c) { c.gameObject.SendMessage("OnClick"); }
+
+	static void Click(GameObject go) { go.SendMessage("OnClick"); }
+
+	/// <summary>Shows the map's task panel until it recommends the gun of that sprite (the pick is random).</summary>
+	static LevelTaskStartView ShowTask(int mapID, params string[] gunSprites)
+	{
+		LevelTaskStartView view = null;
+		for (int i = 0; i < 50; i++)
+		{
+			LevelTaskStartModule.instance.ShowStartTaskBattle(mapID);
+			view = Find<LevelTaskStartView>("LevelTaskStartView");
+			if (gunSprites.Length == 0 || gunSprites.Contains(view.Tu_TuiJianWuqi.spriteName)) break;
+		}
+		return view;
+	}
+
+	[Fact]
+	public void LoadingScreenShowsTipsChangesItsTextLoadsTheLevelAndHidesWhenTheBattleIsReady()
+	{
+		GlobalPlayerInfo.instance.currentMapID = 101;
+		GlobalPlayerInfo.instance.nextLevelName = "scene_1";
+		SceneTools.LoadLevelAsync("Loading");
+		Engine.Frame();
+		var view = Find<LoadingView>("LoadingView");
+		Assert.Equal("Tip", view.TiShiLabel.text);
+		Assert.Equal("Survival", view.TitleLabel.text);
+		Assert.Equal("Loading.", view.LoadingLabel.text);
+		Assert.Equal("scene_1", Application.loadedLevelName);
+		Assert.NotNull(GameObject.Find("BattleSceneManager"));
+		Assert.True(Engine.RunUntil(() => !view.gameObject.activeSelf, 3));
+
+		// A level with no battle to wait for: the text steps on every 1.5 s and the screen stays.
+		GlobalPlayerInfo.instance.nextLevelName = "level_2";
+		SceneTools.LoadLevelAsync("Loading");
+		Engine.Frame();
+		view = Find<LoadingView>("LoadingView");
+		Engine.Run(1.6f);
+		Assert.Equal("Loading..", view.LoadingLabel.text);
+		Engine.Run(1.5f);
+		Assert.Equal("Loading...", view.LoadingLabel.text);
+		Assert.True(view.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void TaskPanelFillsTheMissionsAndGunTogglesAutoFireAndStartLeavesForLoading()
+	{
+		SceneTools.LoadLevel("SelectLevel");
+		var view = ShowTask(101);
+		Assert.True(view.gameObject.activeSelf);
+		Assert.Equal("scene_1", GlobalPlayerInfo.instance.nextLevelName);
+		Assert.Equal("Outskirts", view.LevelTaskTitle.text);
+		var module = LevelTaskStartModule.instance;
+		Assert.Equal(new[] { "Kill 30 zombies", "Finish in 3 minutes", "Keep 50% health" }, module.LevelMissionStrs.Select(l => l.text));
+		Assert.Equal("0/30", module.TaskNumbers[0].text);
+		Assert.Equal("bg_mission_2", module.TaskMissionPics[1].spriteName);
+		Assert.Contains(view.Tu_TuiJianWuqi.spriteName, new[] { "bg_Pistol", "bg_Shotgun" });
+
+		bool auto = Save.AutoFire;
+		Click(view.btnAutoFire);
+		Assert.Equal(!auto, Save.AutoFire);
+		Assert.Equal(!auto, view.Tu_AutoFire.gameObject.activeSelf);
+
+		int entered = Save.EnterStartCount;
+		Click(view.BtnStart);
+		Assert.False(view.gameObject.activeSelf);
+		Engine.Frame();
+		Assert.Equal(entered + 1, Save.EnterStartCount);
+		Assert.Equal("Loading", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void ChangeEquipsAnOwnedGunOrBuysItInItsMoneyAndShortOfMoneyOpensThePurchasePanel()
+	{
+		SceneTools.LoadLevel("SelectLevel");
+		Save.MaxLevel = 20;
+		Save.guns.RemoveAll(g => g.id == 72);
+		Save.gold = 1000;
+		Save.diamond = 500;
+		MoneyPurchasePanel.current = null;
+		var view = ShowTask(101, "bg_Shotgun");
+		Click(view.Btn_Change);
+		Assert.Equal(WarnType.Gold, MoneyPurchasePanel.current.warnType);
+		Assert.Equal(1000, Save.Gold);
+		Assert.False(Save.HasGun(72));
+
+		// The shotgun costs 500 + 1000 gold, paid in gold: the diamonds stay.
+		Save.gold = 2000;
+		Click(view.Btn_Change);
+		Assert.Equal(500, Save.Gold);
+		Assert.Equal(500, Save.Diamond);
+		Assert.True(Save.HasGun(72));
+		Assert.Equal(72, Save.SelectedChar.outfit.currentGunID);
+		Assert.Equal("Loading", Application.loadedLevelName);
+
+		// Owned: equipped, nothing paid.
+		SceneTools.LoadLevel("SelectLevel");
+		view = ShowTask(101, "bg_Pistol");
+		Click(view.Btn_Change);
+		Assert.Equal(1, Save.SelectedChar.outfit.currentGunID);
+		Assert.Equal(500, Save.Gold);
+
+		// Diamond-priced guns of map 201: the machine gun (20 + 10) or the rocket (60 + 10).
+		SceneTools.LoadLevel("SelectLevel");
+		Save.guns.RemoveAll(g => g.id == 82 || g.id == 101);
+		view = ShowTask(201);
+		int price = view.Tu_TuiJianWuqi.spriteName == "bg_MachineGun" ? 30 : 70;
+		Click(view.Btn_Change);
+		Assert.Equal(500 - price, Save.Diamond);
+		Assert.Equal(500, Save.Gold);
+	}
+
+	[Fact]
+	public void MapUnlockShowsTheCostYesUnlocksThroughTheLevelClickAndNoOnlyHides()
+	{
+		SceneTools.LoadLevel("SelectLevel");
+		var levelClick = Find<LevelClick>("SelectLevelEventHandle");
+		Save.accessableMaps.Remove(201);
+		Save.diamond = 80;
+		UnLockMapModule.instance.PopUnLockScenePanel(201, levelClick, 50);
+		var view = Find<UnLockMapView>("UnLockMapView");
+		Assert.Equal("50", view.DiamondCountLabel.text);
+		Click(view.NoButton);
+		Assert.False(view.gameObject.activeSelf);
+		Assert.False(Save.IsMapAccessable(201));
+		Engine.Frame();
+
+		UnLockMapModule.instance.PopUnLockScenePanel(201, levelClick, 50);
+		Click(view.YesButton);
+		Assert.False(view.gameObject.activeSelf);
+		Assert.True(Save.IsMapAccessable(201));
+		Assert.Equal(30, Save.Diamond);
+	}
+}
