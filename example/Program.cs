@@ -42,7 +42,7 @@ public static class Program
 		UnityEngine.Object.DontDestroyOnLoad(ui);
 		GameData.nguiRootGO = ui;
 		GameData.nguiRoot = ui.GetComponent<UIRoot>();
-		GameData.ngui2DCamera = ui.transform.Find("Camera").gameObject;
+		GameData.ngui2DCamera = ui.transform.Find("UICamera").gameObject;
 		GameData.HpPanel = ui.transform.Find("HpPanel").GetComponent<UIPanel>();
 		GameData.ThreeDTalkPanel = ui.transform.Find("ThreeDTalkPanel").GetComponent<UIPanel>();
 		GameData.ui3DAnchorGO = new GameObject("UI3DAnchor");

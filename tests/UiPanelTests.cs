@@ -149,4 +149,111 @@ public class UiPanelTests : World, System.IDisposable
 		Assert.True(Save.IsMapAccessable(201));
 		Assert.Equal(30, Save.Diamond);
 	}
+
+	[Fact]
+	public void NewItemCardSlidesInAndAClickOnItOpensTheShopOnThatItem()
+	{
+		SceneTools.LoadLevel("SelectLevel");
+		var alert = Find<NewShopItemAlert>("NewShopItemAlert");
+		alert.Show(2005, AlertType.UpgradeSkill);
+		// Where the card ends (x 855..1024 of the 1024 x 768 layout): still off there at first.
+		Input.Click(new Vector3(900, 768 - 500, 0));
+		Engine.Frame();
+		Assert.Equal("SelectLevel", Application.loadedLevelName);
+		Engine.Run(2f);
+		Input.Click(new Vector3(900, 768 - 500, 0));
+		Engine.Frame();
+		Assert.Equal("Shop", Application.loadedLevelName);
+		Assert.Equal("SelectLevel", GlobalPlayerInfo.instance.lastLevelName);
+		Assert.Equal(ShopCategory.Skill, GlobalPlayerInfo.instance.shopSceneInfo.defaultCategory);
+		Assert.Equal(2005, GlobalPlayerInfo.instance.shopSceneInfo.defaultItemID);
+	}
+
+	[Fact]
+	public void HeroUnlockShowsThePriceAndTakesGoldOrDiamondsOrElseOpensThePurchasePanel()
+	{
+		SceneTools.LoadLevel("SelectHero");
+		Engine.Frame();
+		var panel = Find<WarnPanleCenter>("WarnPanel");
+		panel.UnLockWho(1);
+		Assert.Equal("X8000", panel.tokenNum.text);
+		Assert.Equal("icon_gold", panel.Dfi.mainTexture.name);
+		Assert.True(panel.GetComponent<UIPanel>().enabled);
+
+		Save.charData[1].isLocked = true;
+		Save.selectedCharID = 2;
+		Save.gold = 100;
+		MoneyPurchasePanel.current = null;
+		panel.GetHeroModelByPay(2);
+		Assert.True(Save.charData[1].isLocked);
+		Assert.Equal(100, Save.Gold);
+		Assert.Equal(WarnType.Gold, MoneyPurchasePanel.current.warnType);
+		Assert.Equal("Lolita", MoneyPurchasePanel.current.goodsName);
+
+		Save.gold = 9000;
+		panel.GetHeroModelByPay(2);
+		Assert.False(Save.charData[1].isLocked);
+		Assert.Equal(1000, Save.Gold);
+		Assert.Equal("1000", Find<UILabel>("Gold").text);
+		Assert.True(FightRankDataManager.Instance.heroScores.ContainsKey(2));
+
+		// Slayer's 50 is in diamonds.
+		Save.charData[2].isLocked = true;
+		Save.selectedCharID = 3;
+		Save.diamond = 60;
+		panel.GetHeroModelByPay(3);
+		Assert.False(Save.charData[2].isLocked);
+		Assert.Equal(10, Save.Diamond);
+		Assert.Equal(1000, Save.Gold);
+	}
+
+	[Fact]
+	public void NotEnoughWarningsShowTheGoldOrDiamondPanel()
+	{
+		SceneTools.LoadLevel("SelectHero");
+		Engine.Frame();
+		var panel = Find<WarnPanleCenter>("WarnPanel");
+		panel.ShowWarningBorads(true, false);
+		Assert.Equal("Not enough gold.", panel.warnStrTwo.text);
+		Assert.True(panel.GetComponent<UIPanel>().enabled);
+		Assert.Equal("NoGlodToPay", panel.btnSure.transform.parent.GetComponent<UIButtonMessage>().functionName);
+		Assert.False(Find<RotateHero>("Camera").enabled);
+
+		panel.NotEnoughDFIBorads(false, true);
+		Engine.Frame();
+		var board = GameObject.Find("Anchor").GetComponentInChildren<NotEnoughTokenPanel>();
+		Assert.Equal("Not enough diamonds.", board.NotTokenStr.text);
+		Assert.Equal("Yes", board.SureBtn.text);
+		Assert.False(Find<RotateHero>("Camera").listening);
+	}
+
+	[Fact]
+	public void GiftButtonOpensItsBagAndCloseHidesThePanel()
+	{
+		SceneTools.LoadLevel("SelectLevel");
+		var bags = Find<AddUpChongZhi>("FirstChongZhiPanel").giftBags;
+		Click(GameObject.Find("Gift2"));
+		Assert.Equal(new[] { false, true, false }, bags.Select(b => b.activeSelf));
+		Click(GameObject.Find("Close"));
+		Assert.Null(GameObject.Find("FirstChongZhiPanel_new"));
+	}
+
+	[Fact]
+	public void DialogueActorIsKeptWhileEnabledDuringADialogue()
+	{
+		SceneTools.LoadLevel("scene_1");
+		var talk = SceneTalkManager.instance;
+		var role = new GameObject("Npc");
+		role.SetActive(false);
+		role.AddComponent<SceneTalkID>().RoleID = "npc1";
+		role.SetActive(true);
+		Assert.False(talk.roles.ContainsKey("npc1"));
+
+		talk.isStart = true;
+		role.SetActive(false);
+		role.SetActive(true);
+		Assert.Same(role, talk.roles["npc1"]);
+		role.SetActive(false);
+		Assert.False(talk.roles.ContainsKey("npc1"));
+	}
 }
