@@ -11,6 +11,7 @@ public static class Program
 	{
 		float seconds = args.Length > 0 ? float.Parse(args[0], CultureInfo.InvariantCulture) : 3f;
 		Boot();
+		BattleScene();
 		Engine.Run(seconds);
 		Debug.Log("ran " + Time.frameCount + " frames, " + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + " s");
 	}
@@ -31,6 +32,24 @@ public static class Program
 		Debug.Log("tables loaded: " + GameData.roleLevelXMLMap.count + " role levels, " + GameData.shopGoodsListXMLMap.count + " shop goods, " + GameData.headLabelXMLMap.count + " head labels");
 	}
 
+	// step 5
+	/// <summary>What the battle scene holds: the scene's manager, its interface with the UI camera, and
+	/// the player's character with its controller in use (the player's global info is boot's). Gives
+	/// the player.</summary>
+	public static GameObject BattleScene()
+	{
+		var manager = new GameObject("BattleSceneManager", typeof(BattleSceneManager));
+		new GameObject("SceneTalkManager", typeof(SceneTalkManager));
+		SceneTalkManager.instance.battleSceneManager = manager.GetComponent<BattleSceneManager>();
+		var ui = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/Prefab/BattleSceneNGUI"));
+		GameData.ngui2DCamera = ui.transform.Find("Camera").gameObject;
+		var player = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Char/Player"));
+		player.GetComponent<PlayerController>().SetUse(new PlayerControllerImp());
+		return player;
+	}
+	// end step 5
+
+	// step 8
 	/// <summary>The first scene's objects kept across scenes: the player's info (with the music's
 	/// AudioSource), the NGUI root with its camera and panels, and the 3D anchor of head labels and texts.</summary>
 	static void PlaceKeptObjects()
@@ -66,4 +85,5 @@ public static class Program
 		var go = (GameObject)UnityEngine.Object.Instantiate(prefab);
 		go.name = key;
 	}
+	// end step 8
 }

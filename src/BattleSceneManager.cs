@@ -2,11 +2,36 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// BattleSceneManager (战斗场景管理): on the battle scene's object of that name. At start it preloads
-/// the map's pooled resources, then calls OnInitializeFinished.
+/// BattleSceneManager (战斗场景管理): the battle scene's manager, on the scene's "BattleSceneManager"
+/// object: it pauses and resumes the game. At start it preloads the map's pooled resources, then
+/// calls OnInitializeFinished.
 /// </summary>
 public class BattleSceneManager : MonoBehaviour
 {
+	public bool isPaused;
+	private bool pendingPause;
+
+	/// <summary>Pauses (time stands still) or resumes the game, after delay seconds when delay is above 0.</summary>
+	public void PauseGame(bool pause, float delay)
+	{
+		pendingPause = pause;
+		if (delay > 0f)
+		{
+			Invoke("ApplyPause", delay);
+		}
+		else
+		{
+			ApplyPause();
+		}
+	}
+
+	private void ApplyPause()
+	{
+		isPaused = pendingPause;
+		Time.timeScale = isPaused ? 0f : 1f;
+	}
+
+	// step 8: the scene's initialization
 	public OnVoidDelegate OnInitializeFinished;
 
 	void Start()
@@ -22,4 +47,5 @@ public class BattleSceneManager : MonoBehaviour
 			OnInitializeFinished();
 		}
 	}
+	// end step 8
 }

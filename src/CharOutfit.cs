@@ -1,10 +1,7 @@
-using System.Xml.Serialization;
-
 /// <summary>
-/// What a character wears: the gun in its hands.
+/// CharOutfit: what a character wears into battle: the id of its gun.
 /// </summary>
 public class CharOutfit
 {
-	[XmlAttribute]
 	public int currentGunID = GameConstants.DefaultGunID;
 }

@@ -1,12 +1,25 @@
 using System.Xml.Serialization;
 
 /// <summary>
-/// A gun the player owns: its weapon id and upgrade grade (an index into the weapon's power).
+/// CharacterArmData: a gun the player owns: its weapon id and upgrade grade (an index into the
+/// weapon's power).
 /// </summary>
 public class CharacterArmData
 {
-	[XmlAttribute]
 	public int id;
+
+	public CharacterArmData(int id)
+	{
+		this.id = id;
+	}
+
+	// step 8
 	[XmlAttribute]
 	public int grade;
+
+	/// <summary>For the save's reader.</summary>
+	public CharacterArmData()
+	{
+	}
+	// end step 8
 }

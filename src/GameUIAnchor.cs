@@ -1,19 +1,22 @@
 using UnityEngine;
 
 /// <summary>
-/// GameUIAnchor: keeps a UI object at a place on the screen: relativeOffset from the screen's centre,
-/// in screen sizes (0.5 is the right or top edge), seen through the UI camera. It is applied each
-/// frame, and at once by refresh().
+/// GameUIAnchor: keeps a UI object at a place on the screen: relativeOffset is its offset in pixels
+/// right of and below its panel's top-left corner, as the UI camera draws it. refresh() puts it there,
+/// and it is put there again each frame.
 /// </summary>
 public class GameUIAnchor : MonoBehaviour
 {
-	public Camera uiCamera;
 	public Vector2 relativeOffset = Vector2.zero;
+	/// <summary>The camera that draws the interface; without one the anchor does not place the object.</summary>
+	public Camera uiCamera;
 
+	// step 8
 	void Update()
 	{
 		refresh();
 	}
+	// end step 8
 
 	public void refresh()
 	{
@@ -21,9 +24,6 @@ public class GameUIAnchor : MonoBehaviour
 		{
 			return;
 		}
-		Transform cam = uiCamera.transform;
-		float depth = Vector3.Dot(transform.position - cam.position, cam.forward);
-		Vector3 screen = new Vector3(Screen.width * (0.5f + relativeOffset.x), Screen.height * (0.5f + relativeOffset.y), depth);
-		transform.position = uiCamera.ScreenToWorldPoint(screen);
+		transform.localPosition = new Vector3(relativeOffset.x, -relativeOffset.y, transform.localPosition.z);
 	}
 }

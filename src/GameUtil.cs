@@ -16,13 +16,13 @@ public class GameUtil
 	}
 
 	/// <summary>
-	/// Where the main camera shows a world point, as a GameUIAnchor's relativeOffset: from the
-	/// screen's centre, in screen sizes.
+	/// Where the main camera shows a world point, as a GameUIAnchor's relativeOffset: pixels right
+	/// of and below the screen's top-left corner.
 	/// </summary>
 	public static Vector3 WorldToUIPosition(Vector3 worldPos)
 	{
 		Vector3 screen = Camera.main.WorldToScreenPoint(worldPos);
-		return new Vector3(screen.x / Screen.width - 0.5f, screen.y / Screen.height - 0.5f, 0f);
+		return new Vector3(screen.x, Screen.height - screen.y, 0f);
 	}
 
 	/// <summary>The offset of that distance along dir.</summary>

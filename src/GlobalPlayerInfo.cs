@@ -2,13 +2,18 @@ using UnityEngine;
 
 /// <summary>
 /// GlobalPlayerInfo (玩家全局信息): the player's state across scenes, on an object that boot keeps
-/// (DontDestroyOnLoad) with the background music's AudioSource: the level to load next and the one
-/// left, the map chosen, the pay channel, what the Shop opens on, and the selected character.
+/// (DontDestroyOnLoad) with the background music's AudioSource: the mode of the game being played,
+/// the level to load next and the one left, the map chosen, the pay channel, what the Shop opens on,
+/// and the selected character.
 /// </summary>
 public class GlobalPlayerInfo : MonoBehaviour
 {
 	public static GlobalPlayerInfo instance;
 
+	// step 5
+	public GameMode currentGameMode = GameMode.SingleMission;
+
+	// step 8
 	public string nextLevelName = string.Empty;
 	public string lastLevelName = string.Empty;
 	public int currentMapID;
@@ -21,6 +26,7 @@ public class GlobalPlayerInfo : MonoBehaviour
 	{
 		get { return PlayerStoreData.Instance.selectedCharID; }
 	}
+	// end step 8
 
 	void Awake()
 	{

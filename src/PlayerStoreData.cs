@@ -4,21 +4,13 @@ using System.Xml.Serialization;
 using UnityEngine;
 
 /// <summary>
-/// PlayerStoreData (玩家存档数据): what the player owns and has chosen: gold and diamonds, guns,
-/// characters (the selected one 1-based), auto-fire, level, the maps open to play and the loading
-/// tips met. A new save starts with the default gun and the characters of
-/// config/data/PlayerCharData; SaveData writes it to the persistent data folder.
+/// PlayerStoreData (玩家存档数据): what the player owns and has chosen: the characters with their
+/// outfits, the selected one, the guns owned, gold and diamonds, auto-fire, level, the maps open to
+/// play and the loading tips met. A new store holds the characters of config/data/CharData (the
+/// first one unlocked) and the default gun; SaveData writes it to the persistent data folder.
 /// </summary>
 public class PlayerStoreData
 {
-	/// <summary>What gold or diamonds are spent on.</summary>
-	public enum ConsumptionType
-	{
-		BuySelectLevelWeapon,
-		UnlockPlayer,
-		UnlockMap
-	}
-
 	private static PlayerStoreData _instance;
 
 	public static PlayerStoreData Instance
@@ -28,11 +20,49 @@ public class PlayerStoreData
 			if (_instance == null)
 			{
 				_instance = new PlayerStoreData();
-				_instance.guns.Add(new CharacterArmData { id = GameConstants.DefaultGunID });
-				_instance.charData = PlayerCharData.LoadData(string.Empty + SceneTools.LoadResources("config/data/PlayerCharData"));
 			}
 			return _instance;
 		}
+	}
+
+	// step 5: characters, selected character, owned guns
+	/// <summary>The characters, charData[charID - 1].</summary>
+	public List<CharData> charData = new List<CharData>();
+	/// <summary>The selected character's id, 1-based.</summary>
+	public int selectedCharID = 1;
+	/// <summary>The guns the player owns.</summary>
+	public List<CharacterArmData> guns = new List<CharacterArmData>();
+
+	public PlayerStoreData()
+	{
+		charData = CharData.LoadData(string.Empty + SceneTools.LoadResources("config/data/CharData"));
+		guns.Add(new CharacterArmData(GameConstants.DefaultGunID));
+	}
+
+	[XmlIgnore]
+	public CharData SelectedChar
+	{
+		get { return charData[selectedCharID - 1]; }
+	}
+
+	/// <summary>Whether the player owns the gun of that id.</summary>
+	public bool HasGun(int gunID)
+	{
+		foreach (CharacterArmData gun in guns)
+		{
+			if (gun.id == gunID) return true;
+		}
+		return false;
+	}
+	// end step 5
+
+	// step 8: money, guns bought, auto-fire, level, maps, loading tips, the save
+	/// <summary>What gold or diamonds are spent on.</summary>
+	public enum ConsumptionType
+	{
+		BuySelectLevelWeapon,
+		UnlockPlayer,
+		UnlockMap
 	}
 
 	public int gold;
@@ -44,18 +74,11 @@ public class PlayerStoreData
 	public int CurrentID;
 	public string heroNickName = string.Empty;
 	public int EnterStartCount;
-	/// <summary>1-based: character N is charData[N - 1].</summary>
-	public int selectedCharID = 1;
-	public List<PlayerCharData> charData = new List<PlayerCharData>();
-	public List<CharacterArmData> guns = new List<CharacterArmData>();
 	public List<int> accessableMaps = new List<int>();
 	public List<int> avaliableLoadingInfoIDs = new List<int>();
 
 	public int Gold { get { return gold; } }
 	public int Diamond { get { return diamond; } }
-
-	[XmlIgnore]
-	public PlayerCharData SelectedChar { get { return charData[selectedCharID - 1]; } }
 
 	/// <summary>Adds value (negative to spend) to the gold.</summary>
 	public void setGold(int value, ConsumptionType type, string describe)
@@ -69,11 +92,6 @@ public class PlayerStoreData
 	{
 		diamond += value;
 		Debug.Log("diamond " + value + " (" + type + ": " + describe + "), now " + diamond);
-	}
-
-	public bool HasGun(int id)
-	{
-		return GetGun(id) != null;
 	}
 
 	/// <summary>The owned gun of that id; null when not owned.</summary>
@@ -91,7 +109,7 @@ public class PlayerStoreData
 	{
 		if (!HasGun(id))
 		{
-			guns.Add(new CharacterArmData { id = id });
+			guns.Add(new CharacterArmData(id));
 		}
 	}
 
@@ -124,4 +142,5 @@ public class PlayerStoreData
 			serializer.Serialize(stream, this);
 		}
 	}
+	// end step 8
 }

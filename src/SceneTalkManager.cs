@@ -2,20 +2,19 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// SceneTalkManager (场景对话): runs a scene's dialogues; while one is on (isStart), the roles in it
-/// are kept by role id.
+/// SceneTalkManager (场景对话): runs a scene's dialogues; it knows the battle scene's manager, and
+/// while a dialogue is on (isStart) it keeps the roles in it by role id.
 /// </summary>
 public class SceneTalkManager : MonoBehaviour
 {
 	public static SceneTalkManager instance;
 
+	// step 5: the battle scene's manager (null outside a battle)
+	public BattleSceneManager battleSceneManager;
+
+	// step 8: the roles of the dialogue
 	public bool isStart;
 	public Dictionary<string, GameObject> roles = new Dictionary<string, GameObject>();
-
-	void Awake()
-	{
-		instance = this;
-	}
 
 	public void addRole(string roleID, GameObject go)
 	{
@@ -30,5 +29,11 @@ public class SceneTalkManager : MonoBehaviour
 		{
 			roles.Remove(roleID);
 		}
+	}
+	// end step 8
+
+	void Awake()
+	{
+		instance = this;
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UILabel (not served by any registry): nothing is drawn; it keeps its text and
+// Stand-in for NGUI's UILabel (not served by any registry): nothing is drawn; it holds its text and
 // line settings.
 public class UILabel : UIWidget
 {

@@ -1,12 +1,16 @@
-// Stand-in for UnityEngine.AudioSource (the engine is not available here): nothing is heard; it
-// keeps whether it plays.
+// Stand-in for UnityEngine.AudioSource (the engine is not available here): nothing is heard.
 namespace UnityEngine
 {
 	public class AudioSource : Behaviour
 	{
-		public bool isPlaying { get; private set; }
+		/// <summary>Plays the clip once over what plays; nothing is heard here.</summary>
+		public void PlayOneShot(AudioClip clip)
+		{
+		}
 
-		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
+		/// <summary>Stops what plays; nothing is heard here.</summary>
+		public void Stop()
+		{
+		}
 	}
 }

@@ -14,6 +14,9 @@ namespace UnityEngine
 		public Renderer renderer { get { return owner.renderer; } }
 		public Collider collider { get { return owner.collider; } }
 		public Rigidbody rigidbody { get { return owner.rigidbody; } }
+		public Animation animation { get { return owner.animation; } }
+		public AudioSource audio { get { return owner.audio; } }
+		public Camera camera { get { return owner.camera; } }
 
 		public Component GetComponent(Type type) { return owner.GetComponent(type); }
 		public Component GetComponent(string type) { return owner.GetComponent(type); }
