@@ -68,8 +68,9 @@ public static class Program
 		UnityEngine.Object.DontDestroyOnLoad(GameData.ui3DAnchorGO);
 	}
 
-	/// <summary>What a scene holds, put in place when the game loads it (SceneObjects/&lt;scene&gt;; the
-	/// battle scenes share one): the loading screen goes under the NGUI root, as the Loading scene's UI.</summary>
+	/// <summary>What a scene holds, put in place when the game loads it (SceneObjects/&lt;scene&gt;; a
+	/// battle scene is BattleScene() with its main camera): the loading screen goes under the NGUI root,
+	/// as the Loading scene's UI.</summary>
 	static void PlaceScene(string name)
 	{
 		if (name == "Loading")
@@ -79,7 +80,12 @@ public static class Program
 			view.transform.parent = GameData.nguiRootGO.transform;
 			return;
 		}
-		string key = name.StartsWith("scene_") ? "Battle" : name;
+		string key = name;
+		if (name.StartsWith("scene_"))
+		{
+			BattleScene();
+			key = "Battle";
+		}
 		var prefab = Resources.Load("SceneObjects/" + key) as GameObject;
 		if (prefab == null) return;
 		var go = (GameObject)UnityEngine.Object.Instantiate(prefab);
