@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Xml.Serialization;
-using UnityEngine;
 
 /// <summary>
 /// A loading-screen tip: its id, the map whose first entry shows it (0: any time), and the type and
@@ -18,20 +14,4 @@ public class LoadingInfo
 	public int type;
 	[XmlAttribute]
 	public int describeIndex;
-
-	/// <summary>Parse errors are logged and give an empty list.</summary>
-	public static List<LoadingInfo> LoadData(string xmlString)
-	{
-		try
-		{
-			XmlSerializer serializer = new XmlSerializer(typeof(List<LoadingInfo>));
-			MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-			return serializer.Deserialize(stream) as List<LoadingInfo>;
-		}
-		catch (Exception e)
-		{
-			Debug.LogException(e);
-		}
-		return new List<LoadingInfo>();
-	}
 }

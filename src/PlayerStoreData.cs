@@ -35,7 +35,7 @@ public class PlayerStoreData
 
 	public PlayerStoreData()
 	{
-		charData = CharData.LoadData(string.Empty + SceneTools.LoadResources("config/data/CharData"));
+		charData = StaticGameData.LoadTable<CharData>("CharData");
 		guns.Add(new CharacterArmData(GameConstants.DefaultGunID));
 	}
 

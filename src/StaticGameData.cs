@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
 using UnityEngine;
 
 /// <summary>
@@ -122,7 +125,7 @@ public class StaticGameData
 	{
 		get
 		{
-			if (loadingInfoList == null) loadingInfoList = LoadingInfo.LoadData(LoadText("LoadingInfo"));
+			if (loadingInfoList == null) loadingInfoList = LoadTable<LoadingInfo>("LoadingInfo");
 			return loadingInfoList;
 		}
 	}
@@ -132,8 +135,23 @@ public class StaticGameData
 	{
 		get
 		{
-			if (itemList == null) itemList = ItemData.LoadData(LoadText("ItemData"));
+			if (itemList == null) itemList = LoadTable<ItemData>("ItemData");
 			return itemList;
 		}
+	}
+
+	/// <summary>The rows of the table config/data/name (an XML list of T); parse errors are logged and give an empty list.</summary>
+	public static List<T> LoadTable<T>(string name)
+	{
+		try
+		{
+			XmlSerializer serializer = new XmlSerializer(typeof(List<T>));
+			return (List<T>)serializer.Deserialize(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(LoadText(name))));
+		}
+		catch (Exception e)
+		{
+			Debug.LogException(e);
+		}
+		return new List<T>();
 	}
 }

@@ -27,7 +27,7 @@ public class TaskModule
 	{
 		if (_maps == null)
 		{
-			_maps = MapTaskData.LoadData(string.Empty + SceneTools.LoadResources("config/data/MapTaskData"));
+			_maps = StaticGameData.LoadTable<MapTaskData>("MapTaskData");
 		}
 		mapTask = _maps.Find(m => m.mapID == mapID);
 		missions = mapTask != null ? mapTask.missions : new List<MissionData>();

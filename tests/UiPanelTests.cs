@@ -65,6 +65,21 @@ public class UiPanelTests : World, System.IDisposable
 	}
 
 	[Fact]
+	public void LoadingShowsAndKeepsTheTipOfTheMapEnteredAndReadsLaterScenesFromTheirBundle()
+	{
+		GlobalPlayerInfo.instance.currentMapID = 201;
+		GlobalPlayerInfo.instance.nextLevelName = "scene_5";
+		string bundle = Application.persistentDataPath + "/" + GameData.Version + "/scene_5.unity";
+		System.IO.File.WriteAllBytes(bundle, new byte[] { 1, 2, 3 });
+		SceneTools.LoadLevelAsync("Loading");
+		Engine.Frame();
+		Assert.Equal("Gas station", Find<LoadingView>("LoadingView").TitleLabel.text);
+		Assert.True(Save.HasLoadingInfo(2));
+		Assert.Equal(new byte[] { 1, 2, 3 }, SceneBundleManager.SceneBundle.bytes);
+		Assert.Equal("scene_5", Application.loadedLevelName);
+	}
+
+	[Fact]
 	public void TaskPanelFillsTheMissionsAndGunTogglesAutoFireAndStartLeavesForLoading()
 	{
 		SceneTools.LoadLevel("SelectLevel");
@@ -151,6 +166,16 @@ public class UiPanelTests : World, System.IDisposable
 		Click(view.YesButton);
 		Assert.False(view.gameObject.activeSelf);
 		Assert.True(Save.IsMapAccessable(201));
+		Assert.Equal(30, Save.Diamond);
+
+		// Short of diamonds: the purchase panel opens and the map stays shut.
+		Engine.Frame();
+		Save.accessableMaps.Remove(201);
+		MoneyPurchasePanel.current = null;
+		UnLockMapModule.instance.PopUnLockScenePanel(201, levelClick, 50);
+		Click(view.YesButton);
+		Assert.Equal(WarnType.Diamond, MoneyPurchasePanel.current.warnType);
+		Assert.False(Save.IsMapAccessable(201));
 		Assert.Equal(30, Save.Diamond);
 	}
 
