@@ -15,6 +15,5 @@ public class UITexture : UIWidget
 			if (mMaterial == null) mMaterial = (Material)System.Activator.CreateInstance(typeof(Material), true);
 			return mMaterial;
 		}
-		set { mMaterial = value; }
 	}
 }

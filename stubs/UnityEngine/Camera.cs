@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Camera (the engine is not available here): nothing is drawn; main is the
 // first enabled camera on an active object tagged MainCamera, as in Unity. Its projection maths
-// (perspective or orthographic, looking along its forward) map world points to the screen and back.
+// (perspective or orthographic, looking along its forward) map world points to the screen and
+// screen points to rays.
 namespace UnityEngine
 {
 	public class Camera : Behaviour
@@ -8,7 +9,6 @@ namespace UnityEngine
 		public float fieldOfView = 60f;
 		public bool orthographic;
 		public float orthographicSize = 5f;
-		public float nearClipPlane = 0.3f;
 
 		public static Camera main
 		{
@@ -38,15 +38,6 @@ namespace UnityEngine
 			float x = local.x / (depth * HalfHeight * aspect);
 			float y = local.y / (depth * HalfHeight);
 			return new Vector3((x + 1f) * 0.5f * Screen.width, (y + 1f) * 0.5f * Screen.height, local.z);
-		}
-
-		public Vector3 ScreenToWorldPoint(Vector3 position)
-		{
-			float x = position.x / Screen.width * 2f - 1f;
-			float y = position.y / Screen.height * 2f - 1f;
-			float depth = orthographic ? 1f : position.z;
-			Vector3 local = new Vector3(x * HalfHeight * aspect * depth, y * HalfHeight * depth, position.z);
-			return transform.position + transform.rotation * local;
 		}
 
 		public Ray ScreenPointToRay(Vector3 position)

@@ -53,10 +53,7 @@ namespace UnityEngine
 		internal static void PopArea() { if (areas.Count > 0) areas.Pop(); }
 
 		public static void DrawTexture(Rect position, Texture image) { }
-		public static void Label(Rect position, string text) { }
 		public static void Label(Rect position, string text, GUIStyle style) { }
-
-		public static bool Button(Rect position, string text) { return Button(position, text, (GUIStyle)null); }
 
 		public static bool Button(Rect position, string text, GUIStyle style)
 		{
