@@ -24,6 +24,7 @@ public class CommonFunction
 		}
 	}
 
+	// step 8: the UI root, analytics points, the money-purchase panel
 	/// <summary>The NGUI root that boot puts in place.</summary>
 	public static GameObject getUIRoot()
 	{
@@ -74,6 +75,7 @@ public class CommonFunction
 	{
 		Debug.Log("success: " + text);
 	}
+	// end step 8
 
 	/// <summary>The player's character (tagged "Player"); refresh looks for it afresh.</summary>
 	public static GameObject getMainPlayer(bool refresh)
