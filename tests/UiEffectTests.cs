@@ -37,6 +37,7 @@ public class UiEffectTests : World
 		Assert.Equal(new Vector2(0.25f, 0.25f), head.material.GetTextureScale("_MainTex"));
 		Assert.Equal(new Vector2(0.25f, 0.75f), head.material.GetTextureOffset("_MainTex"));
 
+		Assert.Null(new HeadLabelManager().createLabel(body, 2, "HeadLabel_Name", false));
 		labels.gcLabel(label);
 		Assert.False(label.activeSelf);
 		body.transform.position = Vector3.zero;
@@ -59,7 +60,12 @@ public class UiEffectTests : World
 		Assert.False(go.activeSelf);
 		Assert.Empty(UINumberEffectPlayer.playerList);
 
+		// Blank text frees at once; a "D" (a kill) plays the Dead clip at its own size.
+		new UINumberEffectPlayer().play(" ", Vector3.zero, 2, null, false);
+		Assert.Empty(UINumberEffectPlayer.playerList);
 		new UINumberEffectPlayer().play("D-99", Vector3.zero, 2, null, false);
+		Assert.Equal("Dead", go.GetComponent<Animator>().playing);
+		Assert.Equal(0.66f, go.transform.localScale.x, 3);
 		new UINumberEffectPlayer().play("-1", Vector3.zero, 2, null, false);
 		UINumberEffectPlayer.RemoveAll();
 		Assert.Empty(UINumberEffectPlayer.playerList);

@@ -98,6 +98,13 @@ public class UiPanelTests : World, System.IDisposable
 		Assert.Equal(!auto, Save.AutoFire);
 		Assert.Equal(!auto, view.Tu_AutoFire.gameObject.activeSelf);
 
+		// Close only hides: no level is loaded.
+		Click(view.BtnCLOSE);
+		Assert.False(view.gameObject.activeSelf);
+		Engine.Frame();
+		Assert.Equal("SelectLevel", Application.loadedLevelName);
+
+		view = ShowTask(101);
 		int entered = Save.EnterStartCount;
 		Click(view.BtnStart);
 		Assert.False(view.gameObject.activeSelf);
