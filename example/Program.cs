@@ -27,37 +27,17 @@ public static class Program
 		GameData.webOrderRecvMap = XMLParser.parserWebOrderRecvXML(Resources.Load("config/webOrderRecv").ToString());
 		GameData.socket = new Sockets();
 		GamePool.instance.parseLibraryXML();
-		PlaceScene();
+		PlaceKeptObjects();
+		Engine.levelLoaded = PlaceScene;
 		Debug.Log("tables loaded: " + GameData.roleLevelXMLMap.count + " role levels, " + GameData.shopGoodsListXMLMap.count + " shop goods, " + GameData.headLabelXMLMap.count + " head labels");
 	}
 
-	/// <summary>The scene's objects the scripts find in place: the main camera following its target,
-	/// the touch control on them, the hero preview with its name label. Scenes are not written, so
-	/// these stand for every scene's own and are kept across scene loads.</summary>
-	static void PlaceScene()
-	{
-		GameData.cameraTarget = new GameObject("CameraTarget");
-		var camera = new GameObject("Main Camera") { tag = "MainCamera" };
-		camera.AddComponent<Camera>();
-		GameData.followTarget = camera.AddComponent<FollowTarget>();
-		GameData.followTarget.target = GameData.cameraTarget.transform;
-		TouchControl.instance.start();
-		var heroName = new GameObject("HeroName");
-		heroName.AddComponent<UILabel>();
-		GameData.herohome = new GameObject("HeroHome").AddComponent<HeroHome>();
-		foreach (var go in new[] { GameData.cameraTarget, camera, heroName, GameData.herohome.gameObject })
-		{
-			UnityEngine.Object.DontDestroyOnLoad(go);
-		}
-	}
-
 	// step 5
-	/// <summary>What the battle scene holds: the player's global info (kept across scenes), the
-	/// scene's manager, its interface with the UI camera, and the player's character with its controller
-	/// in use. Gives the player.</summary>
+	/// <summary>What the battle scene holds: the scene's manager, its interface with the UI camera, and
+	/// the player's character with its controller in use (the player's global info is boot's). Gives
+	/// the player.</summary>
 	public static GameObject BattleScene()
 	{
-		UnityEngine.Object.DontDestroyOnLoad(new GameObject("GlobalPlayerInfo", typeof(GlobalPlayerInfo)));
 		var manager = new GameObject("BattleSceneManager", typeof(BattleSceneManager));
 		new GameObject("SceneTalkManager", typeof(SceneTalkManager));
 		SceneTalkManager.instance.battleSceneManager = manager.GetComponent<BattleSceneManager>();
@@ -68,4 +48,69 @@ public static class Program
 		return player;
 	}
 	// end step 5
+
+	// step 8
+	/// <summary>The first scene's objects kept across scenes: the player's info (with the music's
+	/// AudioSource), the NGUI root with its camera and panels, and the 3D anchor of head labels and texts.</summary>
+	static void PlaceKeptObjects()
+	{
+		var info = new GameObject("GlobalPlayerInfo", typeof(GlobalPlayerInfo), typeof(AudioSource));
+		UnityEngine.Object.DontDestroyOnLoad(info);
+		var ui = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/UIRoot"));
+		ui.name = "UIRoot";
+		UnityEngine.Object.DontDestroyOnLoad(ui);
+		GameData.nguiRootGO = ui;
+		GameData.nguiRoot = ui.GetComponent<UIRoot>();
+		GameData.ngui2DCamera = ui.transform.Find("UICamera").gameObject;
+		GameData.HpPanel = ui.transform.Find("HpPanel").GetComponent<UIPanel>();
+		GameData.ThreeDTalkPanel = ui.transform.Find("ThreeDTalkPanel").GetComponent<UIPanel>();
+		GameData.ui3DAnchorGO = new GameObject("UI3DAnchor");
+		UnityEngine.Object.DontDestroyOnLoad(GameData.ui3DAnchorGO);
+	}
+
+	/// <summary>What a scene holds, put in place when the game loads it (SceneObjects/&lt;scene&gt;; a
+	/// battle scene is BattleScene() with its main camera): the loading screen goes under the NGUI root,
+	/// as the Loading scene's UI.</summary>
+	static void PlaceScene(string name)
+	{
+		if (name == "Loading")
+		{
+			var view = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/View/LoadingView"));
+			view.name = "LoadingView";
+			view.transform.parent = GameData.nguiRootGO.transform;
+			return;
+		}
+		string key = name;
+		if (name.StartsWith("scene_"))
+		{
+			BattleScene();
+			key = "Battle";
+		}
+		var prefab = Resources.Load("SceneObjects/" + key) as GameObject;
+		if (prefab == null) return;
+		var go = (GameObject)UnityEngine.Object.Instantiate(prefab);
+		go.name = key;
+		PlaceSceneParts(key, go);
+	}
+	// end step 8
+
+	// step 7
+	/// <summary>What the scripts of a loaded scene find set: in battle, the main camera following the
+	/// camera target (10 back and 10 up, where the scene puts it) with the touch control on them; in
+	/// the select-hero scene, the hero preview.</summary>
+	static void PlaceSceneParts(string key, GameObject go)
+	{
+		if (key == "Battle")
+		{
+			GameData.cameraTarget = go.transform.Find("CameraTarget").gameObject;
+			GameData.followTarget = go.GetComponentInChildren<FollowTarget>();
+			TouchControl.instance.start();
+			TouchControl.instance.setCameraDH(10, 10, 0);
+		}
+		else if (key == "SelectHero")
+		{
+			GameData.herohome = go.GetComponentInChildren<HeroHome>();
+		}
+	}
+	// end step 7
 }

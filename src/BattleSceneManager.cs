@@ -1,8 +1,10 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
 /// BattleSceneManager (战斗场景管理): the battle scene's manager, on the scene's "BattleSceneManager"
-/// object: it pauses and resumes the game.
+/// object: it pauses and resumes the game. At start it preloads the map's pooled resources, then
+/// calls OnInitializeFinished.
 /// </summary>
 public class BattleSceneManager : MonoBehaviour
 {
@@ -28,4 +30,22 @@ public class BattleSceneManager : MonoBehaviour
 		isPaused = pendingPause;
 		Time.timeScale = isPaused ? 0f : 1f;
 	}
+
+	// step 8: the scene's initialization
+	public OnVoidDelegate OnInitializeFinished;
+
+	void Start()
+	{
+		StartCoroutine(InitializeScene());
+	}
+
+	private IEnumerator InitializeScene()
+	{
+		yield return StartCoroutine(VelteLix.GamePool.instance.PreLoadBattleResource(GlobalPlayerInfo.instance.currentMapID.ToString()));
+		if (OnInitializeFinished != null)
+		{
+			OnInitializeFinished();
+		}
+	}
+	// end step 8
 }

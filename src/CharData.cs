@@ -1,18 +1,30 @@
+using System.Xml.Serialization;
+
 /// <summary>
-/// CharData: the player's saved data of one character: its id, its outfit, its model's name
-/// ("Hero" and its id unless saved otherwise) and whether it is still locked.
+/// CharData: the player's saved data of one character: its id and its outfit, its name, whether it
+/// is locked and what unlocking it costs (5000 or more: gold, less: diamonds).
 /// </summary>
 public class CharData
 {
 	public int charID;
 	public CharOutfit outfit = new CharOutfit();
-	// step 7
-	public string charName;
-	public bool isLocked;
 
 	public CharData(int charID)
 	{
 		this.charID = charID;
-		this.charName = "Hero" + charID;
 	}
+
+	// step 8
+	[XmlAttribute]
+	public string charName = string.Empty;
+	[XmlAttribute]
+	public bool isLocked;
+	[XmlAttribute]
+	public int unlockMoney;
+
+	/// <summary>For the table's and the save's reader.</summary>
+	public CharData()
+	{
+	}
+	// end step 8
 }

@@ -2,10 +2,23 @@ using System.Collections;
 using System.Collections.Generic;
 
 /// <summary>
-/// Counter (统计): counts what the player does: the breakable objects destroyed, by their objId.
+/// Counter (统计): counts what the player does: heroes unlocked, weapons got, breakable objects destroyed (by objId).
 /// </summary>
 public class Counter
 {
+	public static int unlockCharCount;
+	public static int getWeaponCount;
+
+	public static void OnUnlockChar(int charID)
+	{
+		unlockCharCount++;
+	}
+
+	public static void OnGetWeapon()
+	{
+		getWeaponCount++;
+	}
+
 	// step 7: destroyed objects
 	/// <summary>How many objects of each objId the player destroyed.</summary>
 	public static Dictionary<int, int> destroyedObjs = new Dictionary<int, int>();

@@ -7,6 +7,8 @@ public class CsConst
 	public const int BASE_GOLD_PRICE = 1000;
 	/// <summary>Base of every diamond price.</summary>
 	public const int BASE_DIAMOND_PRICE = 10;
+	/// <summary>Item ids above this are talents (innate skills); those at or below it are skills.</summary>
+	public const int INNATE_BASEID = 3000;
 
 	// step 7: values that grow with the map's level
 	/// <summary>A breakable object's life at the map level: base life, a fifth more each level above 1.</summary>

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.IO;
 using System.Xml.Serialization;
 
 /// <summary>
@@ -14,11 +12,4 @@ public class DamagableItemData
 	public float baseLife;
 	[XmlAttribute]
 	public float baseDmg;
-
-	public static List<DamagableItemData> LoadData(string xmlString)
-	{
-		XmlSerializer serializer = new XmlSerializer(typeof(List<DamagableItemData>));
-		MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-		return serializer.Deserialize(stream) as List<DamagableItemData>;
-	}
 }

@@ -3,8 +3,9 @@ using UnityEngine;
 /// <summary>
 /// FollowTarget (跟随目标): the camera's follower, on the camera. Each frame it keeps the camera
 /// distance behind its target (along the target's flat forward) and height above it, looking at the
-/// point lookAtH above the target; distance and height stay within maxDistance and maxHeight. In a 2D
-/// scene the camera sits on the target. Disabled, it stops following.
+/// point lookAtH above the target, moving it once the target, distance or height moves; distance and
+/// height stay within maxDistance and maxHeight. In a 2D scene the camera sits on the target.
+/// Disabled, it stops following.
 /// </summary>
 public class FollowTarget : MonoBehaviour
 {
@@ -29,22 +30,33 @@ public class FollowTarget : MonoBehaviour
 		{
 			return;
 		}
+		transform.position = KeptPosition();
+		if (!is2DScene)
+		{
+			transform.LookAt(target.position + Vector3.up * lookAtH);
+		}
+	}
+
+	/// <summary>Where the follower keeps the camera: on the target in a 2D scene, else distance behind
+	/// it (along its flat forward) and height above.</summary>
+	Vector3 KeptPosition()
+	{
 		if (is2DScene)
 		{
-			transform.position = target.position;
-			return;
+			return target.position;
 		}
-		float d = Mathf.Min(distance, maxDistance);
-		float h = Mathf.Min(height, maxHeight);
 		Vector3 back = target.forward;
 		back.y = 0;
 		back = back.sqrMagnitude > 0 ? back.normalized : Vector3.forward;
-		transform.position = target.position - back * d + Vector3.up * h;
-		transform.LookAt(target.position + Vector3.up * lookAtH);
+		return target.position - back * Mathf.Min(distance, maxDistance) + Vector3.up * Mathf.Min(height, maxHeight);
 	}
 
+	/// <summary>Follows: the camera moves once the target, distance or height moves.</summary>
 	void LateUpdate()
 	{
-		setCameraToPosition();
+		if (target != null && (transform.position - KeptPosition()).sqrMagnitude > 1e-8f)
+		{
+			setCameraToPosition();
+		}
 	}
 }

@@ -16,6 +16,10 @@ public class GameConstants
 	public const long MAX_NOT_SPEAK_PASS_TIME = 5000;
 	/// <summary>Seconds to wait for an answer before an order is asked again.</summary>
 	public const float requestServerMaxDelay = 10;
+	/// <summary>Layer of the NGUI interface.</summary>
+	public const int uiLayer = 8;
+	/// <summary>Whether a purchase with gold or diamonds asks the player to confirm first.</summary>
+	public const bool rechargeTwoAlert = false;
 
 	// step 7: camera and touch
 	/// <summary>The perspective (3D) kind of camera that MoveScene.setCameraKind takes; another is orthographic (2.5D).</summary>
@@ -27,8 +31,7 @@ public class GameConstants
 	public const float tileH = 64f;
 	/// <summary>Share of a camera distance tween done per second (1 / its seconds).</summary>
 	public const float tweenCameraMoveSpeed = 2f;
-	/// <summary>The layer of the interface's objects (NGUI) and of the walkable ground.</summary>
-	public const int uiLayer = 8;
+	/// <summary>The layer of the walkable ground.</summary>
 	public const int walkableLayer = 10;
 	/// <summary>The character's move speed with a gun of weight 1, in units a second.</summary>
 	public const float playerMoveSpeed = 5f;

@@ -46,20 +46,21 @@ public class GameUtil
 		}
 		return ray.GetPoint(-ray.origin.y / ray.direction.y);
 	}
+	// end step 7
 
-	/// <summary>Where a world point shows in the interface: the main camera's screen point in the
-	/// interface's units (CommonFunction.ScreenW/ScreenH) right of and below its top-left corner, as
-	/// GameUIAnchor.relativeOffset takes it.</summary>
+	/// <summary>
+	/// Where the main camera shows a world point, as a GameUIAnchor's relativeOffset: pixels right
+	/// of and below the screen's top-left corner.
+	/// </summary>
 	public static Vector3 WorldToUIPosition(Vector3 worldPos)
 	{
-		Vector3 screen = VelteLix.GameData.camera.WorldToScreenPoint(worldPos);
-		return new Vector3(screen.x / Screen.width * CommonFunction.ScreenW, (Screen.height - screen.y) / Screen.height * CommonFunction.ScreenH, 0);
+		Vector3 screen = Camera.main.WorldToScreenPoint(worldPos);
+		return new Vector3(screen.x, Screen.height - screen.y, 0f);
 	}
 
-	/// <summary>The offset of that length along dir.</summary>
+	/// <summary>The offset of that distance along dir.</summary>
 	public static Vector3 getDirDistancePos(Vector3 dir, float distance)
 	{
 		return dir.normalized * distance;
 	}
-	// end step 7
 }

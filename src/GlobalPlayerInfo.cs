@@ -2,7 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// GlobalPlayerInfo (玩家全局信息): the player's state across scenes, on an object that boot keeps
-/// (DontDestroyOnLoad): the mode of the game being played and its map.
+/// (DontDestroyOnLoad) with the background music's AudioSource: the mode of the game being played,
+/// the level to load next and the one left, the map chosen (and played), the pay channel, what the Shop opens on,
+/// and the selected character.
 /// </summary>
 public class GlobalPlayerInfo : MonoBehaviour
 {
@@ -10,8 +12,21 @@ public class GlobalPlayerInfo : MonoBehaviour
 
 	// step 5
 	public GameMode currentGameMode = GameMode.SingleMission;
-	// step 7
+
+	// step 8
+	public string nextLevelName = string.Empty;
+	public string lastLevelName = string.Empty;
 	public int currentMapID;
+	public string payChannel = string.Empty;
+	public ShopSceneInfo shopSceneInfo = new ShopSceneInfo();
+	public int playedSceneCountSinceLastPromote;
+
+	/// <summary>The selected character, 1-based, as the save holds it.</summary>
+	public int SelectedCharID
+	{
+		get { return PlayerStoreData.Instance.selectedCharID; }
+	}
+	// end step 8
 
 	void Awake()
 	{

@@ -1,6 +1,12 @@
+using System.Xml.Serialization;
+
 /// <summary>
-/// ItemData: its members come with the steps that use them.
+/// An item of the shop (config/data/ItemData): its id and whether it is on sale.
 /// </summary>
 public class ItemData
 {
+	[XmlAttribute]
+	public int ItemID;
+	[XmlAttribute]
+	public int onSale;
 }

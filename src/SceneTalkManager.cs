@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// SceneTalkManager (场景对话): runs a scene's dialogues; it knows the battle scene's manager.
+/// SceneTalkManager (场景对话): runs a scene's dialogues; it knows the battle scene's manager, and
+/// while a dialogue is on (isStart) it keeps the roles in it by role id.
 /// </summary>
 public class SceneTalkManager : MonoBehaviour
 {
@@ -9,6 +11,26 @@ public class SceneTalkManager : MonoBehaviour
 
 	// step 5: the battle scene's manager (null outside a battle)
 	public BattleSceneManager battleSceneManager;
+
+	// step 8: the roles of the dialogue
+	public bool isStart;
+	public Dictionary<string, GameObject> roles = new Dictionary<string, GameObject>();
+
+	public void addRole(string roleID, GameObject go)
+	{
+		roles[roleID] = go;
+	}
+
+	/// <summary>Drops the role when it is that object.</summary>
+	public void removeRole(string roleID, GameObject go)
+	{
+		GameObject held;
+		if (roles.TryGetValue(roleID, out held) && held == go)
+		{
+			roles.Remove(roleID);
+		}
+	}
+	// end step 8
 
 	void Awake()
 	{

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.IO;
 using System.Xml.Serialization;
 
 /// <summary>
@@ -8,19 +6,12 @@ using System.Xml.Serialization;
 /// </summary>
 public class SkillData
 {
-	// step 7: ids and type, the table
+	// step 7: ids and type
 	[XmlAttribute]
 	public int SkillID;
 	[XmlAttribute]
 	public int CharID;
 	[XmlAttribute]
 	public int SkillType;
-
-	public static List<SkillData> LoadData(string xmlString)
-	{
-		XmlSerializer serializer = new XmlSerializer(typeof(List<SkillData>));
-		MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-		return serializer.Deserialize(stream) as List<SkillData>;
-	}
 	// end step 7
 }

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
 using UnityEngine;
 
 /// <summary>
@@ -11,6 +14,8 @@ public class StaticGameData
 	static List<SceneData> sceneDatas;
 	static Dictionary<int, MonsterData> monsterDatas;
 	static Dictionary<int, DamagableItemZerosDataTest> damagableItemZerosDatasTest;
+	static List<LoadingInfo> loadingInfoList;
+	static List<ItemData> itemList;
 
 	static string LoadText(string name)
 	{
@@ -115,13 +120,48 @@ public class StaticGameData
 		return null;
 	}
 
+	/// <summary>The loading-screen tips.</summary>
+	public static List<LoadingInfo> LoadingInfoList
+	{
+		get
+		{
+			if (loadingInfoList == null) loadingInfoList = LoadTable<LoadingInfo>("LoadingInfo");
+			return loadingInfoList;
+		}
+	}
+
+	/// <summary>The shop's items.</summary>
+	public static List<ItemData> ItemList
+	{
+		get
+		{
+			if (itemList == null) itemList = LoadTable<ItemData>("ItemData");
+			return itemList;
+		}
+	}
+
+	/// <summary>The rows of the table config/data/name (an XML list of T); parse errors are logged and give an empty list.</summary>
+	public static List<T> LoadTable<T>(string name)
+	{
+		try
+		{
+			XmlSerializer serializer = new XmlSerializer(typeof(List<T>));
+			return (List<T>)serializer.Deserialize(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(LoadText(name))));
+		}
+		catch (Exception e)
+		{
+			Debug.LogException(e);
+		}
+		return new List<T>();
+	}
+
 	// step 7: breakable objects' data, map levels
 	static List<DamagableItemData> damagableItemDatas;
 
 	/// <summary>The breakable object of that objId; null for an id the table does not hold.</summary>
 	public static DamagableItemData GetDamagableItem(int objId)
 	{
-		if (damagableItemDatas == null) damagableItemDatas = DamagableItemData.LoadData(LoadText("DamagableItemData")) ?? new List<DamagableItemData>();
+		if (damagableItemDatas == null) damagableItemDatas = LoadTable<DamagableItemData>("DamagableItemData");
 		foreach (DamagableItemData data in damagableItemDatas)
 		{
 			if (data.objId == objId) return data;
@@ -146,7 +186,7 @@ public class StaticGameData
 			if (charSkillData == null)
 			{
 				charSkillData = new Dictionary<int, List<SkillData>>();
-				foreach (SkillData data in SkillData.LoadData(LoadText("SkillData")))
+				foreach (SkillData data in LoadTable<SkillData>("SkillData"))
 				{
 					if (!charSkillData.ContainsKey(data.CharID)) charSkillData[data.CharID] = new List<SkillData>();
 					charSkillData[data.CharID].Add(data);

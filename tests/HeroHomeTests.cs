@@ -3,9 +3,15 @@ using UnityEngine;
 using VelteLix;
 using Xunit;
 
-/// <summary>The hero preview the start puts in place, and the battle shop's guide trigger.</summary>
+/// <summary>The hero preview of the select-hero scene (as the start puts it in place), and the battle
+/// shop's guide trigger.</summary>
 public class HeroHomeTests : World
 {
+	public HeroHomeTests()
+	{
+		SceneTools.LoadLevel("SelectHero");
+	}
+
 	[Fact]
 	public void TheHeroComesWithNameDescriptionSkillsLockAndAModelWithItsGunAndInputOff()
 	{
@@ -35,14 +41,13 @@ public class HeroHomeTests : World
 	public void AHeroWhoseGunItCannotUseGetsTheDefaultGun()
 	{
 		PlayerStoreData store = PlayerStoreData.Instance;
-		if (store.charData.Count < 2) store.charData.Add(new CharData(2) { isLocked = true });
 		store.charData[1].outfit.currentGunID = 72;
 		HeroMan hero = GameData.herohome.getAllHero(2);
-		Assert.True(hero.IsLock);
+		Assert.Equal(store.charData[1].isLocked, hero.IsLock);
 		Assert.Equal("Lolita", hero.Name);
 		Assert.Equal(5011, hero.SkillItems.Single().SkillIDXML);
 		Assert.Equal(GameConstants.DefaultGunID, store.charData[1].outfit.currentGunID);
-		Assert.Equal("Hero2-pistol(Clone)", hero.HeroModel.name);
+		Assert.Equal("Lolita-pistol(Clone)", hero.HeroModel.name);
 	}
 
 	[Fact]

@@ -4,8 +4,8 @@ using UnityEngine;
 using VelteLix;
 using Xunit;
 
-/// <summary>Touch sticks, the scene camera, aim IK, the fly-through camera, mesh combining, on the
-/// camera and touch control the start puts in place.</summary>
+/// <summary>Touch sticks and the scene camera in a loaded battle scene (the start puts its camera and
+/// touch control in place); aim IK, the fly-through camera, mesh combining.</summary>
 public class TouchCameraTests : World
 {
 	/// <summary>A screen point (pixels) of a point in the interface's units from its bottom left.</summary>
@@ -33,7 +33,8 @@ public class TouchCameraTests : World
 	[Fact]
 	public void TheLeftStickMovesThePlayerAndTheRightAimsAtTheNearestLiveZombieAndFires()
 	{
-		GameObject player = Program.BattleScene();
+		SceneTools.LoadLevel("scene_1");
+		GameObject player = CommonFunction.getMainPlayer(true);
 		PadInput input = Pad(player);
 		var zombies = new List<EnemyStatus>();
 		foreach (Vector3 at in new[] { new Vector3(3, 0, 1), new Vector3(3, 0, 0.2f), new Vector3(-3, 0, 0), new Vector3(9, 0, 0) })
@@ -68,7 +69,8 @@ public class TouchCameraTests : World
 	[Fact]
 	public void AFingerOwnsOneStickOnlyAndOneSlidingIntoAStickClaimsIt()
 	{
-		GameObject player = Program.BattleScene();
+		SceneTools.LoadLevel("scene_1");
+		GameObject player = CommonFunction.getMainPlayer(true);
 		PadInput input = Pad(player);
 		var fire = player.GetComponent<SinglePlayerController>();
 		float left = CommonFunction.ScreenW / 2 - 300, right = CommonFunction.ScreenW / 2 + 300;
@@ -90,6 +92,7 @@ public class TouchCameraTests : World
 	[Fact]
 	public void ADragPansWithinRangeZoomAndDoubleTapKeepTheirLimitsATapPicksTheNearest()
 	{
+		SceneTools.LoadLevel("scene_1");
 		FollowTarget follow = GameData.followTarget;
 		GameData.cameraTarget.transform.position = Vector3.zero;
 		TouchControl.instance.setCameraDH(20, 10, 1);

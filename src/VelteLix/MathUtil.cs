@@ -3,14 +3,20 @@ using UnityEngine;
 namespace VelteLix
 {
 	/// <summary>
-	/// Maths the scripts share: positions compared within a tolerance, easing, angles on the ground
-	/// plane.
+	/// Maths the scripts share: positions compared (exactly or within a tolerance), easing, angles on
+	/// the ground plane.
 	/// </summary>
 	public class MathUtil
 	{
-		// step 7: positions, easing, angles
+		/// <summary>True when the two positions are the same (within float error).</summary>
+		public static bool comparePosition(Vector3 a, Vector3 b)
+		{
+			return (a - b).sqrMagnitude < 1e-8f;
+		}
+
+		// step 7: positions within a tolerance, easing, angles
 		/// <summary>Whether a and b lie within tolerance of each other.</summary>
-		public static bool comparePosition(Vector3 a, Vector3 b, float tolerance = 0.1f)
+		public static bool comparePosition(Vector3 a, Vector3 b, float tolerance)
 		{
 			return (a - b).sqrMagnitude <= tolerance * tolerance;
 		}

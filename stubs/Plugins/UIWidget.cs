@@ -12,4 +12,7 @@ public class UIWidget : MonoBehaviour
 		get { return color.a; }
 		set { Color c = color; c.a = value; color = c; }
 	}
+
+	/// <summary>NGUI sizes the widget to its art; art is blank here, so the size stays as it is.</summary>
+	public virtual void MakePixelPerfect() { }
 }

@@ -8,8 +8,7 @@ namespace UnityEngine
 		{
 		}
 
-		// step 7
-		/// <summary>Stops what it plays; nothing is heard here.</summary>
+		/// <summary>Stops what plays; nothing is heard here.</summary>
 		public void Stop()
 		{
 		}

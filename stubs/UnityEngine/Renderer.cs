@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Renderer, MeshRenderer and Material (the engine is not available here):
-// nothing is drawn; a material holds the colours and main texture the scripts set and read.
+// nothing is drawn; a material holds the colours the scripts set and read.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -34,7 +34,6 @@ namespace UnityEngine
 		public Material[] sharedMaterials
 		{
 			get { return m_Material == null ? new Material[0] : new[] { m_Material }; }
-			set { sharedMaterial = value.Length > 0 ? value[0] : null; }
 		}
 	}
 
@@ -54,12 +53,9 @@ namespace UnityEngine
 		{
 			name = source.name;
 			colors = new Dictionary<string, Color>(source.colors);
-			mainTexture = source.mainTexture;
 		}
 
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-		// step 7
-		public Texture mainTexture;
 
 		public bool HasProperty(string propertyName) { return colors.ContainsKey(propertyName) || propertyName == "_MainTex"; }
 
@@ -70,5 +66,15 @@ namespace UnityEngine
 		}
 
 		public void SetColor(string propertyName, Color color) { colors[propertyName] = color; }
+
+		readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
+		readonly Dictionary<string, Vector2> scales = new Dictionary<string, Vector2>();
+		readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
+
+		public Texture mainTexture { get { Texture t; return textures.TryGetValue("_MainTex", out t) ? t : null; } set { textures["_MainTex"] = value; } }
+		public void SetTextureScale(string propertyName, Vector2 scale) { scales[propertyName] = scale; }
+		public Vector2 GetTextureScale(string propertyName) { Vector2 v; return scales.TryGetValue(propertyName, out v) ? v : Vector2.one; }
+		public void SetTextureOffset(string propertyName, Vector2 offset) { offsets[propertyName] = offset; }
+		public Vector2 GetTextureOffset(string propertyName) { Vector2 v; return offsets.TryGetValue(propertyName, out v) ? v : Vector2.zero; }
 	}
 }
