@@ -96,10 +96,11 @@ public class CommonFunction
 		return pos;
 	}
 
-	/// <summary>The interface's size: a fixed height of 640 and the width of the screen's shape.</summary>
+	/// <summary>The interface's size in its units: the NGUI root's fixed height of 768 (its camera shows
+	/// 1 unit a pixel at 768 high) and the width of the screen's shape.</summary>
 	public static float ScreenH
 	{
-		get { return 640f; }
+		get { return 768f; }
 	}
 
 	public static float ScreenW
