@@ -1,8 +1,37 @@
 using UnityEngine;
 
 /// <summary>
-/// EnemyStatus: its members come with the steps that use them.
+/// EnemyStatus: a zombie's stats. data is its MonsterData; its life starts at data.HP and each
+/// ApplyDamage lowers it, the zombie dying (alive false, AI state Dying) when it reaches 0.
+/// mSpeedPer changes its move speed (MoveSpeed = data.MSpeed * (1 + mSpeedPer)).
 /// </summary>
 public class EnemyStatus : MonoBehaviour
 {
+	public MonsterData data;
+	public bool alive = true;
+	public float life;
+	public float mSpeedPer;
+
+	public float MoveSpeed
+	{
+		get { return data == null ? 0f : Mathf.Max(0f, data.MSpeed * (1f + mSpeedPer)); }
+	}
+
+	void Start()
+	{
+		if (data != null) life = data.HP;
+	}
+
+	public void ApplyDamage(BulletInfo bullet)
+	{
+		if (!alive) return;
+		life -= bullet.dmg;
+		if (life <= 0)
+		{
+			life = 0;
+			alive = false;
+			ZombieAIStateController ai = GetComponent<ZombieAIStateController>();
+			if (ai != null) ai.SetState(ZombieState.Dying);
+		}
+	}
 }

@@ -114,4 +114,42 @@ public class StaticGameData
 		}
 		return null;
 	}
+
+	// step 6: items and character skills
+	static List<ItemData> itemList;
+	static Dictionary<int, List<SkillData>> charSkillData;
+
+	/// <summary>The items, in file order.</summary>
+	public static List<ItemData> ItemList
+	{
+		get
+		{
+			if (itemList == null) itemList = ItemData.LoadData(LoadText("ItemData"));
+			return itemList;
+		}
+	}
+
+	/// <summary>The item of that id; null for an id the table does not hold.</summary>
+	public static ItemData GetItemData(int itemID)
+	{
+		return ItemList.Find(item => item.ItemID == itemID);
+	}
+
+	/// <summary>Each character's skills, by CharID.</summary>
+	public static Dictionary<int, List<SkillData>> CharSkillData
+	{
+		get
+		{
+			if (charSkillData == null)
+			{
+				charSkillData = new Dictionary<int, List<SkillData>>();
+				foreach (SkillData data in SkillData.LoadData(LoadText("SkillData")))
+				{
+					if (!charSkillData.ContainsKey(data.CharID)) charSkillData[data.CharID] = new List<SkillData>();
+					charSkillData[data.CharID].Add(data);
+				}
+			}
+			return charSkillData;
+		}
+	}
 }

@@ -130,6 +130,12 @@ namespace UnityEngine
 		}
 		public void Rotate(float x, float y, float z, Space relativeTo = Space.Self) { Rotate(new Vector3(x, y, z), relativeTo); }
 
+		/// <summary>Unity 4's RotateAroundLocal: turns by angle radians around the local axis.</summary>
+		public void RotateAroundLocal(Vector3 axis, float angle)
+		{
+			m_LocalRotation = m_LocalRotation * Quaternion.AngleAxis(angle * Mathf.Rad2Deg, axis);
+		}
+
 		public void Translate(Vector3 translation, Space relativeTo = Space.Self)
 		{
 			position += relativeTo == Space.World ? translation : TransformDirection(translation);
