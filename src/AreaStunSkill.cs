@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using VelteLix;
 
 public class AreaStunSkill : SkillBase
 {

@@ -17,5 +17,8 @@ namespace UnityEngine
 				return null;
 			}
 		}
+
+		/// <summary>Unity 4's name for main.</summary>
+		public static Camera mainCamera { get { return main; } }
 	}
 }

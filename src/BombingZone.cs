@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// BombingZone: the zone a BombingZone item calls down (Skill/BombingZone). For duration seconds a
+/// missile lands every missileInterval at a random point within areaSize of the zone's centre and
+/// damages (ApplyDamage, dmgPerMissle) what is within blastRadius of it, the setter's own side
+/// excepted; then the zone goes back to the pool.
+/// </summary>
+public class BombingZone : MonoBehaviour
+{
+	public GameObject setter;
+	public float duration;
+	public float dmgPerMissle;
+	public float areaSize;
+	public float missileInterval = 0.5f;
+	public float blastRadius = 1.5f;
+
+	private float startTime;
+	private float lastMissileTime;
+
+	void OnEnable()
+	{
+		startTime = Time.time;
+		lastMissileTime = Time.time;
+	}
+
+	void Update()
+	{
+		if (Time.time - startTime >= duration)
+		{
+			VelteLix.GamePool.despawn(gameObject);
+			return;
+		}
+		if (Time.time - lastMissileTime < missileInterval)
+		{
+			return;
+		}
+		lastMissileTime = Time.time;
+		Vector3 point = transform.position + new Vector3(Random.Range(-areaSize, areaSize), 0, Random.Range(-areaSize, areaSize));
+		BulletInfo info = new BulletInfo();
+		info.dmg = dmgPerMissle;
+		info.shooter = setter;
+		List<GameObject> hit = new List<GameObject>();
+		foreach (Collider c in Physics.OverlapSphere(point, blastRadius))
+		{
+			GameObject go = c.gameObject;
+			if (hit.Contains(go) || setter != null && CommonFunction.FindParentRootGo(go) == CommonFunction.FindParentRootGo(setter)) continue;
+			hit.Add(go);
+			go.SendMessage("ApplyDamage", info, SendMessageOptions.DontRequireReceiver);
+		}
+	}
+}
