@@ -32,8 +32,8 @@ public static class Program
 
 	// step 5
 	/// <summary>What the battle scene holds: the player's global info (kept across scenes), the
-	/// scene's manager, its interface with the UI camera, and the player's character with its controller
-	/// in use. Gives the player.</summary>
+	/// scene's manager, its interface with the UI camera, the player's character with its controller
+	/// in use, the zombies' manager and the defence turret. Gives the player.</summary>
 	public static GameObject BattleScene()
 	{
 		UnityEngine.Object.DontDestroyOnLoad(new GameObject("GlobalPlayerInfo", typeof(GlobalPlayerInfo)));
@@ -44,6 +44,11 @@ public static class Program
 		GameData.ngui2DCamera = ui.transform.Find("Camera").gameObject;
 		var player = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Char/Player"));
 		player.GetComponent<PlayerController>().SetUse(new PlayerControllerImp());
+		// step 6: the zombies' manager, and the defence mode with its turret
+		new GameObject("ZombieSpawner", typeof(ZombieSpawnManager)).tag = "ZombieSpawner";
+		var turret = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Scene/DefendTurret"));
+		turret.transform.position = new Vector3(0, 0, 6);
+		manager.AddComponent<DefendModeController>().turret = turret.GetComponent<DefendTurret>();
 		return player;
 	}
 	// end step 5
