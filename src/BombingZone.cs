@@ -3,9 +3,9 @@ using UnityEngine;
 
 /// <summary>
 /// BombingZone: the zone a BombingZone item calls down (Skill/BombingZone). For duration seconds a
-/// missile lands every missileInterval at a random point within areaSize of the zone's centre and
-/// damages (ApplyDamage, dmgPerMissle) what is within blastRadius of it, the setter's own side
-/// excepted; then the zone goes back to the pool.
+/// missile lands every missileInterval on the ground under a random point within areaSize of the
+/// zone's centre and damages (ApplyDamage, dmgPerMissle) what is within blastRadius of it, the
+/// setter's own side excepted; then the zone goes back to the pool.
 /// </summary>
 public class BombingZone : MonoBehaviour
 {
@@ -37,7 +37,7 @@ public class BombingZone : MonoBehaviour
 			return;
 		}
 		lastMissileTime = Time.time;
-		Vector3 point = transform.position + new Vector3(Random.Range(-areaSize, areaSize), 0, Random.Range(-areaSize, areaSize));
+		Vector3 point = CommonFunction.getRoadPosition(transform.position + new Vector3(Random.Range(-areaSize, areaSize), 0, Random.Range(-areaSize, areaSize)));
 		BulletInfo info = new BulletInfo();
 		info.dmg = dmgPerMissle;
 		info.shooter = setter;

@@ -2,9 +2,9 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Grenade: a thrown bomb (Item/Grenade_2). fuseTime seconds after it is handed out it blows up
-/// where it has landed: what is within radius (the applier's side excepted) gets ApplyDamage with
-/// dmg, and it goes back to the pool.
+/// Grenade: a thrown bomb (Item/Grenade_2). It blows up where it lands (or, landing nowhere,
+/// fuseTime seconds after it is handed out): what is within radius (the applier's side excepted)
+/// gets ApplyDamage with dmg, and it goes back to the pool.
 /// </summary>
 public class Grenade : MonoBehaviour
 {
@@ -14,15 +14,20 @@ public class Grenade : MonoBehaviour
 	public float fuseTime = 1f;
 
 	private float startTime;
+	private bool falling;
 
 	void OnEnable()
 	{
 		startTime = Time.time;
+		falling = false;
+		if (rigidbody != null) rigidbody.velocity = Vector3.zero;
 	}
 
 	void Update()
 	{
-		if (Time.time - startTime < fuseTime)
+		float vy = rigidbody.velocity.y;
+		falling |= vy < 0;
+		if (!(falling && vy == 0) && Time.time - startTime < fuseTime)
 		{
 			return;
 		}

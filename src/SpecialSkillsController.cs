@@ -13,7 +13,7 @@ using UnityEngine;
 public class SpecialSkillsController : MonoBehaviour
 {
 	public List<SkillBase> skills = new List<SkillBase>();
-	private Dictionary<int, ItemSkillBase> itemSkills = new Dictionary<int, ItemSkillBase>();
+	public Dictionary<int, ItemSkillBase> itemSkills = new Dictionary<int, ItemSkillBase>();
 
 	void Start()
 	{

@@ -261,8 +261,9 @@ namespace UnityEngine
 				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					if (f.IsInitOnly || f.IsNotSerialized || !f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
-					// As in Unity, a field of a plain class that is not [Serializable] is not copied: the
-					// copy keeps the object its own field initializer made.
+					// As in Unity, a field of a plain class that is not [Serializable] (or of the system's
+					// own classes, such as Dictionary) is not copied: the copy keeps the object its own
+					// field initializer made.
 					if (PlainUnserialized(f.FieldType)) continue;
 					f.SetValue(to, CopyValue(f.GetValue(from), map));
 				}
@@ -272,7 +273,7 @@ namespace UnityEngine
 		{
 			return type.IsClass && type != typeof(string) && !type.IsArray && !typeof(Object).IsAssignableFrom(type)
 				&& !typeof(IList).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type)
-				&& !type.IsDefined(typeof(SerializableAttribute), false);
+				&& (!type.IsDefined(typeof(SerializableAttribute), false) || type.Assembly == typeof(object).Assembly);
 		}
 
 		static object CopyValue(object value, Dictionary<Object, Object> map)
