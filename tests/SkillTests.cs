@@ -120,7 +120,7 @@ public class SkillTests : World
 	{
 		status.DPS = 100;
 		GameObject zombie = Zombie(2.5f, 0);
-		Zombie(0, -2.7f).GetComponent<ZombieAIStateController>().SetState(ZombieState.UnderGround);
+		Zombie(0, -2).GetComponent<ZombieAIStateController>().SetState(ZombieState.UnderGround);
 		skills.UseItem(2002);
 		Assert.False(Avaliable(2002));
 		Engine.Run(0.3f);
@@ -151,6 +151,9 @@ public class SkillTests : World
 		Engine.Run(15f);
 		Assert.Empty(Spawned<AutoMachineGun>());
 		Assert.True(Avaliable(2018));
+		skills.UseItem(2018);
+		Engine.Run(10f);
+		Assert.Single(Spawned<AutoMachineGun>());
 	}
 
 	[Fact]
@@ -303,6 +306,27 @@ public class SkillTests : World
 		Engine.Run(1f);
 		Assert.Equal(0.6f, z - zombie.transform.position.z, 1);
 		Engine.Run(6f);
+		Assert.Equal(1.5f, zombie.GetComponent<EnemyStatus>().MoveSpeed, 4);
+	}
+
+	[Fact]
+	public void OverlappingSmokesSlowOnceAndLeavingOneEndsTheSlow()
+	{
+		GameObject zombie = Zombie(0, 8);
+		RedSmokeTrigger[] smokes = new RedSmokeTrigger[2];
+		for (int i = 0; i < 2; i++)
+		{
+			var smoke = new GameObject("Smoke", typeof(BoxCollider), typeof(RedSmokeTrigger));
+			smoke.GetComponent<BoxCollider>().isTrigger = true;
+			smoke.transform.position = new Vector3(0, 0, 8 + i * 0.5f);
+			smokes[i] = smoke.GetComponent<RedSmokeTrigger>();
+			smokes[i].speedPer = 0.6f;
+			smokes[i].duration = 30;
+		}
+		Engine.Run(0.1f);
+		Assert.Equal(0.6f, zombie.GetComponent<EnemyStatus>().MoveSpeed, 4);
+		smokes[1].transform.position = new Vector3(0, 0, 20);
+		Engine.Run(0.1f);
 		Assert.Equal(1.5f, zombie.GetComponent<EnemyStatus>().MoveSpeed, 4);
 	}
 
