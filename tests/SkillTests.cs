@@ -13,12 +13,15 @@ public class SkillTests : World
 
 	public SkillTests()
 	{
+		// The pool as a battle starts: its roots (remade when an earlier test's scene load lost them),
+		// nothing handed out.
+		if (GamePool.instance.getTempGamePool() == null) GamePool.instance.clearPool();
 		foreach (Transform left in GamePool.instance.getTempGamePool().transform) GamePool.despawn(left.gameObject);
 		player = Program.BattleScene();
 		status = player.GetComponent<CharacterStatus>();
 		skills = player.GetComponent<SpecialSkillsController>();
 		PlayerStoreData.Instance.SelectedChar.outfit.currentGunID = 1;
-		var ground = new GameObject("Ground", typeof(BoxCollider));
+		var ground = new GameObject("Ground", typeof(BoxCollider)) { layer = 10 }; // the walkable ground's layer
 		ground.GetComponent<BoxCollider>().size = new Vector3(100, 1, 100);
 		ground.transform.position = new Vector3(0, -0.5f, 0);
 		UnityEngine.Random.seed = 7;
@@ -39,7 +42,7 @@ public class SkillTests : World
 
 	static ZombieState State(GameObject zombie) { return zombie.GetComponent<ZombieAIStateController>().CurrentState; }
 	static float Life(GameObject zombie) { return zombie.GetComponent<EnemyStatus>().life; }
-	/// <summary>What the pool has handed out (in this test: the constructor takes back what earlier tests left).</summary>
+	/// <summary>What the pool has handed out in this test.</summary>
 	static T[] Spawned<T>() where T : Component { return GamePool.instance.getTempGamePool().GetComponentsInChildren<T>(); }
 	static bool Gone(GameObject go) { return go == null || !go.activeInHierarchy; }
 	bool Avaliable(int itemID) { return skills.itemSkills[itemID].avaliable; }

@@ -1,5 +1,8 @@
-// Stand-in for UnityEngine.Animation (the engine is not available here): nothing is animated; it
-// holds whether its clip plays, and its clips' states (layer, time, length, weight).
+// Stand-in for UnityEngine.Animation, AnimationState and AnimationClip (the engine is not available
+// here): nothing is animated; it holds whether its clip plays, its clips' states (by name) and which
+// of them plays, and the layer, time and weight the scripts give a state.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
 	public class Animation : Behaviour, System.Collections.IEnumerable
@@ -20,39 +23,64 @@ namespace UnityEngine
 		public void Stop()
 		{
 			playing = false;
+			// step 7
+			playingState = null;
 		}
 
-		// step 6: the clips' states
-		/// <summary>Inspector values: the clips' names and lengths (seconds), in the same order.</summary>
-		[SerializeField] string[] clipNames = new string[0];
-		[SerializeField] float[] clipLengths = new float[0];
-		System.Collections.Generic.Dictionary<string, AnimationState> states;
+		// step 7: clips by name
+		/// <summary>The clips the object's inspector gives.</summary>
+		public AnimationClip[] clips = new AnimationClip[0];
+		[System.NonSerialized] Dictionary<string, AnimationState> states;
+		[System.NonSerialized] AnimationState playingState;
 
-		System.Collections.Generic.Dictionary<string, AnimationState> States
+		Dictionary<string, AnimationState> States
 		{
 			get
 			{
 				if (states == null)
 				{
-					states = new System.Collections.Generic.Dictionary<string, AnimationState>();
-					for (int i = 0; i < clipNames.Length; i++)
-						states[clipNames[i]] = new AnimationState { name = clipNames[i], length = i < clipLengths.Length ? clipLengths[i] : 0f };
+					states = new Dictionary<string, AnimationState>();
+					foreach (AnimationClip c in clips) if (c != null) AddClip(c, c.name);
 				}
 				return states;
 			}
 		}
 
-		/// <summary>The state of the clip of that name; null when there is no such clip.</summary>
-		public AnimationState this[string name]
+		public void AddClip(AnimationClip clip, string newName)
 		{
-			get
-			{
-				AnimationState state;
-				return States.TryGetValue(name, out state) ? state : null;
-			}
+			States[newName] = new AnimationState { name = newName, clip = clip };
 		}
 
-		/// <summary>Fades the clip of that name towards targetWeight (0 fades it out); it plays from its state's time.</summary>
+		/// <summary>The state of the clip of that name; null for a name it has no clip of.</summary>
+		public AnimationState this[string name]
+		{
+			get { AnimationState state; return States.TryGetValue(name, out state) ? state : null; }
+		}
+
+		/// <summary>Plays the clip of that name from its start, at full weight; false for a name it has no clip of.</summary>
+		public bool Play(string animation)
+		{
+			AnimationState state = this[animation];
+			if (state == null)
+			{
+				Debug.LogWarning("The animation state " + animation + " could not be played because it couldn't be found!");
+				return false;
+			}
+			state.weight = 1f;
+			playingState = state;
+			playing = true;
+			return true;
+		}
+
+		/// <summary>Whether the clip of that name is the one playing.</summary>
+		public bool IsPlaying(string name)
+		{
+			return playing && playingState != null && playingState.name == name;
+		}
+		// end step 7
+
+		// step 6: blending, the states
+		/// <summary>Fades the clip of that name towards targetWeight (0 fades it out).</summary>
 		public void Blend(string animation, float targetWeight = 1f, float fadeLength = 0.3f)
 		{
 			AnimationState state = this[animation];
@@ -65,18 +93,28 @@ namespace UnityEngine
 		/// <summary>The clips' states.</summary>
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			return new System.Collections.Generic.List<AnimationState>(States.Values).GetEnumerator();
+			return new List<AnimationState>(States.Values).GetEnumerator();
 		}
+		// end step 6
 	}
 
-	/// <summary>Stand-in for UnityEngine.AnimationState: a clip's playing values.</summary>
+	// step 7
 	public class AnimationState
 	{
 		public string name;
+		public float weight;
+		public AnimationClip clip;
+
+		public float length { get { return clip == null ? 0f : clip.length; } }
+		// step 6
 		public int layer;
 		public float time;
-		public float length;
-		public float weight;
 		public bool enabled;
+	}
+
+	public class AnimationClip : Object
+	{
+		/// <summary>The clip's length in seconds (art: the value it is given).</summary>
+		public float length;
 	}
 }
