@@ -198,7 +198,7 @@ public class SkillTests : World
 		Engine.Run(0.1f);
 		var stun = new AreaStunSkill(1, StaticGameData.CharSkillData[2][0], skills);
 		skills.skills.Add(stun);
-		skills.UseSkill(5005);
+		skills.UseSkill(5011);
 		Engine.Run(0.5f);
 		Assert.Equal(ZombieState.Idle, State(near));
 		Assert.Equal(ZombieState.Chasing, State(far));
@@ -206,7 +206,7 @@ public class SkillTests : World
 		Engine.Run(3f);
 		Assert.False(player.rigidbody.isKinematic);
 		Assert.Equal(ZombieState.Chasing, State(near));
-		skills.UseSkill(5005);
+		skills.UseSkill(5011);
 		Assert.Equal(ZombieState.Chasing, State(near));
 		Engine.Run(17f);
 		Assert.True(stun.avaliable);
@@ -221,10 +221,9 @@ public class SkillTests : World
 		Assert.Equal(0.1f, status.buffAttribute.critProb, 4);
 		skills.skills.Single(s => s is HighCritProbSkill).EndSkill();
 		Assert.Equal(0f, status.buffAttribute.critProb, 4);
-		var strong = new StrongSkill(1, StaticGameData.CharSkillData[2][1], skills);
-		strong.StartSkill();
+		skills.UseSkill(5001);
 		Assert.Equal(150, status.CurrentHp);
-		strong.EndSkill();
+		skills.skills.Single(s => s is StrongSkill).EndSkill();
 		Assert.Equal(100, status.MaxHp);
 	}
 
