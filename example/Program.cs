@@ -27,16 +27,17 @@ public static class Program
 		GameData.webOrderRecvMap = XMLParser.parserWebOrderRecvXML(Resources.Load("config/webOrderRecv").ToString());
 		GameData.socket = new Sockets();
 		GamePool.instance.parseLibraryXML();
+		PlaceKeptObjects();
+		Engine.levelLoaded = PlaceScene;
 		Debug.Log("tables loaded: " + GameData.roleLevelXMLMap.count + " role levels, " + GameData.shopGoodsListXMLMap.count + " shop goods, " + GameData.headLabelXMLMap.count + " head labels");
 	}
 
 	// step 5
-	/// <summary>What the battle scene holds: the player's global info (kept across scenes), the
-	/// scene's manager, its interface with the UI camera, the player's character with its controller
-	/// in use, the zombies' manager and the defence turret. Gives the player.</summary>
+	/// <summary>What the battle scene holds: the scene's manager, its interface with the UI camera,
+	/// the player's character with its controller in use (the player's global info is boot's), the
+	/// zombies' manager and the defence turret. Gives the player.</summary>
 	public static GameObject BattleScene()
 	{
-		UnityEngine.Object.DontDestroyOnLoad(new GameObject("GlobalPlayerInfo", typeof(GlobalPlayerInfo)));
 		var manager = new GameObject("BattleSceneManager", typeof(BattleSceneManager));
 		new GameObject("SceneTalkManager", typeof(SceneTalkManager));
 		SceneTalkManager.instance.battleSceneManager = manager.GetComponent<BattleSceneManager>();
@@ -52,4 +53,48 @@ public static class Program
 		return player;
 	}
 	// end step 5
+
+	// step 8
+	/// <summary>The first scene's objects kept across scenes: the player's info (with the music's
+	/// AudioSource), the NGUI root with its camera and panels, and the 3D anchor of head labels and texts.</summary>
+	static void PlaceKeptObjects()
+	{
+		var info = new GameObject("GlobalPlayerInfo", typeof(GlobalPlayerInfo), typeof(AudioSource));
+		UnityEngine.Object.DontDestroyOnLoad(info);
+		var ui = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/UIRoot"));
+		ui.name = "UIRoot";
+		UnityEngine.Object.DontDestroyOnLoad(ui);
+		GameData.nguiRootGO = ui;
+		GameData.nguiRoot = ui.GetComponent<UIRoot>();
+		GameData.ngui2DCamera = ui.transform.Find("UICamera").gameObject;
+		GameData.HpPanel = ui.transform.Find("HpPanel").GetComponent<UIPanel>();
+		GameData.ThreeDTalkPanel = ui.transform.Find("ThreeDTalkPanel").GetComponent<UIPanel>();
+		GameData.ui3DAnchorGO = new GameObject("UI3DAnchor");
+		UnityEngine.Object.DontDestroyOnLoad(GameData.ui3DAnchorGO);
+	}
+
+	/// <summary>What a scene holds, put in place when the game loads it (SceneObjects/&lt;scene&gt;; a
+	/// battle scene is BattleScene() with its main camera): the loading screen goes under the NGUI root,
+	/// as the Loading scene's UI.</summary>
+	static void PlaceScene(string name)
+	{
+		if (name == "Loading")
+		{
+			var view = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/View/LoadingView"));
+			view.name = "LoadingView";
+			view.transform.parent = GameData.nguiRootGO.transform;
+			return;
+		}
+		string key = name;
+		if (name.StartsWith("scene_"))
+		{
+			BattleScene();
+			key = "Battle";
+		}
+		var prefab = Resources.Load("SceneObjects/" + key) as GameObject;
+		if (prefab == null) return;
+		var go = (GameObject)UnityEngine.Object.Instantiate(prefab);
+		go.name = key;
+	}
+	// end step 8
 }

@@ -1,5 +1,8 @@
+using System.Xml.Serialization;
+
 /// <summary>
-/// CharData: the player's saved data of one character: its id and its outfit.
+/// CharData: the player's saved data of one character: its id and its outfit, its name, whether it
+/// is locked and what unlocking it costs (5000 or more: gold, less: diamonds).
 /// </summary>
 public class CharData
 {
@@ -10,4 +13,18 @@ public class CharData
 	{
 		this.charID = charID;
 	}
+
+	// step 8
+	[XmlAttribute]
+	public string charName = string.Empty;
+	[XmlAttribute]
+	public bool isLocked;
+	[XmlAttribute]
+	public int unlockMoney;
+
+	/// <summary>For the table's and the save's reader.</summary>
+	public CharData()
+	{
+	}
+	// end step 8
 }

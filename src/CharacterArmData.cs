@@ -1,5 +1,8 @@
+using System.Xml.Serialization;
+
 /// <summary>
-/// CharacterArmData: a gun the player owns: its weapon id.
+/// CharacterArmData: a gun the player owns: its weapon id and upgrade grade (an index into the
+/// weapon's power).
 /// </summary>
 public class CharacterArmData
 {
@@ -9,4 +12,14 @@ public class CharacterArmData
 	{
 		this.id = id;
 	}
+
+	// step 8
+	[XmlAttribute]
+	public int grade;
+
+	/// <summary>For the save's reader.</summary>
+	public CharacterArmData()
+	{
+	}
+	// end step 8
 }

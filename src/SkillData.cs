@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.IO;
 using System.Xml.Serialization;
 
 /// <summary>
@@ -20,11 +18,4 @@ public class SkillData
 	[XmlAttribute]
 	public string SkillName;
 	public SkillAttribute[] levels;
-
-	public static List<SkillData> LoadData(string xmlString)
-	{
-		XmlSerializer serializer = new XmlSerializer(typeof(List<SkillData>));
-		MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-		return serializer.Deserialize(stream) as List<SkillData>;
-	}
 }

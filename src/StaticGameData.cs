@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
 using UnityEngine;
 
 /// <summary>
@@ -11,6 +14,8 @@ public class StaticGameData
 	static List<SceneData> sceneDatas;
 	static Dictionary<int, MonsterData> monsterDatas;
 	static Dictionary<int, DamagableItemZerosDataTest> damagableItemZerosDatasTest;
+	static List<LoadingInfo> loadingInfoList;
+	static List<ItemData> itemList;
 
 	static string LoadText(string name)
 	{
@@ -115,19 +120,43 @@ public class StaticGameData
 		return null;
 	}
 
-	// step 6: items and character skills
-	static List<ItemData> itemList;
-	static Dictionary<int, List<SkillData>> charSkillData;
+	/// <summary>The loading-screen tips.</summary>
+	public static List<LoadingInfo> LoadingInfoList
+	{
+		get
+		{
+			if (loadingInfoList == null) loadingInfoList = LoadTable<LoadingInfo>("LoadingInfo");
+			return loadingInfoList;
+		}
+	}
 
-	/// <summary>The items, in file order.</summary>
+	/// <summary>The shop's items.</summary>
 	public static List<ItemData> ItemList
 	{
 		get
 		{
-			if (itemList == null) itemList = ItemData.LoadData(LoadText("ItemData"));
+			if (itemList == null) itemList = LoadTable<ItemData>("ItemData");
 			return itemList;
 		}
 	}
+
+	/// <summary>The rows of the table config/data/name (an XML list of T); parse errors are logged and give an empty list.</summary>
+	public static List<T> LoadTable<T>(string name)
+	{
+		try
+		{
+			XmlSerializer serializer = new XmlSerializer(typeof(List<T>));
+			return (List<T>)serializer.Deserialize(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(LoadText(name))));
+		}
+		catch (Exception e)
+		{
+			Debug.LogException(e);
+		}
+		return new List<T>();
+	}
+
+	// step 6: an item by id, the characters' skills
+	static Dictionary<int, List<SkillData>> charSkillData;
 
 	/// <summary>The item of that id; null for an id the table does not hold.</summary>
 	public static ItemData GetItemData(int itemID)
@@ -135,7 +164,7 @@ public class StaticGameData
 		return ItemList.Find(item => item.ItemID == itemID);
 	}
 
-	/// <summary>Each character's skills, by CharID.</summary>
+	/// <summary>Each character's skills, by CharID, in file order.</summary>
 	public static Dictionary<int, List<SkillData>> CharSkillData
 	{
 		get
@@ -143,7 +172,7 @@ public class StaticGameData
 			if (charSkillData == null)
 			{
 				charSkillData = new Dictionary<int, List<SkillData>>();
-				foreach (SkillData data in SkillData.LoadData(LoadText("SkillData")))
+				foreach (SkillData data in LoadTable<SkillData>("SkillData"))
 				{
 					if (!charSkillData.ContainsKey(data.CharID)) charSkillData[data.CharID] = new List<SkillData>();
 					charSkillData[data.CharID].Add(data);
@@ -152,4 +181,5 @@ public class StaticGameData
 			return charSkillData;
 		}
 	}
+	// end step 6
 }

@@ -7,5 +7,10 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip clip)
 		{
 		}
+
+		/// <summary>Stops what plays; nothing is heard here.</summary>
+		public void Stop()
+		{
+		}
 	}
 }
