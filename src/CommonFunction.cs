@@ -147,4 +147,5 @@ public class CommonFunction
 		}
 		return t.gameObject;
 	}
+	// end step 6
 }
