@@ -84,18 +84,7 @@ public class CommonFunction
 		return players.Length > 0 ? players[0] : null;
 	}
 
-	// step 7: ground, screen, gun weight
-	/// <summary>The point of the walkable ground straight below (or above) pos; pos itself off the ground.</summary>
-	public static Vector3 getRoadPosition(Vector3 pos)
-	{
-		RaycastHit hit;
-		if (Physics.Raycast(new Ray(pos + Vector3.up * 100f, Vector3.down), out hit, Mathf.Infinity, 1 << GameConstants.walkableLayer))
-		{
-			return hit.point;
-		}
-		return pos;
-	}
-
+	// step 7: screen, gun weight
 	/// <summary>The interface's size in its units: the NGUI root's fixed height of 768 (its camera shows
 	/// 1 unit a pixel at 768 high) and the width of the screen's shape.</summary>
 	public static float ScreenH
@@ -159,4 +148,28 @@ public class CommonFunction
 		return player;
 	}
 	// end step 5
+
+	// step 6: the road and an object's root
+	/// <summary>The point of the ground under pos: the first solid collider without a rigid body below a
+	/// point 1 above pos; pos itself where there is none.</summary>
+	public static Vector3 getRoadPosition(Vector3 pos)
+	{
+		foreach (RaycastHit hit in System.Linq.Enumerable.OrderBy(Physics.RaycastAll(new Ray(pos + Vector3.up, Vector3.down)), h => h.distance))
+		{
+			if (!hit.collider.isTrigger && hit.rigidbody == null) return hit.point;
+		}
+		return pos;
+	}
+
+	/// <summary>The top object of go's hierarchy, below the pool's own roots.</summary>
+	public static GameObject FindParentRootGo(GameObject go)
+	{
+		Transform t = go.transform;
+		while (t.parent != null && t.parent.gameObject != VelteLix.GamePool.instance.getGamePool() && t.parent.gameObject != VelteLix.GamePool.instance.getTempGamePool())
+		{
+			t = t.parent;
+		}
+		return t.gameObject;
+	}
+	// end step 6
 }

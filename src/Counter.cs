@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 /// <summary>
-/// Counter (统计): counts what the player does: heroes unlocked, weapons got, breakable objects destroyed (by objId).
+/// Counter (统计): counts what the player does: heroes unlocked, weapons got, items picked up (by id), breakable objects destroyed (by objId).
 /// </summary>
 public class Counter
 {
@@ -18,6 +18,17 @@ public class Counter
 	{
 		getWeaponCount++;
 	}
+
+	// step 6: items picked up
+	public static Dictionary<int, int> gotItems = new Dictionary<int, int>();
+
+	public static void OnGetItem(int itemID)
+	{
+		int count;
+		gotItems.TryGetValue(itemID, out count);
+		gotItems[itemID] = count + 1;
+	}
+	// end step 6
 
 	// step 7: destroyed objects
 	/// <summary>How many objects of each objId the player destroyed.</summary>

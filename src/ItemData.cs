@@ -1,7 +1,9 @@
 using System.Xml.Serialization;
 
 /// <summary>
-/// An item of the shop (config/data/ItemData): its id and whether it is on sale.
+/// An item of the shop (config/data/ItemData): its id and whether it is on sale; BaseDmg is the
+/// item's value (damage, or the bonus of a buff item), Duration its seconds, and SkillName names the
+/// item skill of the items that ItemEnum does not name.
 /// </summary>
 public class ItemData
 {
@@ -9,4 +11,14 @@ public class ItemData
 	public int ItemID;
 	[XmlAttribute]
 	public int onSale;
+	// step 6: the item's skill
+	[XmlAttribute]
+	public string Name;
+	[XmlAttribute]
+	public float BaseDmg;
+	[XmlAttribute]
+	public float Duration;
+	[XmlAttribute]
+	public string SkillName;
+	// end step 6
 }

@@ -3,11 +3,13 @@ using UnityEngine;
 
 /// <summary>
 /// SceneTalkManager (场景对话): runs a scene's dialogues; it knows the battle scene's manager, and
-/// while a dialogue is on (isStart) it keeps the roles in it by role id.
+/// while a dialogue is on (isStart) it keeps the roles in it by role id; isBattleFinished is set once
+/// the battle is over.
 /// </summary>
 public class SceneTalkManager : MonoBehaviour
 {
 	public static SceneTalkManager instance;
+	public bool isBattleFinished;
 
 	// step 5: the battle scene's manager (null outside a battle)
 	public BattleSceneManager battleSceneManager;

@@ -1,17 +1,21 @@
 using System.Xml.Serialization;
 
 /// <summary>
-/// SkillData: a character's skill as config/data/SkillData.xml gives it: its id, its character, its
-/// type (1: shown on the hero's page).
+/// SkillData: one character skill (config/data/SkillData), served by StaticGameData.CharSkillData by
+/// character. SkillType 1 is a skill the player uses; levels holds each level's param; CD is the
+/// cooldown in seconds; SkillName names the skill's class.
 /// </summary>
 public class SkillData
 {
-	// step 7: ids and type
 	[XmlAttribute]
 	public int SkillID;
 	[XmlAttribute]
 	public int CharID;
 	[XmlAttribute]
 	public int SkillType;
-	// end step 7
+	[XmlAttribute]
+	public float CD;
+	[XmlAttribute]
+	public string SkillName;
+	public SkillAttribute[] levels;
 }

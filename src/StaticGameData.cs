@@ -175,10 +175,18 @@ public class StaticGameData
 		MapData map = GetMapData(mapID);
 		return map == null ? 1 : map.Level;
 	}
+	// end step 7
 
+	// step 6: an item by id, the characters' skills
 	static Dictionary<int, List<SkillData>> charSkillData;
 
-	/// <summary>The characters' skills by CharID, in file order.</summary>
+	/// <summary>The item of that id; null for an id the table does not hold.</summary>
+	public static ItemData GetItemData(int itemID)
+	{
+		return ItemList.Find(item => item.ItemID == itemID);
+	}
+
+	/// <summary>Each character's skills, by CharID, in file order.</summary>
 	public static Dictionary<int, List<SkillData>> CharSkillData
 	{
 		get
@@ -195,5 +203,5 @@ public class StaticGameData
 			return charSkillData;
 		}
 	}
-	// end step 7
+	// end step 6
 }

@@ -1,11 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// ZombieAIStateController: the zombie AI's state (ZombieState) that its state components act on.
+/// ZombieAIStateController: the state of a zombie's AI (chasing from the start) and when it began.
 /// </summary>
 public class ZombieAIStateController : MonoBehaviour
 {
-	private ZombieState currentState = ZombieState.Idle;
+	private ZombieState currentState = ZombieState.Chasing;
+	public float stateStartTime;
 
 	public ZombieState CurrentState
 	{
@@ -15,5 +16,6 @@ public class ZombieAIStateController : MonoBehaviour
 	public void SetState(ZombieState state)
 	{
 		currentState = state;
+		stateStartTime = Time.time;
 	}
 }

@@ -34,5 +34,19 @@ namespace VelteLix
 			return Vector2.Angle(new Vector2(a.x, a.z), new Vector2(b.x, b.z));
 		}
 		// end step 7
+
+		// step 6: a random value, a distance without its root
+		/// <summary>A random value from min to max.</summary>
+		public static float random(float min, float max)
+		{
+			return Random.Range(min, max);
+		}
+
+		/// <summary>The squared distance between a and b (no square root).</summary>
+		public static float getSimpleDistance(Vector3 a, Vector3 b)
+		{
+			return (a - b).sqrMagnitude;
+		}
+		// end step 6
 	}
 }

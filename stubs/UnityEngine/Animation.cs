@@ -1,11 +1,11 @@
 // Stand-in for UnityEngine.Animation, AnimationState and AnimationClip (the engine is not available
 // here): nothing is animated; it holds whether its clip plays, its clips' states (by name) and which
-// of them plays.
+// of them plays, and the layer, time and weight the scripts give a state.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class Animation : Behaviour
+	public class Animation : Behaviour, System.Collections.IEnumerable
 	{
 		bool playing;
 
@@ -78,6 +78,24 @@ namespace UnityEngine
 			return playing && playingState != null && playingState.name == name;
 		}
 		// end step 7
+
+		// step 6: blending, the states
+		/// <summary>Fades the clip of that name towards targetWeight (0 fades it out).</summary>
+		public void Blend(string animation, float targetWeight = 1f, float fadeLength = 0.3f)
+		{
+			AnimationState state = this[animation];
+			if (state == null) return;
+			state.enabled = targetWeight > 0f;
+			state.weight = targetWeight;
+			playing = true;
+		}
+
+		/// <summary>The clips' states.</summary>
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			return new List<AnimationState>(States.Values).GetEnumerator();
+		}
+		// end step 6
 	}
 
 	// step 7
@@ -88,6 +106,10 @@ namespace UnityEngine
 		public AnimationClip clip;
 
 		public float length { get { return clip == null ? 0f : clip.length; } }
+		// step 6
+		public int layer;
+		public float time;
+		public bool enabled;
 	}
 
 	public class AnimationClip : Object
