@@ -245,6 +245,7 @@ public class BuffTests : World
 		GlobalPlayerInfo.instance.currentGameMode = GameMode.EndlessChallenge;
 		buffs.AddBuff(Buff(PlayerBuff.ChangeGun, 72, 5));
 		Engine.Run(1f);
+		GlobalPlayerInfo.instance.currentGameMode = GameMode.SingleMission;
 		Assert.Equal(0f, Time.timeScale);
 	}
 

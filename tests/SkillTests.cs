@@ -13,10 +13,6 @@ public class SkillTests : World
 
 	public SkillTests()
 	{
-		// The pool as a battle starts: its roots (remade when an earlier test's scene load lost them),
-		// nothing handed out.
-		if (GamePool.instance.getTempGamePool() == null) GamePool.instance.clearPool();
-		foreach (Transform left in GamePool.instance.getTempGamePool().transform) GamePool.despawn(left.gameObject);
 		player = Program.BattleScene();
 		status = player.GetComponent<CharacterStatus>();
 		skills = player.GetComponent<SpecialSkillsController>();
