@@ -32,7 +32,6 @@ public static class Program
 		Debug.Log("tables loaded: " + GameData.roleLevelXMLMap.count + " role levels, " + GameData.shopGoodsListXMLMap.count + " shop goods, " + GameData.headLabelXMLMap.count + " head labels");
 	}
 
-	// step 5
 	/// <summary>What the battle scene holds: the scene's manager, its interface with the UI camera,
 	/// the player's character with its controller in use (the player's global info is boot's), the
 	/// zombies' manager and the defence turret. Gives the player.</summary>
@@ -45,16 +44,14 @@ public static class Program
 		GameData.ngui2DCamera = ui.transform.Find("Camera").gameObject;
 		var player = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Char/Player"));
 		player.GetComponent<PlayerController>().SetUse(new PlayerControllerImp());
-		// step 6: the zombies' manager, and the defence mode with its turret
+		// The zombies' manager, and the defence mode with its turret
 		new GameObject("ZombieSpawner", typeof(ZombieSpawnManager)).tag = "ZombieSpawner";
 		var turret = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Scene/DefendTurret"));
 		turret.transform.position = new Vector3(0, 0, 6);
 		manager.AddComponent<DefendModeController>().turret = turret.GetComponent<DefendTurret>();
 		return player;
 	}
-	// end step 5
 
-	// step 8
 	/// <summary>The first scene's objects kept across scenes: the player's info (with the music's
 	/// AudioSource), the NGUI root with its camera and panels, and the 3D anchor of head labels and texts.</summary>
 	static void PlaceKeptObjects()
@@ -97,9 +94,7 @@ public static class Program
 		go.name = key;
 		PlaceSceneParts(key, go);
 	}
-	// end step 8
 
-	// step 7
 	/// <summary>What the scripts of a loaded scene find set: in battle, the main camera following the
 	/// camera target (10 back and 10 up, where the scene puts it) with the touch control on them; in
 	/// the select-hero scene, the hero preview.</summary>
@@ -117,5 +112,4 @@ public static class Program
 			GameData.herohome = go.GetComponentInChildren<HeroHome>();
 		}
 	}
-	// end step 7
 }

@@ -31,7 +31,7 @@ public class BattleSceneManager : MonoBehaviour
 		Time.timeScale = isPaused ? 0f : 1f;
 	}
 
-	// step 8: the scene's initialization
+	// The scene's initialization
 	public OnVoidDelegate OnInitializeFinished;
 
 	void Start()
@@ -47,5 +47,4 @@ public class BattleSceneManager : MonoBehaviour
 			OnInitializeFinished();
 		}
 	}
-	// end step 8
 }

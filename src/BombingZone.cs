@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -38,16 +37,6 @@ public class BombingZone : MonoBehaviour
 		}
 		lastMissileTime = Time.time;
 		Vector3 point = CommonFunction.getRoadPosition(transform.position + new Vector3(Random.Range(-areaSize, areaSize), 0, Random.Range(-areaSize, areaSize)));
-		BulletInfo info = new BulletInfo();
-		info.dmg = dmgPerMissle;
-		info.shooter = setter;
-		List<GameObject> hit = new List<GameObject>();
-		foreach (Collider c in Physics.OverlapSphere(point, blastRadius))
-		{
-			GameObject go = c.gameObject;
-			if (hit.Contains(go) || setter != null && CommonFunction.FindParentRootGo(go) == CommonFunction.FindParentRootGo(setter)) continue;
-			hit.Add(go);
-			go.SendMessage("ApplyDamage", info, SendMessageOptions.DontRequireReceiver);
-		}
+		Grenade.Blast(point, blastRadius, dmgPerMissle, setter, null);
 	}
 }

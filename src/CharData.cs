@@ -14,7 +14,6 @@ public class CharData
 		this.charID = charID;
 	}
 
-	// step 8
 	[XmlAttribute]
 	public string charName = string.Empty;
 	[XmlAttribute]
@@ -26,5 +25,4 @@ public class CharData
 	public CharData()
 	{
 	}
-	// end step 8
 }

@@ -13,7 +13,6 @@ public class CharacterArmData
 		this.id = id;
 	}
 
-	// step 8
 	[XmlAttribute]
 	public int grade;
 
@@ -21,5 +20,4 @@ public class CharacterArmData
 	public CharacterArmData()
 	{
 	}
-	// end step 8
 }

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class CharacterStatus : MonoBehaviour
 {
-	// step 5: stats the buffs change
+	// Stats the buffs change
 	/// <summary>The maximum HP before buffs.</summary>
 	public int baseHp = 100;
 	public CharacterBuffAttribute buffAttribute = new CharacterBuffAttribute();
@@ -66,5 +66,4 @@ public class CharacterStatus : MonoBehaviour
 			audio.PlayOneShot(clip);
 		}
 	}
-	// end step 5
 }

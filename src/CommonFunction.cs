@@ -24,7 +24,7 @@ public class CommonFunction
 		}
 	}
 
-	// step 8: the UI root, analytics points, the money-purchase panel
+	// The UI root, analytics points, the money-purchase panel
 	/// <summary>The NGUI root that boot puts in place.</summary>
 	public static GameObject getUIRoot()
 	{
@@ -75,7 +75,6 @@ public class CommonFunction
 	{
 		Debug.Log("success: " + text);
 	}
-	// end step 8
 
 	/// <summary>The player's character (tagged "Player"); refresh looks for it afresh.</summary>
 	public static GameObject getMainPlayer(bool refresh)
@@ -84,7 +83,7 @@ public class CommonFunction
 		return players.Length > 0 ? players[0] : null;
 	}
 
-	// step 7: screen, gun weight
+	// Screen, gun weight
 	/// <summary>The interface's size in its units: the NGUI root's fixed height of 768 (its camera shows
 	/// 1 unit a pixel at 768 high) and the width of the screen's shape.</summary>
 	public static float ScreenH
@@ -106,9 +105,8 @@ public class CommonFunction
 			moter.moveSpeed = GameConstants.playerMoveSpeed / Mathf.Max(1f, weaponData.weight);
 		}
 	}
-	// end step 7
 
-	// step 5: the UI camera, the gun in the player's hands
+	// The UI camera, the gun in the player's hands
 	/// <summary>The object of the camera that draws the NGUI interface (GameData.ngui2DCamera, set at boot).</summary>
 	public static GameObject getUICamera()
 	{
@@ -147,9 +145,8 @@ public class CommonFunction
 		weapon.gunName = weaponData.modelName;
 		return player;
 	}
-	// end step 5
 
-	// step 6: the road and an object's root
+	// The road and an object's root
 	/// <summary>The point of the ground under pos: the first solid collider without a rigid body below a
 	/// point 1 above pos; pos itself where there is none.</summary>
 	public static Vector3 getRoadPosition(Vector3 pos)
@@ -171,5 +168,4 @@ public class CommonFunction
 		}
 		return t.gameObject;
 	}
-	// end step 6
 }

@@ -19,7 +19,7 @@ public class Counter
 		getWeaponCount++;
 	}
 
-	// step 6: items picked up
+	// Items picked up
 	public static Dictionary<int, int> gotItems = new Dictionary<int, int>();
 
 	public static void OnGetItem(int itemID)
@@ -28,9 +28,8 @@ public class Counter
 		gotItems.TryGetValue(itemID, out count);
 		gotItems[itemID] = count + 1;
 	}
-	// end step 6
 
-	// step 7: destroyed objects
+	// Destroyed objects
 	/// <summary>How many objects of each objId the player destroyed.</summary>
 	public static Dictionary<int, int> destroyedObjs = new Dictionary<int, int>();
 
@@ -42,5 +41,4 @@ public class Counter
 		destroyedObjs[objId] = count + 1;
 		yield break;
 	}
-	// end step 7
 }

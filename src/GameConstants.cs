@@ -21,7 +21,7 @@ public class GameConstants
 	/// <summary>Whether a purchase with gold or diamonds asks the player to confirm first.</summary>
 	public const bool rechargeTwoAlert = false;
 
-	// step 7: camera and touch
+	// Camera and touch
 	/// <summary>The perspective (3D) kind of camera that MoveScene.setCameraKind takes; another is orthographic (2.5D).</summary>
 	public const string CameraPerspective = "CameraPerspective";
 	/// <summary>The perspective camera's field of view, in degrees.</summary>
@@ -35,5 +35,4 @@ public class GameConstants
 	public const int walkableLayer = 10;
 	/// <summary>The character's move speed with a gun of weight 1, in units a second.</summary>
 	public const float playerMoveSpeed = 5f;
-	// end step 7
 }

@@ -11,12 +11,10 @@ public class GameUIAnchor : MonoBehaviour
 	/// <summary>The camera that draws the interface; without one the anchor does not place the object.</summary>
 	public Camera uiCamera;
 
-	// step 8
 	void Update()
 	{
 		refresh();
 	}
-	// end step 8
 
 	public void refresh()
 	{

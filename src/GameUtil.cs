@@ -15,7 +15,7 @@ public class GameUtil
 		go.renderer.material.color = color;
 	}
 
-	// step 7: camera shake, touch point on the ground
+	// Camera shake, touch point on the ground
 	/// <summary>A damageable item breaking shakes the camera (GameData.cameraShake, where the scene has one).</summary>
 	public static void damagableItemDestoryShakeCamera()
 	{
@@ -46,7 +46,6 @@ public class GameUtil
 		}
 		return ray.GetPoint(-ray.origin.y / ray.direction.y);
 	}
-	// end step 7
 
 	/// <summary>
 	/// Where the main camera shows a world point, as a GameUIAnchor's relativeOffset: pixels right

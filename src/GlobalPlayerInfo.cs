@@ -10,10 +10,8 @@ public class GlobalPlayerInfo : MonoBehaviour
 {
 	public static GlobalPlayerInfo instance;
 
-	// step 5
 	public GameMode currentGameMode = GameMode.SingleMission;
 
-	// step 8
 	public string nextLevelName = string.Empty;
 	public string lastLevelName = string.Empty;
 	public int currentMapID;
@@ -26,7 +24,6 @@ public class GlobalPlayerInfo : MonoBehaviour
 	{
 		get { return PlayerStoreData.Instance.selectedCharID; }
 	}
-	// end step 8
 
 	void Awake()
 	{

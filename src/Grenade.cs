@@ -31,17 +31,24 @@ public class Grenade : MonoBehaviour
 		{
 			return;
 		}
+		Blast(transform.position, radius, dmg, applier, gameObject);
+		VelteLix.GamePool.despawn(gameObject);
+	}
+
+	/// <summary>Gives ApplyDamage with dmg from the applier once to each object within radius of the
+	/// point, the applier's side and the given object excepted.</summary>
+	public static void Blast(Vector3 point, float radius, float dmg, GameObject applier, GameObject except)
+	{
 		BulletInfo info = new BulletInfo();
 		info.dmg = dmg;
 		info.shooter = applier;
 		List<GameObject> hit = new List<GameObject>();
-		foreach (Collider c in Physics.OverlapSphere(transform.position, radius))
+		foreach (Collider c in Physics.OverlapSphere(point, radius))
 		{
 			GameObject go = c.gameObject;
-			if (go == gameObject || hit.Contains(go) || applier != null && CommonFunction.FindParentRootGo(go) == CommonFunction.FindParentRootGo(applier)) continue;
+			if (go == except || hit.Contains(go) || applier != null && CommonFunction.FindParentRootGo(go) == CommonFunction.FindParentRootGo(applier)) continue;
 			hit.Add(go);
 			go.SendMessage("ApplyDamage", info, SendMessageOptions.DontRequireReceiver);
 		}
-		VelteLix.GamePool.despawn(gameObject);
 	}
 }

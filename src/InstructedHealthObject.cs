@@ -10,7 +10,7 @@ public class InstructedHealthObject : MonoBehaviour
 	/// <summary>The object the marker stands for.</summary>
 	public Transform target;
 
-	// step 7: health shown
+	// Health shown
 	public bool permanent;
 	public float healthPercentage = 1f;
 
@@ -22,5 +22,4 @@ public class InstructedHealthObject : MonoBehaviour
 			VelteLix.GamePool.despawn(gameObject);
 		}
 	}
-	// end step 7
 }

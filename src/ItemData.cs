@@ -11,7 +11,7 @@ public class ItemData
 	public int ItemID;
 	[XmlAttribute]
 	public int onSale;
-	// step 6: the item's skill
+	// The item's skill
 	[XmlAttribute]
 	public string Name;
 	[XmlAttribute]
@@ -20,5 +20,4 @@ public class ItemData
 	public float Duration;
 	[XmlAttribute]
 	public string SkillName;
-	// end step 6
 }

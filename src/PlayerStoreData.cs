@@ -25,7 +25,7 @@ public class PlayerStoreData
 		}
 	}
 
-	// step 5: characters, selected character, owned guns
+	// Characters, selected character, owned guns
 	/// <summary>The characters, charData[charID - 1].</summary>
 	public List<CharData> charData = new List<CharData>();
 	/// <summary>The selected character's id, 1-based.</summary>
@@ -54,9 +54,8 @@ public class PlayerStoreData
 		}
 		return false;
 	}
-	// end step 5
 
-	// step 8: money, guns bought, auto-fire, level, maps, loading tips, the save
+	// Money, guns bought, auto-fire, level, maps, loading tips, the save
 	/// <summary>What gold or diamonds are spent on.</summary>
 	public enum ConsumptionType
 	{
@@ -142,5 +141,4 @@ public class PlayerStoreData
 			serializer.Serialize(stream, this);
 		}
 	}
-	// end step 8
 }

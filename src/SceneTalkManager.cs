@@ -11,10 +11,10 @@ public class SceneTalkManager : MonoBehaviour
 	public static SceneTalkManager instance;
 	public bool isBattleFinished;
 
-	// step 5: the battle scene's manager (null outside a battle)
+	// The battle scene's manager (null outside a battle)
 	public BattleSceneManager battleSceneManager;
 
-	// step 8: the roles of the dialogue
+	// The roles of the dialogue
 	public bool isStart;
 	public Dictionary<string, GameObject> roles = new Dictionary<string, GameObject>();
 
@@ -32,7 +32,6 @@ public class SceneTalkManager : MonoBehaviour
 			roles.Remove(roleID);
 		}
 	}
-	// end step 8
 
 	void Awake()
 	{

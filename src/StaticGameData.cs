@@ -155,7 +155,7 @@ public class StaticGameData
 		return new List<T>();
 	}
 
-	// step 7: breakable objects' data, map levels
+	// Breakable objects' data, map levels
 	static List<DamagableItemData> damagableItemDatas;
 
 	/// <summary>The breakable object of that objId; null for an id the table does not hold.</summary>
@@ -175,9 +175,8 @@ public class StaticGameData
 		MapData map = GetMapData(mapID);
 		return map == null ? 1 : map.Level;
 	}
-	// end step 7
 
-	// step 6: an item by id, the characters' skills
+	// An item by id, the characters' skills
 	static Dictionary<int, List<SkillData>> charSkillData;
 
 	/// <summary>The item of that id; null for an id the table does not hold.</summary>
@@ -203,5 +202,4 @@ public class StaticGameData
 			return charSkillData;
 		}
 	}
-	// end step 6
 }

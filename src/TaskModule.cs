@@ -42,7 +42,7 @@ public class TaskModule
 		}
 	}
 
-	// step 7: destroy missions
+	// Destroy missions
 	/// <summary>How many objects of each objId were destroyed in the mission.</summary>
 	public System.Collections.Generic.Dictionary<int, int> destroyedObjs = new System.Collections.Generic.Dictionary<int, int>();
 
@@ -52,5 +52,4 @@ public class TaskModule
 		destroyedObjs.TryGetValue(objId, out count);
 		destroyedObjs[objId] = count + 1;
 	}
-	// end step 7
 }

@@ -14,7 +14,7 @@ namespace VelteLix
 			return (a - b).sqrMagnitude < 1e-8f;
 		}
 
-		// step 7: positions within a tolerance, easing, angles
+		// Positions within a tolerance, easing, angles
 		/// <summary>Whether a and b lie within tolerance of each other.</summary>
 		public static bool comparePosition(Vector3 a, Vector3 b, float tolerance)
 		{
@@ -33,9 +33,8 @@ namespace VelteLix
 		{
 			return Vector2.Angle(new Vector2(a.x, a.z), new Vector2(b.x, b.z));
 		}
-		// end step 7
 
-		// step 6: a random value, a distance without its root
+		// A random value, a distance without its root
 		/// <summary>A random value from min to max.</summary>
 		public static float random(float min, float max)
 		{
@@ -47,6 +46,5 @@ namespace VelteLix
 		{
 			return (a - b).sqrMagnitude;
 		}
-		// end step 6
 	}
 }

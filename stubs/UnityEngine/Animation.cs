@@ -23,11 +23,10 @@ namespace UnityEngine
 		public void Stop()
 		{
 			playing = false;
-			// step 7
 			playingState = null;
 		}
 
-		// step 7: clips by name
+		// Clips by name
 		/// <summary>The clips the object's inspector gives.</summary>
 		public AnimationClip[] clips = new AnimationClip[0];
 		[System.NonSerialized] Dictionary<string, AnimationState> states;
@@ -77,9 +76,8 @@ namespace UnityEngine
 		{
 			return playing && playingState != null && playingState.name == name;
 		}
-		// end step 7
 
-		// step 6: blending, the states
+		// Blending, the states
 		/// <summary>Fades the clip of that name towards targetWeight (0 fades it out).</summary>
 		public void Blend(string animation, float targetWeight = 1f, float fadeLength = 0.3f)
 		{
@@ -95,10 +93,8 @@ namespace UnityEngine
 		{
 			return new List<AnimationState>(States.Values).GetEnumerator();
 		}
-		// end step 6
 	}
 
-	// step 7
 	public class AnimationState
 	{
 		public string name;
@@ -106,7 +102,6 @@ namespace UnityEngine
 		public AnimationClip clip;
 
 		public float length { get { return clip == null ? 0f : clip.length; } }
-		// step 6
 		public int layer;
 		public float time;
 		public bool enabled;

@@ -5,7 +5,6 @@ namespace UnityEngine
 {
 	public class AudioClip : Object
 	{
-		// step 7
 		public float length;
 	}
 }

@@ -8,7 +8,7 @@ namespace UnityEngine
 
 		public static int NameToLayer(string layerName) { return System.Array.IndexOf(names, layerName); }
 
-		// step 7: the mask's bits
+		// The mask's bits
 		public int value;
 
 		public static implicit operator int(LayerMask mask) { return mask.value; }
