@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// SinglePlayerController: the PlayerController of the player playing on this device: the sticks'
-/// directions go to the movement motor, buffs to the character's PlayerBuffManager.
+/// directions go to the movement motor, skills and items to its SpecialSkillsController, buffs to the
+/// character's PlayerBuffManager.
 /// </summary>
 public class SinglePlayerController : PlayerController
 {
@@ -18,6 +19,16 @@ public class SinglePlayerController : PlayerController
     {
         faceDirPriority = dir;
         movementMoter.faceDir = dir;
+    }
+
+    public override void TryUseSkill(int skillID)
+    {
+        GetComponent<SpecialSkillsController>().UseSkill(skillID);
+    }
+
+    public override void TryUseItem(int itemID)
+    {
+        GetComponent<SpecialSkillsController>().UseItem(itemID);
     }
 
     /// <summary>Adds the buff of that id with that value and duration (a refresh when it is on).</summary>

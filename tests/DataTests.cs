@@ -9,9 +9,6 @@ public class DataTests : World
 	[Fact]
 	public void BootLoadsEveryStaticTable()
 	{
-		GameData.chatCloudXMLMap = new HashMap();
-		BeanParser.parser();
-
 		Assert.Equal(100, GameData.roleLevelXMLMap.count);
 		Assert.Equal("100", ((RoleLevelXMLBean)GameData.roleLevelXMLMap.get("100")).level);
 		Assert.NotNull(GameData.armyLevelUpXMLMap.get("1000"));
@@ -39,6 +36,8 @@ public class DataTests : World
 	[Fact]
 	public void SceneTalkFollowsTheLanguage()
 	{
+		HashMap talks = GameData.sceneTalkXMLMap, chats = GameData.chatCloudXMLMap;
+		GameData.chatCloudXMLMap = new HashMap();
 		try
 		{
 			GameConstants.language = ScriptLanguage.English;
@@ -51,6 +50,8 @@ public class DataTests : World
 		finally
 		{
 			GameConstants.language = ScriptLanguage.Chinese;
+			GameData.sceneTalkXMLMap = talks;
+			GameData.chatCloudXMLMap = chats;
 		}
 	}
 

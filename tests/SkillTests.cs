@@ -161,7 +161,9 @@ public class SkillTests : World
 		new GameObject("Camera", typeof(Camera)).tag = "MainCamera";
 		GameObject[] zombies = { Zombie(-2.5f, -5), Zombie(-4, -4), Zombie(-1, -6) };
 		skills.UseItem(2020);
-		Engine.Run(6.5f);
+		Engine.Run(1f);
+		Assert.False(Avaliable(2020));
+		Engine.Run(5.5f);
 		Assert.True(zombies.Sum(z => 100 - Life(z)) >= 100);
 		Assert.Empty(Spawned<BombingZone>());
 		Assert.True(Avaliable(2020));
@@ -174,6 +176,7 @@ public class SkillTests : World
 		Engine.Run(1.5f);
 		TeddyBear teddy = Spawned<TeddyBear>().Single();
 		Assert.True(teddy.rigidbody.isKinematic);
+		Assert.False(Avaliable(2016));
 		Engine.Run(7.5f);
 		Assert.Empty(Spawned<TeddyBear>());
 		Assert.True(Avaliable(2016));
@@ -192,9 +195,10 @@ public class SkillTests : World
 	{
 		GameObject near = Zombie(1, 1), far = Zombie(6, 0);
 		Engine.Run(0.1f);
+		PlayerController controller = player.GetComponent<PlayerController>();
 		var stun = new AreaStunSkill(1, StaticGameData.CharSkillData[2][0], skills);
 		skills.skills.Add(stun);
-		skills.UseSkill(5011);
+		controller.TryUseSkill(5011);
 		Engine.Run(0.5f);
 		Assert.Equal(ZombieState.Idle, State(near));
 		Assert.Equal(ZombieState.Chasing, State(far));
@@ -202,22 +206,22 @@ public class SkillTests : World
 		Engine.Run(3f);
 		Assert.False(player.rigidbody.isKinematic);
 		Assert.Equal(ZombieState.Chasing, State(near));
-		skills.UseSkill(5011);
+		controller.TryUseSkill(5011);
 		Assert.Equal(ZombieState.Chasing, State(near));
 		Engine.Run(17f);
 		Assert.True(stun.avaliable);
 
-		skills.UseSkill(5002);
+		controller.TryUseSkill(5002);
 		Assert.True(status.buffManager.HasBuff(PlayerBuff.DmgRebound));
 		Assert.Equal(0.5f, status.buffManager.GetBuffData(PlayerBuff.DmgRebound).GetFloat("ReboundPercentage"));
 		Engine.Run(8.5f);
 		Assert.False(status.buffManager.HasBuff(PlayerBuff.DmgRebound));
 
-		skills.UseSkill(5003);
+		controller.TryUseSkill(5003);
 		Assert.Equal(0.1f, status.buffAttribute.critProb, 4);
 		skills.skills.Single(s => s is HighCritProbSkill).EndSkill();
 		Assert.Equal(0f, status.buffAttribute.critProb, 4);
-		skills.UseSkill(5001);
+		controller.TryUseSkill(5001);
 		Assert.Equal(150, status.CurrentHp);
 		skills.skills.Single(s => s is StrongSkill).EndSkill();
 		Assert.Equal(100, status.MaxHp);

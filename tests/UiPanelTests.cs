@@ -6,14 +6,10 @@ using Xunit;
 /// <summary>The UI modules and panels, on the scenes the start puts in place as the game loads them.</summary>
 public class UiPanelTests : World, System.IDisposable
 {
-	/// <summary>A loading screen left under the kept NGUI root would load its level in a later test,
-	/// and guns bought or a hero chosen here would stay in the player's store.</summary>
+	/// <summary>A loading screen left under the kept NGUI root would load its level in a later test.</summary>
 	public void Dispose()
 	{
 		foreach (LoadingView view in GameData.nguiRootGO.GetComponentsInChildren<LoadingView>(true)) Object.DestroyImmediate(view.gameObject);
-		Save.guns.RemoveAll(g => g.id != GameConstants.DefaultGunID);
-		Save.selectedCharID = 1;
-		Save.SelectedChar.outfit.currentGunID = GameConstants.DefaultGunID;
 	}
 
 	static PlayerStoreData Save { get { return PlayerStoreData.Instance; } }
@@ -270,6 +266,7 @@ public class UiPanelTests : World, System.IDisposable
 		var bags = Find<AddUpChongZhi>("FirstChongZhiPanel").giftBags;
 		Click(GameObject.Find("Gift2"));
 		Assert.Equal(new[] { false, true, false }, bags.Select(b => b.activeSelf));
+		Assert.NotNull(GameObject.Find("FirstChongZhiPanel_new"));
 		Click(GameObject.Find("Close"));
 		Assert.Null(GameObject.Find("FirstChongZhiPanel_new"));
 	}

@@ -8,8 +8,8 @@ using UnityEngine;
 
 /// <summary>The start's boot runs once, as when the game starts. Each test then starts from a clean
 /// world that keeps what boot put in place: its objects, and of the frame event's listeners only
-/// boot's (those of earlier tests are gone), and an empty pool; the dispatchers' clock is at the
-/// engine's time.</summary>
+/// boot's (those of earlier tests are gone), an empty pool and a new player's store; the dispatchers'
+/// clock is at the engine's time.</summary>
 public abstract class World
 {
 	static readonly List<GameObject> booted;
@@ -31,6 +31,7 @@ public abstract class World
 		listeners.Clear();
 		foreach (DictionaryEntry e in Copy(bootListeners)) listeners[e.Key] = e.Value;
 		GamePool.instance.clearPool();
+		typeof(PlayerStoreData).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		EventDispatcher.runMethod(Time.time);
 	}
 

@@ -26,7 +26,6 @@ namespace UnityEngine
 		}
 
 		public int[] GetTriangles(int submesh) { return subMeshes[submesh]; }
-		public void SetTriangles(int[] triangles, int submesh) { subMeshes[submesh] = triangles; }
 	}
 
 	public class MeshFilter : Component
