@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// On the hero screen's camera: turns the hero model as the player drags; removeEvent stops it
-/// taking drags.
+/// On the hero screen's camera, where the player's drags turn the hero model; removeEvent stops it
+/// taking drags (listening false). Only what the scripts call is here.
 /// </summary>
 public class RotateHero : MonoBehaviour
 {
