@@ -96,7 +96,8 @@ public static class Program
 	}
 
 	/// <summary>What the scripts of a loaded scene find set: in battle, the main camera following the
-	/// camera target (10 back and 10 up, where the scene puts it) with the touch control on them; in
+	/// camera target (10 back and 10 up, where the scene puts it) with the touch control on them, and
+	/// the head labels' anchor (the head labels face that camera); in
 	/// the select-hero scene, the hero preview.</summary>
 	static void PlaceSceneParts(string key, GameObject go)
 	{
@@ -104,6 +105,7 @@ public static class Program
 		{
 			GameData.cameraTarget = go.transform.Find("CameraTarget").gameObject;
 			GameData.followTarget = go.GetComponentInChildren<FollowTarget>();
+			HeadLabelManager.instance.ui3DAnchorGO = GameData.ui3DAnchorGO;
 			TouchControl.instance.start();
 			TouchControl.instance.setCameraDH(10, 10, 0);
 		}

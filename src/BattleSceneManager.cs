@@ -3,8 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// BattleSceneManager (战斗场景管理): the battle scene's manager, on the scene's "BattleSceneManager"
-/// object: it pauses and resumes the game. At start it preloads the map's pooled resources, then
-/// calls OnInitializeFinished.
+/// object: it pauses and resumes the game. At start it preloads the map's pooled resources, then,
+/// a frame on, calls OnInitializeFinished.
 /// </summary>
 public class BattleSceneManager : MonoBehaviour
 {
@@ -42,6 +42,9 @@ public class BattleSceneManager : MonoBehaviour
 	private IEnumerator InitializeScene()
 	{
 		yield return StartCoroutine(VelteLix.GamePool.instance.PreLoadBattleResource(GlobalPlayerInfo.instance.currentMapID.ToString()));
+		// The scene is ready once its objects have run a frame (the loading screen hands its callback
+		// in its Update), also for a map with nothing to preload.
+		yield return null;
 		if (OnInitializeFinished != null)
 		{
 			OnInitializeFinished();

@@ -12,8 +12,19 @@ public class CharacterStatus : MonoBehaviour
 	public CharacterBuffAttribute buffAttribute = new CharacterBuffAttribute();
 	/// <summary>How much the zombies want to go for this character.</summary>
 	public float baseHate = 1f;
-	/// <summary>Damage per second of the character's attack.</summary>
-	public float DPS;
+	/// <summary>Damage per second of the gun in the character's hands (Weapon.gunName): its damage
+	/// over its attack time, at the grade of the player's gun (0 for a gun not owned).</summary>
+	public float DPS
+	{
+		get
+		{
+			WeaponData gun = StaticGameData.GetWeaponDataByModel(GetComponent<Weapon>().gunName);
+			if (gun == null) return 0f;
+			CharacterArmData owned = PlayerStoreData.Instance.GetGun(gun.id);
+			int grade = owned == null ? 0 : owned.grade;
+			return gun.dmg[grade] / gun.atkRate[grade];
+		}
+	}
 	/// <summary>The sounds of the character's skills.</summary>
 	public AudioClip[] adiSkills = new AudioClip[0];
 	/// <summary>The data of the character being played.</summary>

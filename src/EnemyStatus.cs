@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// EnemyStatus: a zombie's stats. data is its MonsterData; its life starts at data.HP and each
-/// ApplyDamage lowers it, the zombie dying (alive false, AI state Dying) when it reaches 0.
+/// ApplyDamage (a bullet's or a blast's) lowers it, the zombie dying (alive false, AI state Dying) when it reaches 0.
 /// mSpeedPer changes its move speed (MoveSpeed = data.MSpeed * (1 + mSpeedPer)).
 /// </summary>
 public class EnemyStatus : MonoBehaviour
@@ -24,14 +24,30 @@ public class EnemyStatus : MonoBehaviour
 
 	public void ApplyDamage(BulletInfo bullet)
 	{
+		TakeDamage(bullet.dmg);
+	}
+
+	public void ApplyDamage(BuffDmgInfo buffDmg)
+	{
+		TakeDamage(buffDmg.dmg);
+	}
+
+	private void TakeDamage(float dmg)
+	{
 		if (!alive) return;
-		life -= bullet.dmg;
+		life -= dmg;
 		if (life <= 0)
 		{
-			life = 0;
-			alive = false;
-			ZombieAIStateController ai = GetComponent<ZombieAIStateController>();
-			if (ai != null) ai.SetState(ZombieState.Dying);
+			Die();
 		}
+	}
+
+	/// <summary>Life 0, no longer alive, the AI dying.</summary>
+	public void Die()
+	{
+		life = 0;
+		alive = false;
+		ZombieAIStateController ai = GetComponent<ZombieAIStateController>();
+		if (ai != null) ai.SetState(ZombieState.Dying);
 	}
 }

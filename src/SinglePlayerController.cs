@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// SinglePlayerController: the PlayerController of the player playing on this device: the sticks'
 /// directions go to the movement motor, skills and items to its SpecialSkillsController, buffs to the
-/// character's PlayerBuffManager.
+/// character's PlayerBuffManager, collected gold to the player's gold.
 /// </summary>
 public class SinglePlayerController : PlayerController
 {
@@ -29,6 +29,12 @@ public class SinglePlayerController : PlayerController
     public override void TryUseItem(int itemID)
     {
         GetComponent<SpecialSkillsController>().UseItem(itemID);
+    }
+
+    /// <summary>Credits a collected coin to the player's gold, times the character's gold gain rate.</summary>
+    public override void OnTryCollectGold(int gold)
+    {
+        PlayerStoreData.Instance.gold += Mathf.RoundToInt(gold * CharState.buffAttribute.goldGainPer);
     }
 
     /// <summary>Adds the buff of that id with that value and duration (a refresh when it is on).</summary>

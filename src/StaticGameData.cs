@@ -41,6 +41,16 @@ public class StaticGameData
 		return null;
 	}
 
+	/// <summary>The weapon of that model name; null for a name the table does not hold.</summary>
+	public static WeaponData GetWeaponDataByModel(string modelName)
+	{
+		foreach (WeaponData data in WeaponDatas)
+		{
+			if (data.modelName == modelName) return data;
+		}
+		return null;
+	}
+
 	/// <summary>The weapons the character's shop lists, in its order; empty for an unknown character.</summary>
 	public static List<WeaponData> GetCharacterWeaponData(int charID)
 	{

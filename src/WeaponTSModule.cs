@@ -3,7 +3,8 @@ using VelteLix;
 
 /// <summary>
 /// WeaponTSModule (武器试用): the trial-gun purchase view, offered when a trial gun the player does not
-/// own runs low. monoInitHavePar() takes the trial gun (GameData.tryOutGunID); show() opens the view.
+/// own runs low. monoInitHavePar() takes the trial gun (GameData.tryOutGunID); show() opens the view,
+/// its close button (CloseClick) closes it.
 /// </summary>
 public class WeaponTSModule : MonoBehaviour
 {
@@ -28,5 +29,12 @@ public class WeaponTSModule : MonoBehaviour
 	{
 		Debug.Log("WeaponTSModule.show gun:" + gunID);
 		isShowView = true;
+	}
+
+	/// <summary>The view's close button: hides the view and resumes the battle; nothing is bought.</summary>
+	void CloseClick()
+	{
+		isShowView = false;
+		SceneTalkManager.instance.battleSceneManager.PauseGame(false, 0f);
 	}
 }

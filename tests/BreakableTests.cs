@@ -112,13 +112,16 @@ public class BreakableTests : World
 	}
 
 	[Fact]
-	public void TheCarBreaksInStagesAndItsExplosionDamagesWhatIsNear()
+	public void TheCarBreaksInStagesAndItsExplosionDamagesWhatIsNearZombiesToo()
 	{
 		GameObject go = Place("Car", "DamagableCar", "/ DamagableCar.objName = Car\n/ DamagableCar.dmg = 40\n"
 			+ "/ DamagableCar.explosionPrefab = Item/Explosion\n/ Animation.clips = Anim/damage1, Anim/damage2, Anim/destroy\n", Vector3.zero);
 		var car = go.GetComponent<DamagableCar>();
 		car.dmgMask = 1 << 11;
 		car.brokenTex = new Texture2D();
+		var zombie = new GameObject("Zombie", typeof(EnemyStatus), typeof(SphereCollider)) { layer = 11 };
+		zombie.transform.position = new Vector3(1, 0, 0);
+		zombie.GetComponent<EnemyStatus>().data = StaticGameData.MonsterDatas[50001];
 		var near = Place("Near", "DamagableItem", "/ DamagableItem.objId = 1\n", new Vector3(2, 0, 0), 11).GetComponent<DamagableItem>();
 		var far = Place("Far", "DamagableItem", "/ DamagableItem.objId = 1\n", new Vector3(6, 0, 0), 11).GetComponent<DamagableItem>();
 
@@ -132,6 +135,7 @@ public class BreakableTests : World
 		Assert.False(car.enabled);
 		Engine.Frame();
 		Engine.Frame();
+		Assert.Equal(60f, zombie.GetComponent<EnemyStatus>().life);
 		Assert.Equal(60, near.Life);
 		Assert.Equal(100, far.Life);
 	}
@@ -143,7 +147,7 @@ public class BreakableTests : World
 			+ "/ DamagableBurrow.zombieMonsterID = 50001\n/ DamagableBurrow.baseDmg = 30\n/ DamagableBurrow.explosionPrefab = Item/Explosion\n"
 			+ "Zombie: ZombieAIStateController EnemyStatus ZombieAIIdleState ZombieAIDeadBlastState SphereCollider\n"
 			+ "/ DamagableBurrow.destroyAnim = Anim/burrow\n/ Animation.clips = Anim/burrow\n"
-			+ "Zombie ZombieAIIdleState.enabled = false\nZombie ZombieAIDeadBlastState.enabled = false\n", Vector3.zero);
+			+ "Zombie ZombieAIIdleState.enabled = false\nZombie ZombieAIDeadBlastState.enabled = false\nZombie GameObject.tag = Zombie\n", Vector3.zero);
 		var burrow = go.GetComponent<DamagableBurrow>();
 		burrow.dmgLayers = 1 << 11;
 		GameObject zombie = go.transform.Find("Zombie").gameObject;
@@ -151,10 +155,14 @@ public class BreakableTests : World
 		Engine.Frame();
 		Assert.Equal("Walker", zombie.GetComponent<EnemyStatus>().data.Name);
 		Assert.True(zombie.GetComponent<ZombieAIIdleState>().enabled);
+		var zombies = GameObject.FindWithTag("ZombieSpawner").GetComponent<ZombieSpawnManager>();
+		Assert.Contains(zombie, zombies.aliveZombies);
 
 		burrow.ApplyDamage(new BuffDmgInfo(100, 0, player));
 		Assert.Equal(ZombieState.DieBlasting, zombie.GetComponent<ZombieAIStateController>().CurrentState);
 		Assert.True(zombie.GetComponent<ZombieAIDeadBlastState>().enabled);
+		Assert.False(zombie.GetComponent<EnemyStatus>().alive);
+		Assert.DoesNotContain(zombie, zombies.aliveZombies);
 		Assert.False(zombie.collider.enabled);
 		Assert.False(go.collider.enabled);
 		Engine.Run(0.3f);

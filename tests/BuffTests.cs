@@ -156,7 +156,7 @@ public class BuffTests : World
 	}
 
 	[Fact]
-	public void TrialGunGoesInTheHandsOffersThePurchaseUnder10sAndGivesTheOwnGunBack()
+	public void TrialGunGoesInTheHandsOffersThePurchaseUnder10sItsCloseResumesAndTheOwnGunComesBack()
 	{
 		var controller = player.GetComponent<SinglePlayerController>();
 		controller.OnTryAddBuff(PlayerBuff.ChangeGun, 11, 72);
@@ -172,7 +172,10 @@ public class BuffTests : World
 		Engine.Run(2f);
 		Assert.Equal(left, buffs.GetBuffData(PlayerBuff.ChangeGun).duration);
 
-		SceneTalkManager.instance.battleSceneManager.PauseGame(false, 0);
+		WeaponTSModule.instance.transform.Find("Close").gameObject.SendMessage("OnClick");
+		Assert.False(WeaponTSModule.instance.isShowView);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(PlayerStoreData.Instance.HasGun(72));
 		Engine.Run(11f);
 		Assert.False(buffs.HasBuff(PlayerBuff.ChangeGun));
 		Assert.Equal("Pistol", player.GetComponent<Weapon>().gunName);

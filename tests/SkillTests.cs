@@ -88,7 +88,7 @@ public class SkillTests : World
 	}
 
 	[Fact]
-	public void HealBagHealsUpToMaxHpAndGatherGoldPullsTheGoldIn()
+	public void HealBagHealsUpToMaxHpAndGatherGoldPullsTheGoldInToThePlayersGold()
 	{
 		status.CurrentHp = 10;
 		skills.UseItem(2007);
@@ -98,9 +98,12 @@ public class SkillTests : World
 
 		var coin = new GameObject("Gold", typeof(Gold)) { tag = "Gold" };
 		coin.transform.position = new Vector3(5, 0, 0);
+		coin.GetComponent<Gold>().gold = 5;
+		skills.UseItem(2021);
 		skills.UseItem(2011);
 		Engine.Run(1f);
 		Assert.True(Gone(coin));
+		Assert.Equal(10, PlayerStoreData.Instance.Gold); // twice the coin's gold while the extra gold lasts
 		var late = new GameObject("Gold", typeof(Gold)) { tag = "Gold" };
 		late.transform.position = new Vector3(0, 0, 4);
 		Engine.Run(1f);
@@ -117,7 +120,9 @@ public class SkillTests : World
 	[Fact]
 	public void GrenadeAndFireBombAreThrownAtTheNearestZombieAndDamageIt()
 	{
-		status.DPS = 100;
+		Assert.Equal(25f, status.DPS); // the pistol in the hands: 10 damage every 0.4 s
+		CommonFunction.changeWeapon(101);
+		Assert.Equal(125f, status.DPS, 3);
 		GameObject zombie = Zombie(2.5f, 0);
 		Zombie(0, -2).GetComponent<ZombieAIStateController>().SetState(ZombieState.UnderGround);
 		skills.UseItem(2002);
@@ -125,7 +130,7 @@ public class SkillTests : World
 		Engine.Run(0.3f);
 		Assert.True(Vector3.Dot(player.transform.forward, Vector3.right) > 0.99f);
 		Engine.Run(1.5f);
-		Assert.Equal(50f, Life(zombie));
+		Assert.Equal(37.5f, Life(zombie), 3);
 		Assert.True(Avaliable(2002));
 		Assert.True(player.GetComponent<PlayerMovementMoter>().IsActive);
 

@@ -5,7 +5,7 @@ using VelteLix;
 using Xunit;
 
 /// <summary>Touch sticks and the scene camera in a loaded battle scene (the start puts its camera and
-/// touch control in place); aim IK, the fly-through camera, mesh combining.</summary>
+/// touch control in place, its interface holds the sticks); aim IK, the fly-through camera, mesh combining.</summary>
 public class TouchCameraTests : World
 {
 	/// <summary>A screen point (pixels) of a point in the interface's units from its bottom left.</summary>
@@ -14,28 +14,11 @@ public class TouchCameraTests : World
 		return new Vector3(x * UnityEngine.Screen.width / CommonFunction.ScreenW, y * UnityEngine.Screen.height / CommonFunction.ScreenH, 0);
 	}
 
-	/// <summary>The sticks on the player, with the move stick left and the fire stick right of the interface's bottom.</summary>
-	static PadInput Pad(GameObject player)
-	{
-		var pad = new GameObject("Pad");
-		pad.SetActive(false);
-		pad.transform.parent = player.transform;
-		var input = pad.AddComponent<PadInput>();
-		input.moveContainer = new GameObject("Move");
-		input.moveContainer.transform.localPosition = new Vector3(-300, -200, 0);
-		input.fireContainer = new GameObject("Fire");
-		input.fireContainer.transform.localPosition = new Vector3(300, -200, 0);
-		input.leftJoystick = new GameObject("Knob", typeof(UISprite), typeof(GameUIAnchor)).GetComponent<UISprite>();
-		pad.SetActive(true);
-		return input;
-	}
-
 	[Fact]
 	public void TheLeftStickMovesThePlayerAndTheRightAimsAtTheNearestLiveZombieAndFires()
 	{
-		SceneTools.LoadLevel("scene_1");
+		SceneManager.instance.enter("scene_1");
 		GameObject player = CommonFunction.getMainPlayer(true);
-		PadInput input = Pad(player);
 		var zombies = new List<EnemyStatus>();
 		foreach (Vector3 at in new[] { new Vector3(3, 0, 1), new Vector3(3, 0, 0.2f), new Vector3(-3, 0, 0), new Vector3(9, 0, 0) })
 		{
@@ -63,7 +46,6 @@ public class TouchCameraTests : World
 		Assert.Equal(Vector2.zero, moter.moveDir);
 		Assert.Equal(Vector2.zero, moter.faceDir);
 		Assert.False(player.GetComponent<SinglePlayerController>().fire);
-		input.enabled = false;
 	}
 
 	[Fact]
@@ -71,7 +53,6 @@ public class TouchCameraTests : World
 	{
 		SceneTools.LoadLevel("scene_1");
 		GameObject player = CommonFunction.getMainPlayer(true);
-		PadInput input = Pad(player);
 		var fire = player.GetComponent<SinglePlayerController>();
 		float left = CommonFunction.ScreenW / 2 - 300, right = CommonFunction.ScreenW / 2 + 300;
 		TouchControl.instance.touchDown(1, 0, Screen(left, 120));
@@ -86,7 +67,6 @@ public class TouchCameraTests : World
 		Engine.Frame();
 		Assert.Equal(Vector2.zero, player.GetComponent<PlayerMovementMoter>().moveDir);
 		Assert.True(fire.fire);
-		input.enabled = false;
 	}
 
 	[Fact]

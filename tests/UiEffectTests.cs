@@ -17,7 +17,6 @@ public class UiEffectTests : World
 	public void HeadLabelStaysOverItsBodyFacingTheCameraUntilGivenBack()
 	{
 		HeadLabelManager labels = HeadLabelManager.instance;
-		labels.ui3DAnchorGO = GameData.ui3DAnchorGO;
 		var body = new GameObject("Zombie");
 		body.transform.position = new Vector3(1, 1, 1);
 		GameObject label = labels.createLabel(body, 2, "HeadLabel_Name", false);

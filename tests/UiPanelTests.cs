@@ -48,6 +48,14 @@ public class UiPanelTests : World, System.IDisposable
 		Assert.NotNull(GameObject.Find("BattleSceneManager"));
 		Assert.True(Engine.RunUntil(() => !view.gameObject.activeSelf, 3));
 
+		// A map with no preload list.
+		GlobalPlayerInfo.instance.currentMapID = 201;
+		GlobalPlayerInfo.instance.nextLevelName = "scene_2";
+		SceneTools.LoadLevelAsync("Loading");
+		Engine.Frame();
+		view = Find<LoadingView>("LoadingView");
+		Assert.True(Engine.RunUntil(() => !view.gameObject.activeSelf, 3));
+
 		// A level with no battle to wait for: the text steps on every 1.5 s and the screen stays.
 		GlobalPlayerInfo.instance.nextLevelName = "level_2";
 		SceneTools.LoadLevelAsync("Loading");

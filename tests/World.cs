@@ -8,7 +8,7 @@ using UnityEngine;
 
 /// <summary>The start's boot runs once, as when the game starts. Each test then starts from a clean
 /// world that keeps what boot put in place: its objects, and of the frame event's listeners only
-/// boot's (those of earlier tests are gone), an empty pool and a new player's store; the dispatchers'
+/// boot's (those of earlier tests are gone), no touch listeners, an empty pool, a new player's store and head-label manager (it faces the camera it first finds); the dispatchers'
 /// clock is at the engine's time.</summary>
 public abstract class World
 {
@@ -30,8 +30,10 @@ public abstract class World
 		Hashtable listeners = FrameListeners();
 		listeners.Clear();
 		foreach (DictionaryEntry e in Copy(bootListeners)) listeners[e.Key] = e.Value;
+		((HashMap)eventMap.GetValue(TouchControl.instance)).getInstance().Clear();
 		GamePool.instance.clearPool();
 		typeof(PlayerStoreData).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		typeof(HeadLabelManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		EventDispatcher.runMethod(Time.time);
 	}
 
