@@ -51,6 +51,23 @@ public class HeroHomeTests : World
 	}
 
 	[Fact]
+	public void EveryHeroGetsAModelForItsGunAndABattleGunChangePutsThatGunInTheHands()
+	{
+		PlayerStoreData.Instance.charData[0].outfit.currentGunID = 72;
+		Weapon weapon = GameData.herohome.getAllHero(1).HeroModel.GetComponent<Weapon>();
+		Assert.Equal("Shotgun", weapon.gunName);
+		Assert.Equal("weapon_Gun(Clone)", weapon.gunTransforms[0].name);
+		Assert.Equal("Slayer-pistol(Clone)", GameData.herohome.getAllHero(3).HeroModel.name);
+		Assert.Equal("WenNi-pistol(Clone)", GameData.herohome.getAllHero(4).HeroModel.name);
+
+		SceneTools.LoadLevel("scene_1");
+		GameObject player = CommonFunction.changeWeapon(101);
+		Transform gun = player.GetComponent<Weapon>().gunTransforms[0];
+		Assert.Equal("weapon_Gun(Clone)", gun.name);
+		Assert.Same(player.transform, gun.parent);
+	}
+
+	[Fact]
 	public void ThePlayerEnteringTheBattleShopTriggerAdvancesTheGuideAndTheTriggerGoes()
 	{
 		GameObject player = Program.BattleScene();
