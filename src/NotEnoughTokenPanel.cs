@@ -16,4 +16,12 @@ public class NotEnoughTokenPanel : MonoBehaviour {
 		SureBtn.text= StaticGameScripts.GetSceneScript("SelectCharacter").GetScript("Yes");
 		CloseBtn.text=StaticGameScripts.GetSceneScript("SelectCharacter").GetScript("Cancel");
 	}
+
+	public void SureBtnClick(){
+		CommonFunction.showMoneyPurchasePanel (true, string.Empty, string.Empty, true);
+	}
+
+	public void CloseBtnClick(){
+		GamePool.despawn (gameObject);
+	}
 }

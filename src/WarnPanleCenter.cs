@@ -92,6 +92,25 @@ public class WarnPanleCenter : MonoBehaviour {
 
 	}
 
+	public void SureBtnClick(){
+		GetHeroModelByPay (CurrHeroID + 1);
+	}
+
+	public void NoGlodToPay(){
+		CommonFunction.showMoneyPurchasePanel (false, string.Empty, string.Empty, true);
+	}
+
+	public void NoDFIToPay(){
+		CommonFunction.showMoneyPurchasePanel (true, string.Empty, string.Empty, true);
+	}
+
+	public void CloseBtnClick(){
+		transform.GetComponent<UIPanel> ().enabled=false;
+		transform.GetComponent<BoxCollider> ().enabled=false;
+		transform.localPosition = new Vector3 (0, 0, 2000);
+		Camera.mainCamera.GetComponent<RotateHero> ().enabled = true;
+	}
+
 	private void GetHeroModelByPayCallBack(Events evt){
 		GetHeroModelByPayLuoji (false);
 	}

@@ -260,6 +260,44 @@ public class UiPanelTests : World, System.IDisposable
 	}
 
 	[Fact]
+	public void HeroScreenYesUnlocksTheShownHeroOrOffersMoneyAndCancelClosesThePanels()
+	{
+		SceneTools.LoadLevel("SelectHero");
+		Engine.Frame();
+		var panel = Find<WarnPanleCenter>("WarnPanel");
+		GameData.herohome.HeroId = 3;
+		Assert.True(GameData.herohome.AllHero.IsLock);
+		panel.UnLockWho(2);
+		Save.diamond = 10;
+		MoneyPurchasePanel.current = null;
+		Click(panel.btnSure.transform.parent);
+		Assert.True(Save.charData[2].isLocked);
+		Assert.Equal(10, Save.Diamond);
+		Assert.Equal(WarnType.Diamond, MoneyPurchasePanel.current.warnType);
+		Save.diamond = 60;
+		Click(panel.btnSure.transform.parent);
+		Assert.False(Save.charData[2].isLocked);
+		Assert.Equal(10, Save.Diamond);
+
+		panel.ShowWarningBorads(true, false);
+		Click(panel.btnSure.transform.parent);
+		Assert.Equal(WarnType.Gold, MoneyPurchasePanel.current.warnType);
+		Click(panel.btnClose.transform.parent);
+		Assert.False(panel.GetComponent<UIPanel>().enabled);
+		Assert.True(Find<RotateHero>("Camera").enabled);
+
+		panel.NotEnoughDFIBorads(false, true);
+		Engine.Frame();
+		var board = GameObject.Find("Anchor").GetComponentInChildren<NotEnoughTokenPanel>();
+		MoneyPurchasePanel.current = null;
+		Click(board.SureBtn.transform.parent);
+		Assert.Equal(WarnType.Diamond, MoneyPurchasePanel.current.warnType);
+		Click(board.CloseBtn.transform.parent);
+		Assert.True(GamePool.inGCPool(board.gameObject));
+		Assert.Null(GameObject.Find("Anchor").GetComponentInChildren<NotEnoughTokenPanel>());
+	}
+
+	[Fact]
 	public void GiftButtonOpensItsBagAndCloseHidesThePanel()
 	{
 		SceneTools.LoadLevel("SelectLevel");
