@@ -1,5 +1,5 @@
 /// <summary>
-/// AchieveData (成就提示框): a plain type until the step that uses its members fills it.
+/// AchieveData (成就提示框); the scripts use it only as a type.
 /// </summary>
 public class AchieveData
 {

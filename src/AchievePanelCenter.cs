@@ -1,5 +1,5 @@
 /// <summary>
-/// AchievePanelCenter (成就界面): a plain type until the step that uses its members fills it.
+/// AchievePanelCenter (成就界面); the scripts use it only as a type.
 /// </summary>
 public class AchievePanelCenter
 {

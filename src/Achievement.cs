@@ -1,5 +1,5 @@
 /// <summary>
-/// Achievement (成就): a plain type until the step that uses its members fills it.
+/// Achievement (成就); the scripts use it only as a type.
 /// </summary>
 public class Achievement
 {

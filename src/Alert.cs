@@ -1,5 +1,5 @@
 /// <summary>
-/// Alert (游戏警告): a plain type until the step that uses its members fills it.
+/// Alert (游戏警告); the scripts use it only as a type.
 /// </summary>
 public class Alert
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// AllFunctionBtnClick (界面功能按钮): a plain type until the step that uses its members fills it.
+/// AllFunctionBtnClick (界面功能按钮); the scripts use it only as a type.
 /// </summary>
 public class AllFunctionBtnClick
 {

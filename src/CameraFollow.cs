@@ -1,5 +1,5 @@
 /// <summary>
-/// CameraFollow (地表巡逻主摄像机跟随): a plain type until the step that uses its members fills it.
+/// CameraFollow (地表巡逻主摄像机跟随); the scripts use it only as a type.
 /// </summary>
 public class CameraFollow
 {

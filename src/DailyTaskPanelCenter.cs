@@ -1,5 +1,5 @@
 /// <summary>
-/// DailyTaskPanelCenter (每日任务界面): a plain type until the step that uses its members fills it.
+/// DailyTaskPanelCenter (每日任务界面); the scripts use it only as a type.
 /// </summary>
 public class DailyTaskPanelCenter
 {

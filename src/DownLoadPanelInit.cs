@@ -1,5 +1,5 @@
 /// <summary>
-/// DownLoadPanelInit (登录前加载检测): a plain type until the step that uses its members fills it.
+/// DownLoadPanelInit (登录前加载检测); the scripts use it only as a type.
 /// </summary>
 public class DownLoadPanelInit
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// EventHandleFunction (Event管理): a plain type until the step that uses its members fills it.
+/// EventHandleFunction (Event管理); the scripts use it only as a type.
 /// </summary>
 public class EventHandleFunction
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// GiftTaskPanelCenter (礼包任务界面): a plain type until the step that uses its members fills it.
+/// GiftTaskPanelCenter (礼包任务界面); the scripts use it only as a type.
 /// </summary>
 public class GiftTaskPanelCenter
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// ItemPackData (物品包): a plain type until the step that uses its members fills it.
+/// ItemPackData (物品包); the scripts use it only as a type.
 /// </summary>
 public class ItemPackData
 {

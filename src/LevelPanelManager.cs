@@ -1,5 +1,5 @@
 /// <summary>
-/// LevelPanelManager (关卡界面管理): a plain type until the step that uses its members fills it.
+/// LevelPanelManager (关卡界面管理); the scripts use it only as a type.
 /// </summary>
 public class LevelPanelManager
 {

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// LocalEnemyController: the controller of a zombie run on this device: a plain type until the step
-/// that uses its members fills it.
+/// LocalEnemyController: the controller of a zombie run on this device; the scripts use it only as a
+/// type.
 /// </summary>
 public class LocalEnemyController : MonoBehaviour
 {

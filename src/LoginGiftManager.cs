@@ -1,5 +1,5 @@
 /// <summary>
-/// LoginGiftManager (登录Bonus): a plain type until the step that uses its members fills it.
+/// LoginGiftManager (登录Bonus); the scripts use it only as a type.
 /// </summary>
 public class LoginGiftManager
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// NpcFollowAI: a plain type until the step that uses its members fills it.
+/// NpcFollowAI: the AI of an NPC that follows; the scripts use it only as a type.
 /// </summary>
 public class NpcFollowAI : MonoBehaviour
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// ShopItemPanelCenter (商店物品界面): a plain type until the step that uses its members fills it.
+/// ShopItemPanelCenter (商店物品界面); the scripts use it only as a type.
 /// </summary>
 public class ShopItemPanelCenter
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// ShopNGUI (商店界面): a plain type until the step that uses its members fills it.
+/// ShopNGUI (商店界面); the scripts use it only as a type.
 /// </summary>
 public class ShopNGUI
 {

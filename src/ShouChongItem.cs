@@ -1,5 +1,5 @@
 /// <summary>
-/// ShouChongItem (首充礼包的一项): a plain type until the step that uses its members fills it.
+/// ShouChongItem (首充礼包的一项); the scripts use it only as a type.
 /// </summary>
 public class ShouChongItem
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// StartSenceEventHandle (角色创建): a plain type until the step that uses its members fills it.
+/// StartSenceEventHandle (角色创建); the scripts use it only as a type.
 /// </summary>
 public class StartSenceEventHandle
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// YiJiaoRecharge (布施Event管理): a plain type until the step that uses its members fills it.
+/// YiJiaoRecharge (布施Event管理); the scripts use it only as a type.
 /// </summary>
 public class YiJiaoRecharge
 {

@@ -1,4 +1,4 @@
-// Stand-in for the A* Pathfinding Project's path smoother (Pathfinding.SimpleSmoothModifier) (not served by any registry): a plain type until a step uses its members.
+// Stand-in for the A* Pathfinding Project's path smoother (Pathfinding.SimpleSmoothModifier) (not served by any registry); the scripts use it only as a type.
 namespace Pathfinding
 {
 	public class SimpleSmoothModifier : UnityEngine.MonoBehaviour { }
