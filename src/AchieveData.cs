@@ -1,5 +1,5 @@
 /// <summary>
-/// AchieveData (成就提示框); the scripts use it only as a type.
+/// AchieveData (成就提示框).
 /// </summary>
 public class AchieveData
 {

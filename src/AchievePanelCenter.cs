@@ -1,5 +1,5 @@
 /// <summary>
-/// AchievePanelCenter (成就界面); the scripts use it only as a type.
+/// AchievePanelCenter (成就界面).
 /// </summary>
 public class AchievePanelCenter
 {

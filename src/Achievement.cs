@@ -1,5 +1,5 @@
 /// <summary>
-/// Achievement (成就); the scripts use it only as a type.
+/// Achievement (成就).
 /// </summary>
 public class Achievement
 {

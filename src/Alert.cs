@@ -1,5 +1,5 @@
 /// <summary>
-/// Alert (游戏警告); the scripts use it only as a type.
+/// Alert (游戏警告).
 /// </summary>
 public class Alert
 {

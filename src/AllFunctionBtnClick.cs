@@ -1,5 +1,5 @@
 /// <summary>
-/// AllFunctionBtnClick (界面功能按钮); the scripts use it only as a type.
+/// AllFunctionBtnClick (界面功能按钮).
 /// </summary>
 public class AllFunctionBtnClick
 {

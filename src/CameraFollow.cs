@@ -1,5 +1,5 @@
 /// <summary>
-/// CameraFollow (地表巡逻主摄像机跟随); the scripts use it only as a type.
+/// CameraFollow (地表巡逻主摄像机跟随).
 /// </summary>
 public class CameraFollow
 {

@@ -9,20 +9,10 @@ public class CharData
 	public int charID;
 	public CharOutfit outfit = new CharOutfit();
 
-	public CharData(int charID)
-	{
-		this.charID = charID;
-	}
-
 	[XmlAttribute]
 	public string charName = string.Empty;
 	[XmlAttribute]
 	public bool isLocked;
 	[XmlAttribute]
 	public int unlockMoney;
-
-	/// <summary>For the table's and the save's reader.</summary>
-	public CharData()
-	{
-	}
 }

@@ -6,7 +6,6 @@ using UnityEngine;
 /// </summary>
 public class CharacterStatus : MonoBehaviour
 {
-	// Stats the buffs change
 	/// <summary>The maximum HP before buffs.</summary>
 	public int baseHp = 100;
 	public CharacterBuffAttribute buffAttribute = new CharacterBuffAttribute();

@@ -24,7 +24,6 @@ public class CommonFunction
 		}
 	}
 
-	// The UI root, analytics points, the money-purchase panel
 	/// <summary>The NGUI root that boot puts in place.</summary>
 	public static GameObject getUIRoot()
 	{
@@ -83,7 +82,6 @@ public class CommonFunction
 		return players.Length > 0 ? players[0] : null;
 	}
 
-	// Screen, gun weight
 	/// <summary>The interface's size in its units: the NGUI root's fixed height of 768 (its camera shows
 	/// 1 unit a pixel at 768 high) and the width of the screen's shape.</summary>
 	public static float ScreenH
@@ -106,7 +104,6 @@ public class CommonFunction
 		}
 	}
 
-	// The UI camera, the gun in the player's hands
 	/// <summary>The object of the camera that draws the NGUI interface (GameData.ngui2DCamera, set at boot).</summary>
 	public static GameObject getUICamera()
 	{
@@ -146,7 +143,6 @@ public class CommonFunction
 		return player;
 	}
 
-	// The road and an object's root
 	/// <summary>The point of the ground under pos: the first solid collider without a rigid body below a
 	/// point 1 above pos; pos itself where there is none.</summary>
 	public static Vector3 getRoadPosition(Vector3 pos)

@@ -19,7 +19,6 @@ public class Counter
 		getWeaponCount++;
 	}
 
-	// Items picked up
 	public static Dictionary<int, int> gotItems = new Dictionary<int, int>();
 
 	public static void OnGetItem(int itemID)
@@ -29,7 +28,6 @@ public class Counter
 		gotItems[itemID] = count + 1;
 	}
 
-	// Destroyed objects
 	/// <summary>How many objects of each objId the player destroyed.</summary>
 	public static Dictionary<int, int> destroyedObjs = new Dictionary<int, int>();
 

@@ -10,7 +10,6 @@ public class CsConst
 	/// <summary>Item ids above this are talents (innate skills); those at or below it are skills.</summary>
 	public const int INNATE_BASEID = 3000;
 
-	// Values that grow with the map's level
 	/// <summary>A breakable object's life at the map level: base life, a fifth more each level above 1.</summary>
 	public static int CalculateItemHealth(float baseLife, int level)
 	{

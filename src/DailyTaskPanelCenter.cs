@@ -1,5 +1,5 @@
 /// <summary>
-/// DailyTaskPanelCenter (每日任务界面); the scripts use it only as a type.
+/// DailyTaskPanelCenter (每日任务界面).
 /// </summary>
 public class DailyTaskPanelCenter
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// DownLoadPanelInit (登录前加载检测); the scripts use it only as a type.
+/// DownLoadPanelInit (登录前加载检测).
 /// </summary>
 public class DownLoadPanelInit
 {

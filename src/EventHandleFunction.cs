@@ -1,5 +1,5 @@
 /// <summary>
-/// EventHandleFunction (Event管理); the scripts use it only as a type.
+/// EventHandleFunction (Event管理).
 /// </summary>
 public class EventHandleFunction
 {

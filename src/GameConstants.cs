@@ -21,7 +21,6 @@ public class GameConstants
 	/// <summary>Whether a purchase with gold or diamonds asks the player to confirm first.</summary>
 	public const bool rechargeTwoAlert = false;
 
-	// Camera and touch
 	/// <summary>The perspective (3D) kind of camera that MoveScene.setCameraKind takes; another is orthographic (2.5D).</summary>
 	public const string CameraPerspective = "CameraPerspective";
 	/// <summary>The perspective camera's field of view, in degrees.</summary>

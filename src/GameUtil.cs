@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Helpers on game objects the scripts share.
+/// Helpers on game objects: their colour, the camera's shake, points on the ground and on the interface.
 /// </summary>
 public class GameUtil
 {
@@ -15,7 +15,6 @@ public class GameUtil
 		go.renderer.material.color = color;
 	}
 
-	// Camera shake, touch point on the ground
 	/// <summary>A damageable item breaking shakes the camera (GameData.cameraShake, where the scene has one).</summary>
 	public static void damagableItemDestoryShakeCamera()
 	{

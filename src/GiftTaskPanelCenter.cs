@@ -1,5 +1,5 @@
 /// <summary>
-/// GiftTaskPanelCenter (礼包任务界面); the scripts use it only as a type.
+/// GiftTaskPanelCenter (礼包任务界面).
 /// </summary>
 public class GiftTaskPanelCenter
 {

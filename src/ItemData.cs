@@ -11,9 +11,6 @@ public class ItemData
 	public int ItemID;
 	[XmlAttribute]
 	public int onSale;
-	// The item's skill
-	[XmlAttribute]
-	public string Name;
 	[XmlAttribute]
 	public float BaseDmg;
 	[XmlAttribute]

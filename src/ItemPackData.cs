@@ -1,5 +1,5 @@
 /// <summary>
-/// ItemPackData (物品包); the scripts use it only as a type.
+/// ItemPackData (物品包).
 /// </summary>
 public class ItemPackData
 {

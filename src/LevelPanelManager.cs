@@ -1,5 +1,5 @@
 /// <summary>
-/// LevelPanelManager (关卡界面管理); the scripts use it only as a type.
+/// LevelPanelManager (关卡界面管理).
 /// </summary>
 public class LevelPanelManager
 {

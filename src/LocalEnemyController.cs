@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// LocalEnemyController: the controller of a zombie run on this device; the scripts use it only as a
-/// type.
+/// LocalEnemyController: the controller of a zombie run on this device.
 /// </summary>
 public class LocalEnemyController : MonoBehaviour
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// LoginGiftManager (登录Bonus); the scripts use it only as a type.
+/// LoginGiftManager (登录Bonus).
 /// </summary>
 public class LoginGiftManager
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// NpcFollowAI: the AI of an NPC that follows; the scripts use it only as a type.
+/// NpcFollowAI: the AI of an NPC that follows.
 /// </summary>
 public class NpcFollowAI : MonoBehaviour
 {

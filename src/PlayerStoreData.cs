@@ -25,7 +25,6 @@ public class PlayerStoreData
 		}
 	}
 
-	// Characters, selected character, owned guns
 	/// <summary>The characters, charData[charID - 1].</summary>
 	public List<CharData> charData = new List<CharData>();
 	/// <summary>The selected character's id, 1-based.</summary>
@@ -55,7 +54,6 @@ public class PlayerStoreData
 		return false;
 	}
 
-	// Money, guns bought, auto-fire, level, maps, loading tips, the save
 	/// <summary>What gold or diamonds are spent on.</summary>
 	public enum ConsumptionType
 	{

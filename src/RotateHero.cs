@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// On the hero screen's camera, where the player's drags turn the hero model; removeEvent stops it
-/// taking drags (listening false). Only what the scripts call is here.
+/// taking drags (listening false).
 /// </summary>
 public class RotateHero : MonoBehaviour
 {

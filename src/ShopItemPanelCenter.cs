@@ -1,5 +1,5 @@
 /// <summary>
-/// ShopItemPanelCenter (商店物品界面); the scripts use it only as a type.
+/// ShopItemPanelCenter (商店物品界面).
 /// </summary>
 public class ShopItemPanelCenter
 {

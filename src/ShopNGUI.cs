@@ -1,5 +1,5 @@
 /// <summary>
-/// ShopNGUI (商店界面); the scripts use it only as a type.
+/// ShopNGUI (商店界面).
 /// </summary>
 public class ShopNGUI
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// ShouChongItem (首充礼包的一项); the scripts use it only as a type.
+/// ShouChongItem (首充礼包的一项).
 /// </summary>
 public class ShouChongItem
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// StartSenceEventHandle (角色创建); the scripts use it only as a type.
+/// StartSenceEventHandle (角色创建).
 /// </summary>
 public class StartSenceEventHandle
 {

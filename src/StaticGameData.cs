@@ -165,7 +165,6 @@ public class StaticGameData
 		return new List<T>();
 	}
 
-	// Breakable objects' data, map levels
 	static List<DamagableItemData> damagableItemDatas;
 
 	/// <summary>The breakable object of that objId; null for an id the table does not hold.</summary>
@@ -186,7 +185,6 @@ public class StaticGameData
 		return map == null ? 1 : map.Level;
 	}
 
-	// An item by id, the characters' skills
 	static Dictionary<int, List<SkillData>> charSkillData;
 
 	/// <summary>The item of that id; null for an id the table does not hold.</summary>

@@ -42,7 +42,6 @@ public class TaskModule
 		}
 	}
 
-	// Destroy missions
 	/// <summary>How many objects of each objId were destroyed in the mission.</summary>
 	public System.Collections.Generic.Dictionary<int, int> destroyedObjs = new System.Collections.Generic.Dictionary<int, int>();
 

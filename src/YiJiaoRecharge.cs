@@ -1,5 +1,5 @@
 /// <summary>
-/// YiJiaoRecharge (布施Event管理); the scripts use it only as a type.
+/// YiJiaoRecharge (布施Event管理).
 /// </summary>
 public class YiJiaoRecharge
 {

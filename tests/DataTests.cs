@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using VelteLix;
 using Xunit;
 
-/// <summary>The literal tables BeanParser gathers into GameData, and the XML parsers of step 2.</summary>
+/// <summary>The literal tables BeanParser gathers into GameData, and the XML parsers.</summary>
 public class DataTests : World
 {
 	[Fact]

@@ -43,7 +43,7 @@ public class HeroHomeTests : World
 		PlayerStoreData store = PlayerStoreData.Instance;
 		store.charData[1].outfit.currentGunID = 72;
 		HeroMan hero = GameData.herohome.getAllHero(2);
-		Assert.Equal(store.charData[1].isLocked, hero.IsLock);
+		Assert.True(hero.IsLock); // CharData: Lolita is locked
 		Assert.Equal("Lolita", hero.Name);
 		Assert.Equal(5011, hero.SkillItems.Single().SkillIDXML);
 		Assert.Equal(GameConstants.DefaultGunID, store.charData[1].outfit.currentGunID);

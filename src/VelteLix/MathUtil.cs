@@ -3,7 +3,7 @@ using UnityEngine;
 namespace VelteLix
 {
 	/// <summary>
-	/// Maths the scripts share: positions compared (exactly or within a tolerance), easing, angles on
+	/// Maths: positions compared (exactly or within a tolerance), easing, angles on
 	/// the ground plane.
 	/// </summary>
 	public class MathUtil
@@ -14,7 +14,6 @@ namespace VelteLix
 			return (a - b).sqrMagnitude < 1e-8f;
 		}
 
-		// Positions within a tolerance, easing, angles
 		/// <summary>Whether a and b lie within tolerance of each other.</summary>
 		public static bool comparePosition(Vector3 a, Vector3 b, float tolerance)
 		{
@@ -34,7 +33,6 @@ namespace VelteLix
 			return Vector2.Angle(new Vector2(a.x, a.z), new Vector2(b.x, b.z));
 		}
 
-		// A random value, a distance without its root
 		/// <summary>A random value from min to max.</summary>
 		public static float random(float min, float max)
 		{

@@ -12,7 +12,6 @@ namespace VelteLix
 		private bool _inited = false;
 		private EventDispatcher _dispatcher = new EventDispatcher();
 		protected MonoUIInterface view;
-		public object param;
 
 		/// <summary>
 		/// True the first time; false once the module has been set up, so the subclass's set-up runs
