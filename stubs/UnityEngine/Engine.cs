@@ -364,14 +364,14 @@ namespace UnityEngine
 		/// <summary>A method that can't take the value is logged as an error, as Unity does, and not called.</summary>
 		static object Invoke(MonoBehaviour mb, MethodInfo m, object value)
 		{
-			if (value != null && m.GetParameters().Length == 1 && !m.GetParameters()[0].ParameterType.IsInstanceOfType(value))
-			{
-				Debug.LogError("Failed to call function " + m.Name + " of class " + mb.GetType().Name + ": wrong argument " + value.GetType().Name);
-				return null;
-			}
 			try
 			{
 				return m.Invoke(mb, m.GetParameters().Length == 0 ? null : new[] { value });
+			}
+			catch (ArgumentException)
+			{
+				Debug.LogError("Failed to call function " + m.Name + " of class " + mb.GetType().Name + ": wrong argument " + value.GetType().Name);
+				return null;
 			}
 			catch (TargetInvocationException e)
 			{
