@@ -18,7 +18,6 @@ public class CharacterStatus : MonoBehaviour
 		get
 		{
 			WeaponData gun = StaticGameData.GetWeaponDataByModel(GetComponent<Weapon>().gunName);
-			if (gun == null) return 0f;
 			CharacterArmData owned = PlayerStoreData.Instance.GetGun(gun.id);
 			int grade = owned == null ? 0 : owned.grade;
 			return gun.dmg[grade] / gun.atkRate[grade];

@@ -2,8 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// EnemyStatus: a zombie's stats. data is its MonsterData; its life starts at data.HP and each
-/// ApplyDamage (a bullet's or a blast's) lowers it, the zombie dying (alive false, AI state Dying) when it reaches 0.
-/// mSpeedPer changes its move speed (MoveSpeed = data.MSpeed * (1 + mSpeedPer)).
+/// ApplyDamage (a bullet's or a blast's) lowers it, the zombie dying (alive false, AI state Dying)
+/// when it reaches 0. mSpeedPer changes its move speed (MoveSpeed = data.MSpeed * (1 + mSpeedPer)).
 /// </summary>
 public class EnemyStatus : MonoBehaviour
 {
