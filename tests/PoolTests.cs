@@ -67,14 +67,14 @@ public class PoolTests : World
 	{
 		string path = WritePrefab("Barrel", "/: MeshRenderer");
 		var prefab = (GameObject)Resources.Load(path, typeof(GameObject));
-		prefab.renderer.material.color = Color.red;
+		prefab.renderer.material.color = new Color(1, 0, 0, 1);
 		GameObject barrel = GamePool.spawn(path);
 		Assert.False(barrel.GetComponent<MeshRenderer>().castShadows);
 		Assert.False(barrel.GetComponent<MeshRenderer>().receiveShadows);
-		GameUtil.changeColor(barrel, Color.blue, 0);
-		Assert.Equal(Color.red, prefab.renderer.material.color);
+		GameUtil.changeColor(barrel, new Color(0, 0, 1, 1), 0);
+		Assert.Equal(new Color(1, 0, 0, 1), prefab.renderer.material.color);
 		GamePool.instance.resetColor(barrel);
-		Assert.Equal(Color.red, barrel.renderer.material.color);
+		Assert.Equal(new Color(1, 0, 0, 1), barrel.renderer.material.color);
 		Assert.False(barrel.activeSelf);
 	}
 

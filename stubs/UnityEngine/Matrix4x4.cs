@@ -1,7 +1,5 @@
 // Stand-in for UnityEngine.Matrix4x4 (the engine is not available here): real maths.
 using System;
-using System.Globalization;
-using System.Text;
 
 namespace UnityEngine
 {
@@ -71,55 +69,18 @@ namespace UnityEngine
 		}
 
 		public static Matrix4x4 zero { get { return new Matrix4x4(); } }
-		public static Matrix4x4 identity
-		{
-			get
-			{
-				Matrix4x4 m = new Matrix4x4();
-				m.m00 = 1f; m.m11 = 1f; m.m22 = 1f; m.m33 = 1f;
-				return m;
-			}
-		}
-
-		public bool isIdentity { get { return this == identity; } }
-
-		public Matrix4x4 transpose
-		{
-			get
-			{
-				Matrix4x4 t = new Matrix4x4();
-				for (int r = 0; r < 4; r++)
-					for (int c = 0; c < 4; c++)
-						t[r, c] = this[c, r];
-				return t;
-			}
-		}
-
-		public float determinant
-		{
-			get
-			{
-				double det;
-				Invert(this, out det);
-				return (float)det;
-			}
-		}
 
 		// The zero matrix when this one is singular.
 		public Matrix4x4 inverse
 		{
 			get
 			{
-				double det;
-				return Invert(this, out det);
+				return Invert(this);
 			}
 		}
 
-		public static Matrix4x4 Inverse(Matrix4x4 m) { return m.inverse; }
-		public static Matrix4x4 Transpose(Matrix4x4 m) { return m.transpose; }
-
 		// Gauss-Jordan elimination with partial pivoting, in double precision.
-		static Matrix4x4 Invert(Matrix4x4 src, out double det)
+		static Matrix4x4 Invert(Matrix4x4 src)
 		{
 			double[,] a = new double[4, 8];
 			for (int r = 0; r < 4; r++)
@@ -127,17 +88,13 @@ namespace UnityEngine
 				for (int c = 0; c < 4; c++) a[r, c] = src[r, c];
 				a[r, r + 4] = 1.0;
 			}
-			det = 1.0;
 			for (int col = 0; col < 4; col++)
 			{
 				int pivot = col;
 				for (int r = col + 1; r < 4; r++)
 					if (Math.Abs(a[r, col]) > Math.Abs(a[pivot, col])) pivot = r;
 				if (a[pivot, col] == 0.0)
-				{
-					det = 0.0;
 					return zero;
-				}
 				if (pivot != col)
 				{
 					for (int c = 0; c < 8; c++)
@@ -146,10 +103,8 @@ namespace UnityEngine
 						a[col, c] = a[pivot, c];
 						a[pivot, c] = t;
 					}
-					det = -det;
 				}
 				double p = a[col, col];
-				det *= p;
 				for (int c = 0; c < 8; c++) a[col, c] /= p;
 				for (int r = 0; r < 4; r++)
 				{
@@ -165,11 +120,6 @@ namespace UnityEngine
 			return m;
 		}
 
-		public Vector4 GetColumn(int i) { return new Vector4(this[0, i], this[1, i], this[2, i], this[3, i]); }
-		public Vector4 GetRow(int i) { return new Vector4(this[i, 0], this[i, 1], this[i, 2], this[i, 3]); }
-		public void SetColumn(int i, Vector4 v) { this[0, i] = v.x; this[1, i] = v.y; this[2, i] = v.z; this[3, i] = v.w; }
-		public void SetRow(int i, Vector4 v) { this[i, 0] = v.x; this[i, 1] = v.y; this[i, 2] = v.z; this[i, 3] = v.w; }
-
 		// Full transform of a point, with the perspective divide.
 		public Vector3 MultiplyPoint(Vector3 v)
 		{
@@ -179,29 +129,6 @@ namespace UnityEngine
 			float pw = m30 * v.x + m31 * v.y + m32 * v.z + m33;
 			pw = 1f / pw;
 			return new Vector3(px * pw, py * pw, pz * pw);
-		}
-		// Affine transform of a point (bottom row ignored).
-		public Vector3 MultiplyPoint3x4(Vector3 v)
-		{
-			return new Vector3(
-				m00 * v.x + m01 * v.y + m02 * v.z + m03,
-				m10 * v.x + m11 * v.y + m12 * v.z + m13,
-				m20 * v.x + m21 * v.y + m22 * v.z + m23);
-		}
-		// Direction: no translation.
-		public Vector3 MultiplyVector(Vector3 v)
-		{
-			return new Vector3(
-				m00 * v.x + m01 * v.y + m02 * v.z,
-				m10 * v.x + m11 * v.y + m12 * v.z,
-				m20 * v.x + m21 * v.y + m22 * v.z);
-		}
-
-		public static Matrix4x4 Scale(Vector3 v)
-		{
-			Matrix4x4 m = new Matrix4x4();
-			m.m00 = v.x; m.m11 = v.y; m.m22 = v.z; m.m33 = 1f;
-			return m;
 		}
 
 		// Translation * rotation * scale.
@@ -218,35 +145,6 @@ namespace UnityEngine
 			m.m30 = 0f; m.m31 = 0f; m.m32 = 0f; m.m33 = 1f;
 			return m;
 		}
-		public void SetTRS(Vector3 pos, Quaternion q, Vector3 s) { this = TRS(pos, q, s); }
-
-		// OpenGL-style orthographic projection: the box maps to -1..1 on every axis, looking down -z.
-		public static Matrix4x4 Ortho(float left, float right, float bottom, float top, float zNear, float zFar)
-		{
-			Matrix4x4 m = new Matrix4x4();
-			m.m00 = 2f / (right - left);
-			m.m03 = -(right + left) / (right - left);
-			m.m11 = 2f / (top - bottom);
-			m.m13 = -(top + bottom) / (top - bottom);
-			m.m22 = -2f / (zFar - zNear);
-			m.m23 = -(zFar + zNear) / (zFar - zNear);
-			m.m33 = 1f;
-			return m;
-		}
-
-		// OpenGL-style perspective projection; fov is the vertical field of view in degrees.
-		public static Matrix4x4 Perspective(float fov, float aspect, float zNear, float zFar)
-		{
-			float f = 1f / Mathf.Tan(fov * Mathf.Deg2Rad * 0.5f);
-			float depth = zNear - zFar;
-			Matrix4x4 m = new Matrix4x4();
-			m.m00 = f / aspect;
-			m.m11 = f;
-			m.m22 = (zFar + zNear) / depth;
-			m.m23 = 2f * zFar * zNear / depth;
-			m.m32 = -1f;
-			return m;
-		}
 
 		public static Matrix4x4 operator *(Matrix4x4 lhs, Matrix4x4 rhs)
 		{
@@ -255,44 +153,6 @@ namespace UnityEngine
 				for (int c = 0; c < 4; c++)
 					m[r, c] = lhs[r, 0] * rhs[0, c] + lhs[r, 1] * rhs[1, c] + lhs[r, 2] * rhs[2, c] + lhs[r, 3] * rhs[3, c];
 			return m;
-		}
-		public static Vector4 operator *(Matrix4x4 lhs, Vector4 v)
-		{
-			return new Vector4(
-				lhs.m00 * v.x + lhs.m01 * v.y + lhs.m02 * v.z + lhs.m03 * v.w,
-				lhs.m10 * v.x + lhs.m11 * v.y + lhs.m12 * v.z + lhs.m13 * v.w,
-				lhs.m20 * v.x + lhs.m21 * v.y + lhs.m22 * v.z + lhs.m23 * v.w,
-				lhs.m30 * v.x + lhs.m31 * v.y + lhs.m32 * v.z + lhs.m33 * v.w);
-		}
-		public static bool operator ==(Matrix4x4 lhs, Matrix4x4 rhs)
-		{
-			return lhs.GetColumn(0) == rhs.GetColumn(0) && lhs.GetColumn(1) == rhs.GetColumn(1)
-				&& lhs.GetColumn(2) == rhs.GetColumn(2) && lhs.GetColumn(3) == rhs.GetColumn(3);
-		}
-		public static bool operator !=(Matrix4x4 lhs, Matrix4x4 rhs) { return !(lhs == rhs); }
-
-		public override bool Equals(object other)
-		{
-			if (!(other is Matrix4x4)) return false;
-			Matrix4x4 m = (Matrix4x4)other;
-			for (int i = 0; i < 16; i++) if (!this[i].Equals(m[i])) return false;
-			return true;
-		}
-		public override int GetHashCode()
-		{
-			int h = 0;
-			for (int i = 0; i < 16; i++) h = h * 31 + this[i].GetHashCode();
-			return h;
-		}
-		public override string ToString() { return ToString("F5"); }
-		public string ToString(string format)
-		{
-			CultureInfo c = CultureInfo.InvariantCulture;
-			StringBuilder sb = new StringBuilder();
-			for (int r = 0; r < 4; r++)
-				sb.Append(this[r, 0].ToString(format, c)).Append('\t').Append(this[r, 1].ToString(format, c)).Append('\t')
-					.Append(this[r, 2].ToString(format, c)).Append('\t').Append(this[r, 3].ToString(format, c)).Append('\n');
-			return sb.ToString();
 		}
 	}
 }
