@@ -117,7 +117,7 @@ public class BreakableTests : World
 		GameObject go = Place("Car", "DamagableCar", "/ DamagableCar.objName = Car\n/ DamagableCar.dmg = 40\n"
 			+ "/ DamagableCar.explosionPrefab = Item/Explosion\n/ Animation.clips = Anim/damage1, Anim/damage2, Anim/destroy\n", Vector3.zero);
 		var car = go.GetComponent<DamagableCar>();
-		car.dmgMask = 1 << 11;
+		car.dmgMask = new LayerMask { value = 1 << 11 };
 		car.brokenTex = new Texture2D();
 		var zombie = new GameObject("Zombie", typeof(EnemyStatus), typeof(SphereCollider)) { layer = 11 };
 		zombie.transform.position = new Vector3(1, 0, 0);
@@ -149,7 +149,7 @@ public class BreakableTests : World
 			+ "/ DamagableBurrow.destroyAnim = Anim/burrow\n/ Animation.clips = Anim/burrow\n"
 			+ "Zombie ZombieAIIdleState.enabled = false\nZombie ZombieAIDeadBlastState.enabled = false\nZombie GameObject.tag = Zombie\n", Vector3.zero);
 		var burrow = go.GetComponent<DamagableBurrow>();
-		burrow.dmgLayers = 1 << 11;
+		burrow.dmgLayers = new LayerMask { value = 1 << 11 };
 		GameObject zombie = go.transform.Find("Zombie").gameObject;
 		var near = Place("Near2", "DamagableItem", "/ DamagableItem.objId = 1\n", new Vector3(1, 0, 0), 11).GetComponent<DamagableItem>();
 		Engine.Frame();

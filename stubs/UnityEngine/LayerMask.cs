@@ -12,6 +12,5 @@ namespace UnityEngine
 		public int value;
 
 		public static implicit operator int(LayerMask mask) { return mask.value; }
-		public static implicit operator LayerMask(int intVal) { return new LayerMask { value = intVal }; }
 	}
 }
