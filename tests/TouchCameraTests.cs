@@ -200,7 +200,7 @@ public class TouchCameraTests : World
 			part.transform.parent = root.transform;
 			part.transform.localPosition = new Vector3(x, 0, 0);
 			part.GetComponent<MeshFilter>().sharedMesh = quad;
-			part.renderer.sharedMaterial = x < 4 ? stone : wood;
+			part.renderer.material = x < 4 ? stone : wood;
 			parts.Add(part.renderer);
 		}
 		root.AddComponent<CombineChildren>();

@@ -17,8 +17,6 @@ namespace UnityEngine
 			set { var c = this as Component; if (c != null && c.gameObject != null) c.gameObject.name = value; else objName = value; }
 		}
 
-		public int GetInstanceID() { return instanceID; }
-
 		public static bool operator ==(Object a, Object b)
 		{
 			bool aNull = (object)a == null || a.destroyed, bNull = (object)b == null || b.destroyed;
@@ -34,7 +32,6 @@ namespace UnityEngine
 		public static void Destroy(Object obj) { Destroy(obj, 0f); }
 		public static void Destroy(Object obj, float t) { if (obj != null) Engine.ScheduleDestroy(obj, t); }
 		public static void DestroyImmediate(Object obj) { if (obj != null) Engine.DestroyNow(obj); }
-		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { DestroyImmediate(obj); }
 
 		public static void DontDestroyOnLoad(Object target)
 		{

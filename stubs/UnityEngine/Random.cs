@@ -5,12 +5,10 @@ namespace UnityEngine
 	public static class Random
 	{
 		static System.Random s_Rng = new System.Random();
-		static int s_Seed;
 
 		public static int seed
 		{
-			get { return s_Seed; }
-			set { s_Seed = value; s_Rng = new System.Random(value); }
+			set { s_Rng = new System.Random(value); }
 		}
 
 		// 0..1, both ends included.

@@ -12,9 +12,6 @@ namespace UnityEngine
 
 		public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
 
-		/// <summary>The material shared with the copies of the same prefab.</summary>
-		public Material sharedMaterial { get { return m_Material; } set { m_Material = value; instanced = false; } }
-
 		/// <summary>This renderer's own material: a copy of the shared one made on first use, as in Unity.</summary>
 		public Material material
 		{
