@@ -11,10 +11,8 @@ public class IAPPlugin
 public class NbSdkPayAgent : MonoBehaviour
 {
 	public bool StartBattleGame;
-	public bool toolBarShown = true;
 
 	public void HideNbToolBar()
 	{
-		toolBarShown = false;
 	}
 }

@@ -9,9 +9,6 @@ namespace UnityEngine
 	{
 		bool playing;
 
-		/// <summary>Whether the clip is playing.</summary>
-		public bool isPlaying { get { return playing; } }
-
 		/// <summary>Plays the default clip from its start.</summary>
 		public bool Play()
 		{

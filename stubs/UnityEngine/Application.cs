@@ -1,15 +1,15 @@
 // Stand-in for UnityEngine.Application and AsyncOperation (the engine is not available here): a
 // desktop player that is online. Scenes are not written, so loading one keeps only the objects
-// kept with DontDestroyOnLoad (an additive load keeps all), then reports done.
+// kept with DontDestroyOnLoad, then reports done.
 using System;
 using System.Collections.Generic;
 using System.IO;
 
 namespace UnityEngine
 {
-	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
-	public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
-	public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
+	public enum RuntimePlatform { IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
+	public enum NetworkReachability { NotReachable = 0, ReachableViaLocalAreaNetwork = 2 }
+	public enum ThreadPriority { BelowNormal = 1, Normal = 2 }
 
 	public static class Application
 	{
@@ -49,12 +49,6 @@ namespace UnityEngine
 		public static AsyncOperation LoadLevelAsync(string name)
 		{
 			LoadLevel(name);
-			return new AsyncOperation(Time.frameCount + 1);
-		}
-
-		public static AsyncOperation LoadLevelAdditiveAsync(string name)
-		{
-			loadedLevelName = name;
 			return new AsyncOperation(Time.frameCount + 1);
 		}
 
