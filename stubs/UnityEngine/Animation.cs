@@ -23,7 +23,6 @@ namespace UnityEngine
 			playingState = null;
 		}
 
-		// Clips by name
 		/// <summary>The clips the object's inspector gives.</summary>
 		public AnimationClip[] clips = new AnimationClip[0];
 		[System.NonSerialized] Dictionary<string, AnimationState> states;
@@ -74,7 +73,6 @@ namespace UnityEngine
 			return playing && playingState != null && playingState.name == name;
 		}
 
-		// Blending, the states
 		/// <summary>Fades the clip of that name towards targetWeight (0 fades it out).</summary>
 		public void Blend(string animation, float targetWeight = 1f, float fadeLength = 0.3f)
 		{
