@@ -8,8 +8,9 @@ using UnityEngine;
 
 /// <summary>The start's boot runs once, as when the game starts. Each test then starts from a clean
 /// world that keeps what boot put in place: its objects, and of the frame event's listeners only
-/// boot's (those of earlier tests are gone), no touch listeners, an empty pool, a new player's store and head-label manager (it faces the camera it first finds); the dispatchers'
-/// clock is at the engine's time.</summary>
+/// boot's (those of earlier tests are gone), no touch listeners, an empty pool, a new player's store
+/// and a new head-label manager (it faces the camera it first finds); the dispatchers' clock is at
+/// the engine's time.</summary>
 public abstract class World
 {
 	static readonly List<GameObject> booted;
