@@ -33,7 +33,8 @@ public static class Program
 	}
 
 	/// <summary>What the battle scene holds: the scene's manager, its interface with the UI camera,
-	/// the player's character with its controller in use (the player's global info is boot's), the
+	/// the player's character with its controller in use and the interface's sticks handed to its
+	/// touch input (the player's global info is boot's), the
 	/// zombies' manager and the defence turret. Gives the player.</summary>
 	public static GameObject BattleScene()
 	{
@@ -44,6 +45,19 @@ public static class Program
 		GameData.ngui2DCamera = ui.transform.Find("Camera").gameObject;
 		var player = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Char/Player"));
 		player.GetComponent<PlayerController>().SetUse(new PlayerControllerImp());
+		// The player's touch input takes the interface's sticks and shop buttons, as the scene sets them
+		var pad = player.GetComponent<PadInput>();
+		Transform sticks = ui.transform.Find("Pad");
+		pad.moveContainer = sticks.Find("Move").gameObject;
+		pad.fireContainer = sticks.Find("Fire").gameObject;
+		pad.leftJoystick = sticks.Find("Move/Knob").GetComponent<UISprite>();
+		pad.rightJoystick = sticks.Find("Fire/Knob").GetComponent<UISprite>();
+		pad.fireDirPriorityStick = sticks.Find("Fire/Dir").GetComponent<UISprite>();
+		pad.leftJoystickBg = sticks.Find("Move/Bg").gameObject;
+		pad.rightJoystickBg = sticks.Find("Fire/Bg").gameObject;
+		pad.itemShopBtn = sticks.Find("ItemShop").gameObject;
+		pad.gunShopBtn = sticks.Find("GunShop").gameObject;
+		pad.enabled = true;
 		// The zombies' manager, and the defence mode with its turret
 		new GameObject("ZombieSpawner", typeof(ZombieSpawnManager)).tag = "ZombieSpawner";
 		var turret = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Scene/DefendTurret"));

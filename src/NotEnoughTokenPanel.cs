@@ -4,6 +4,8 @@ public class NotEnoughTokenPanel : MonoBehaviour {
 	public UILabel NotTokenStr;
 	public UILabel SureBtn;
 	public UILabel CloseBtn;
+	/// <summary>Whether diamonds are short (else gold); set when the dialog is shown.</summary>
+	public bool noDiamond;
 
 	/// <summary>
 	/// Stops hero rotation while this dialog is open so drags do not turn the model behind it.
@@ -18,10 +20,17 @@ public class NotEnoughTokenPanel : MonoBehaviour {
 	}
 
 	public void SureBtnClick(){
-		CommonFunction.showMoneyPurchasePanel (true, string.Empty, string.Empty, true);
+		CommonFunction.showMoneyPurchasePanel (noDiamond, string.Empty, string.Empty, true);
 	}
 
+	/// <summary>
+	/// Gives the hero rotation back, enabled and taking drags, as Start took it.
+	/// </summary>
 	public void CloseBtnClick(){
+		if (Camera.main != null && Camera.main.transform.GetComponent<RotateHero>()!=null) {
+			Camera.main.transform.GetComponent<RotateHero>().enabled=true;
+			Camera.main.transform.GetComponent<RotateHero>().listening=true;
+		}
 		GamePool.despawn (gameObject);
 	}
 }

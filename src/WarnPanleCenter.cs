@@ -226,6 +226,7 @@ public class WarnPanleCenter : MonoBehaviour {
 		NotEnoughTokenPanel script = Board.GetComponent<NotEnoughTokenPanel> ();
 		script.NotTokenStr.lineWidth = 330;
 		script.NotTokenStr.multiLine = true;
+		script.noDiamond = NoDiamond;
 		if (NoGold) {			
 			script.NotTokenStr.text =StaticGameScripts.GetSceneScript("Shop").GetScript("NoGold");			
 		}

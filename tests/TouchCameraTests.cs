@@ -5,7 +5,7 @@ using VelteLix;
 using Xunit;
 
 /// <summary>Touch sticks and the scene camera in a loaded battle scene (the start puts its camera and
-/// touch control in place, its interface holds the sticks); aim IK, the fly-through camera, mesh combining.</summary>
+/// touch control in place, the player's input takes its interface's sticks); aim IK, the fly-through camera, mesh combining.</summary>
 public class TouchCameraTests : World
 {
 	/// <summary>A screen point (pixels) of a point in the interface's units from its bottom left.</summary>
@@ -15,35 +15,41 @@ public class TouchCameraTests : World
 	}
 
 	[Fact]
-	public void TheLeftStickMovesThePlayerAndTheRightAimsAtTheNearestLiveZombieAndFires()
+	public void TheLeftStickMovesThePlayerAndTheRightAimsFromWhereItWalkedAtTheNearestLiveZombieAndFires()
 	{
 		SceneManager.instance.enter("scene_1");
 		GameObject player = CommonFunction.getMainPlayer(true);
 		var zombies = new List<EnemyStatus>();
-		foreach (Vector3 at in new[] { new Vector3(3, 0, 1), new Vector3(3, 0, 0.2f), new Vector3(-3, 0, 0), new Vector3(9, 0, 0) })
+		foreach (Vector3 at in new[] { new Vector3(3, 0, 2.6f), new Vector3(4, 0, -1.5f), new Vector3(8, 0, 0), new Vector3(2, 0, 2.5f), new Vector3(-3, 0, 0) })
 		{
 			zombies.Add(new GameObject("Zombie", typeof(EnemyStatus)) { tag = "Zombie" }.GetComponent<EnemyStatus>());
 			zombies[zombies.Count - 1].transform.position = at;
 		}
-		zombies[1].alive = false;
 		var moter = player.GetComponent<PlayerMovementMoter>();
-		float left = CommonFunction.ScreenW / 2 - 300, right = CommonFunction.ScreenW / 2 + 300;
+		float left = CommonFunction.ScreenW / 2 - 300, right = CommonFunction.ScreenW / 2 + 300, bottom = CommonFunction.ScreenH / 2 - 200;
 
-		TouchControl.instance.touchDown(1, 0, Screen(left, 120 + 100));
-		TouchControl.instance.touchDown(2, 1, Screen(right + 100, 120));
+		TouchControl.instance.touchDown(1, 0, Screen(left, bottom + 100));
 		Engine.Frame();
 		Assert.Equal(0, moter.moveDir.x, 3);
 		Assert.True(moter.moveDir.y > 0);
-		Vector2 toZombie = new Vector2(3, 1).normalized;
+		Assert.Equal(1, GuideManager.Instance.GetGuide(GuideIdentifier.BattlePlayOperation).Phase);
+		Engine.Run(0.5f);
+		TouchControl.instance.touchUp(1, 0, Screen(left, bottom + 100));
+		Engine.Frame();
+		Assert.Equal(Vector2.zero, moter.moveDir);
+		Vector3 walked = player.transform.position;
+		Assert.True(walked.z > 1.5f);
+
+		zombies[0].alive = false;
+		TouchControl.instance.touchDown(2, 1, Screen(right + 100, bottom + 20));
+		Engine.Frame();
+		Vector2 toZombie = new Vector2(2 - walked.x, 2.5f - walked.z).normalized;
 		Assert.Equal(toZombie.x, moter.faceDir.x, 3);
 		Assert.Equal(toZombie.y, moter.faceDir.y, 3);
 		Assert.True(player.GetComponent<SinglePlayerController>().fire);
-		Assert.Equal(1, GuideManager.Instance.GetGuide(GuideIdentifier.BattlePlayOperation).Phase);
 
-		TouchControl.instance.touchUp(1, 0, Screen(left, 220));
-		TouchControl.instance.touchUp(1, 1, Screen(right + 100, 120));
+		TouchControl.instance.touchUp(1, 1, Screen(right + 100, bottom + 20));
 		Engine.Frame();
-		Assert.Equal(Vector2.zero, moter.moveDir);
 		Assert.Equal(Vector2.zero, moter.faceDir);
 		Assert.False(player.GetComponent<SinglePlayerController>().fire);
 	}

@@ -294,15 +294,21 @@ public class UiPanelTests : World, System.IDisposable
 		Assert.False(panel.GetComponent<UIPanel>().enabled);
 		Assert.True(Find<RotateHero>("Camera").enabled);
 
-		panel.NotEnoughDFIBorads(false, true);
+		panel.NotEnoughDFIBorads(true, false);
 		Engine.Frame();
 		var board = GameObject.Find("Anchor").GetComponentInChildren<NotEnoughTokenPanel>();
+		Assert.False(Find<RotateHero>("Camera").listening);
 		MoneyPurchasePanel.current = null;
 		Click(board.SureBtn.transform.parent);
-		Assert.Equal(WarnType.Diamond, MoneyPurchasePanel.current.warnType);
+		Assert.Equal(WarnType.Gold, MoneyPurchasePanel.current.warnType);
 		Click(board.CloseBtn.transform.parent);
 		Assert.True(GamePool.inGCPool(board.gameObject));
 		Assert.Null(GameObject.Find("Anchor").GetComponentInChildren<NotEnoughTokenPanel>());
+		Assert.True(Find<RotateHero>("Camera").enabled);
+		Assert.True(Find<RotateHero>("Camera").listening);
+		panel.NotEnoughDFIBorads(false, true);
+		Click(GameObject.Find("Anchor").GetComponentInChildren<NotEnoughTokenPanel>().SureBtn.transform.parent);
+		Assert.Equal(WarnType.Diamond, MoneyPurchasePanel.current.warnType);
 	}
 
 	[Fact]
