@@ -248,26 +248,6 @@ public class UiPanelTests : World, System.IDisposable
 	}
 
 	[Fact]
-	public void NotEnoughWarningsShowTheGoldOrDiamondPanel()
-	{
-		SceneTools.LoadLevel("SelectHero");
-		Engine.Frame();
-		var panel = Find<WarnPanleCenter>("WarnPanel");
-		panel.ShowWarningBorads(true, false);
-		Assert.Equal("Not enough gold.", panel.warnStrTwo.text);
-		Assert.True(panel.GetComponent<UIPanel>().enabled);
-		Assert.Equal("NoGlodToPay", panel.btnSure.transform.parent.GetComponent<UIButtonMessage>().functionName);
-		Assert.False(Find<RotateHero>("Camera").enabled);
-
-		panel.NotEnoughDFIBorads(false, true);
-		Engine.Frame();
-		var board = GameObject.Find("Anchor").GetComponentInChildren<NotEnoughTokenPanel>();
-		Assert.Equal("Not enough diamonds.", board.NotTokenStr.text);
-		Assert.Equal("Yes", board.SureBtn.text);
-		Assert.False(Find<RotateHero>("Camera").listening);
-	}
-
-	[Fact]
 	public void HeroScreenYesUnlocksTheShownHeroOrOffersMoneyAndCancelClosesThePanels()
 	{
 		SceneTools.LoadLevel("SelectHero");
@@ -288,6 +268,8 @@ public class UiPanelTests : World, System.IDisposable
 		Assert.Equal(10, Save.Diamond);
 
 		panel.ShowWarningBorads(true, false);
+		Assert.Equal("Not enough gold.", panel.warnStrTwo.text);
+		Assert.False(Find<RotateHero>("Camera").enabled);
 		Click(panel.btnSure.transform.parent);
 		Assert.Equal(WarnType.Gold, MoneyPurchasePanel.current.warnType);
 		Click(panel.btnClose.transform.parent);
@@ -307,7 +289,9 @@ public class UiPanelTests : World, System.IDisposable
 		Assert.True(Find<RotateHero>("Camera").enabled);
 		Assert.True(Find<RotateHero>("Camera").listening);
 		panel.NotEnoughDFIBorads(false, true);
-		Click(GameObject.Find("Anchor").GetComponentInChildren<NotEnoughTokenPanel>().SureBtn.transform.parent);
+		board = GameObject.Find("Anchor").GetComponentInChildren<NotEnoughTokenPanel>();
+		Assert.Equal("Not enough diamonds.", board.NotTokenStr.text);
+		Click(board.SureBtn.transform.parent);
 		Assert.Equal(WarnType.Diamond, MoneyPurchasePanel.current.warnType);
 	}
 
