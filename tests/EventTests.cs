@@ -47,6 +47,11 @@ public class EventTests : World
 		dispatcher.removeEventListener(Events.ENTER_FRAME, onFrame);
 		Engine.Frame();
 		Assert.Equal(3, times.Count);
+
+		dispatcher.addEventListener(Events.ENTER_FRAME, onFrame);
+		dispatcher.removeAllEvents();
+		Engine.Frame();
+		Assert.Equal(3, times.Count);
 	}
 
 	[Fact]

@@ -30,10 +30,12 @@ public class SceneTests : World
 		scene.enter("scene_2");
 		Engine.Run(0.2f);
 		var crate = new GameObject("Crate");
+		crate.transform.position = new Vector3(3, 0, 2);
 		var barrel = new GameObject("Barrel");
 		scene.addGo(crate);
 		scene.addGo(barrel);
 		Assert.Equal("Crate", crate.GetComponent<SaveData>().libraryName);
+		Assert.Equal(new Vector3(3, 0, 2), crate.GetComponent<SaveData>().position);
 		Assert.True(scene.containsGo(crate));
 		Assert.Equal(new List<GameObject> { barrel }, scene.findLibraryGo("Barrel"));
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using RootMotion.FinalIK;
 using UnityEngine;
 using VelteLix;
@@ -98,6 +99,7 @@ public class TouchCameraTests : World
 		TouchControl.instance.zoom(3);
 		Assert.Equal(5.05f, follow.height, 4);
 		TouchControl.instance.setMaxDistance(true);
+		Assert.Equal(20f, follow.distance);
 		TouchControl.instance.doubleClick();
 		Engine.Run(1f);
 		Assert.Equal(10f, follow.distance, 1);
@@ -130,6 +132,16 @@ public class TouchCameraTests : World
 		Vector3 world = (Vector3)got[Events.TOUCH_CLICK].data.get("worldPos");
 		Assert.Equal(-0.5f, world.y, 3);
 		Assert.Equal(200, world.x, 3);
+		var scene = (MoveScene)typeof(TouchControl).GetField("_scene", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(TouchControl.instance);
+		Assert.True(Vector3.Distance(look, scene.getHitPoint()) < 1);
+
+		// On a z-only scroll, a drag mostly along z glides on after the finger lifts.
+		TouchControl.instance.setScrollViewDragEnabled(false, true, new Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height));
+		TouchControl.instance.move(1, 0, tap, Vector3.zero, new Vector3(1, 0, 4), new Vector2(3, 30), true);
+		TouchControl.instance.moveEnd(1, 0, tap, Vector3.zero, new Vector3(1, 0, 4), true);
+		Engine.Run(0.5f);
+		TouchControl.instance.setScrollViewDragEnabled(false, false, new Rect());
+		Assert.True(GameData.cameraTarget.transform.position.z < 195);
 	}
 
 	[Fact]

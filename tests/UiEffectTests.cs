@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Linq;
 using UnityEngine;
 using VelteLix;
@@ -36,6 +37,16 @@ public class UiEffectTests : World
 		Assert.Equal(new Vector2(0.25f, 0.25f), head.material.GetTextureScale("_MainTex"));
 		Assert.Equal(new Vector2(0.25f, 0.75f), head.material.GetTextureOffset("_MainTex"));
 
+		// Two heads asking for the same photo before it arrives both get it.
+		string photo = "file://" + System.AppContext.BaseDirectory + "Resources/config/scene/library.xml";
+		GameObject other = labels.createLabel(body, 2, "HeadLabel_Name", false);
+		Texture local = head.mainTexture;
+		labels.setTextureHead(label, "Head", photo, 1);
+		labels.setTextureHead(other, "Head", photo, 1);
+		Engine.Frame();
+		Assert.NotSame(local, head.mainTexture);
+		Assert.NotNull(other.transform.Find("Head").GetComponent<UITexture>().mainTexture);
+
 		Assert.Null(new HeadLabelManager().createLabel(body, 2, "HeadLabel_Name", false));
 		labels.gcLabel(label);
 		Assert.False(label.activeSelf);
@@ -59,13 +70,17 @@ public class UiEffectTests : World
 		Assert.False(go.activeSelf);
 		Assert.Empty(UINumberEffectPlayer.playerList);
 
-		// Blank text frees at once; a "D" (a kill) plays the Dead clip at its own size.
-		new UINumberEffectPlayer().play(" ", Vector3.zero, 2, null, false);
+		// Blank text frees at once (freeing it again gives nothing back twice); a "D" (a kill)
+		// plays the Dead clip at its own size.
+		var blank = new UINumberEffectPlayer();
+		blank.play(" ", Vector3.zero, 2, null, false);
+		blank.free();
 		Assert.Empty(UINumberEffectPlayer.playerList);
 		new UINumberEffectPlayer().play("D-99", Vector3.zero, 2, null, false);
 		Assert.Equal("Dead", go.GetComponent<Animator>().playing);
 		Assert.Equal(0.66f, go.transform.localScale.x, 3);
 		new UINumberEffectPlayer().play("-1", Vector3.zero, 2, null, false);
+		Assert.Equal(2, GameData.HpPanel.GetComponentsInChildren<UINumberEffect>().Length);
 		UINumberEffectPlayer.RemoveAll();
 		Assert.Empty(UINumberEffectPlayer.playerList);
 		Assert.Null(GameData.HpPanel.GetComponentInChildren<UINumberEffect>());
@@ -87,10 +102,13 @@ public class UiEffectTests : World
 
 		var role = new GameObject("Npc");
 		new GameObject("HeadPoint").transform.parent = role.transform;
+		int ticking = ((ArrayList)FrameListeners()[Events.ENTER_FRAME]).Count;
 		var chat = new ChatCloudEffectPlayer();
 		chat.play("Help!", Vector3.zero, role.transform);
 		var anchor = GameData.ThreeDTalkPanel.GetComponentInChildren<GameUIAnchor>();
 		Assert.Equal("Help!", anchor.transform.Find("Message").GetComponent<UILabel>().text);
+		Assert.True(ChatCloudEffectPlayer.isHaveTalkMessage(role.transform.Find("HeadPoint")));
+		Assert.False(ChatCloudEffectPlayer.isHaveTalkMessage(new GameObject("Other").transform));
 		Vector2 before = anchor.relativeOffset;
 		role.transform.position = new Vector3(3, 0, 0);
 		Engine.Run(0.5f);
@@ -99,11 +117,20 @@ public class UiEffectTests : World
 		Engine.Run(2.5f);
 		Assert.False(anchor.gameObject.activeSelf);
 		Assert.Empty(ChatCloudEffectPlayer.playerList);
+		Assert.Equal(ticking, ((ArrayList)FrameListeners()[Events.ENTER_FRAME]).Count);
 
 		new ChatCloudEffectPlayer().play("One", Vector3.zero);
 		new ChatCloudEffectPlayer().play("Two", Vector3.zero);
 		ChatCloudEffectPlayer.closeAllChatCloud();
 		Assert.Empty(ChatCloudEffectPlayer.playerList);
+
+		// A text that must be in front stands nearer the camera; freeing the first text again
+		// leaves it, on the same object, alone.
+		new UITextEffectPlayer().play("Critical!", new Vector3(2, 1, 0), 2, null, true);
+		text.free();
+		Assert.True(go.activeSelf);
+		Vector3 cam = GameData.camera.transform.position;
+		Assert.True(Vector3.Distance(cam, go.transform.position) < Vector3.Distance(cam, new Vector3(2, 1, 0)));
 	}
 
 	[Fact]

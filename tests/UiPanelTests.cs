@@ -56,10 +56,12 @@ public class UiPanelTests : World, System.IDisposable
 		view = Find<LoadingView>("LoadingView");
 		Assert.True(Engine.RunUntil(() => !view.gameObject.activeSelf, 3));
 
-		// A level with no battle to wait for: the text steps on every 1.5 s and the screen stays.
-		GlobalPlayerInfo.instance.nextLevelName = "level_2";
+		// A level with no battle to wait for (nor a number in its name): the text steps on every
+		// 1.5 s and the screen stays.
+		GlobalPlayerInfo.instance.nextLevelName = "Tutorial";
 		SceneTools.LoadLevelAsync("Loading");
 		Engine.Frame();
+		Assert.Equal("Tutorial", Application.loadedLevelName);
 		view = Find<LoadingView>("LoadingView");
 		Engine.Run(1.6f);
 		Assert.Equal("Loading..", view.LoadingLabel.text);

@@ -38,7 +38,7 @@ public abstract class World
 		EventDispatcher.runMethod(Time.time);
 	}
 
-	static Hashtable FrameListeners() { return ((HashMap)eventMap.GetValue(Tick.instance)).getInstance(); }
+	protected static Hashtable FrameListeners() { return ((HashMap)eventMap.GetValue(Tick.instance)).getInstance(); }
 
 	static Hashtable Copy(Hashtable table)
 	{

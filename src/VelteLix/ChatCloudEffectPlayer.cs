@@ -196,6 +196,10 @@ namespace VelteLix
             _followTransfrom = null;
             _message = null;
             removeEventListener(Events.ENTER_FRAME, update);
+            if (_timer != null)
+            {
+                _timer.stop();
+            }
 
             #region 防止没有回收而使泡泡不消失
             // Pending tasks are cancelled so none of them fires against an object already back in
@@ -334,10 +338,6 @@ namespace VelteLix
                     Debug.Log("find role talk message:" + transform.name);
                     return true;
                 }
-            }
-            if (list.Count > 0)
-            {
-                return true;
             }
             Debug.Log("No find role talk message:" + transform.name + " list.Count:" + list.Count);
             return false;

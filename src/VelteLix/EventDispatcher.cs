@@ -90,12 +90,13 @@ namespace VelteLix
 					return;
 				}
 				
+				// A frame listener goes to Tick and is also kept here, so removeAllEvents can take it
+				// off Tick again.
 				if (type == Events.ENTER_FRAME)
 				{
 					if (id != "Tick")
 					{
 						Tick.instance.addEventListener(type, method);
-						return;
 					}
 				}
 				
@@ -150,8 +151,7 @@ namespace VelteLix
 						{
 							continue;
 						}
-						// ENTER_FRAME entries are also removed from Tick. This only matters for
-						// entries stored locally.
+						// ENTER_FRAME entries are also removed from Tick, where they run.
 						if (key == Events.ENTER_FRAME && id != "Tick")
 						{
 							Tick.instance.removeEventListener(key, evt.method);
@@ -177,7 +177,6 @@ namespace VelteLix
 					if (id != "Tick")
 					{
 						Tick.instance.removeEventListener(type, method);
-						return;
 					}
 				}
 				

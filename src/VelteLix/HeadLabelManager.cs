@@ -251,8 +251,14 @@ namespace VelteLix
             loader.load(headPhotoUrl);
             loader.addEventListener(Events.COMPLETE, loadImageEvent);
             loader.addEventListener(Events.ERROR, loadImageEvent);
-            // The target texture is remembered by URL until the load event arrives.
-            _textureMap.put(headPhotoUrl, textureBG);
+            // The target textures are remembered by URL until the load event arrives.
+            ArrayList targets = (ArrayList)_textureMap.get(headPhotoUrl);
+            if (targets == null)
+            {
+                targets = new ArrayList();
+                _textureMap.put(headPhotoUrl, targets);
+            }
+            targets.Add(textureBG);
         }
 
         private void loadImageEvent(Events evt)
@@ -269,7 +275,7 @@ namespace VelteLix
             {
                 Debug.Log("load error! error:" + evt.data.get("error"));
                 // On every failure path the entry is removed, so the map does not keep holding the
-                // UITexture.
+                // UITextures.
                 _textureMap.remove(url);
                 return;
             }
@@ -288,12 +294,15 @@ namespace VelteLix
                     return;
                 }
             }
-            // remove both drops the entry and returns the stored target.
-            UITexture target = (UITexture)_textureMap.remove(url);
+            // remove both drops the entry and returns the stored targets.
+            ArrayList targets = (ArrayList)_textureMap.remove(url);
 
-            if (target != null)
+            if (targets != null)
             {
-                target.mainTexture = web.texture;
+                foreach (UITexture target in targets)
+                {
+                    target.mainTexture = web.texture;
+                }
             }
         }
 

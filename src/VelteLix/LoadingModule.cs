@@ -140,10 +140,9 @@ namespace VelteLix
             _lastChangeLoadDesTime = Time.time;
             GlobalPlayerInfo.instance.GetComponent<AudioSource>().Stop();
             string levelName = GlobalPlayerInfo.instance.nextLevelName;
-            // levelName must contain '_' followed by an integer, otherwise Split or int.Parse
-            // throws here.
-            Debug.Log("====Start load battle scene : " + levelName + "====" + this.name + "        " + int.Parse(levelName.Split('_')[1]));
-            Debug.Log(levelName.Split('_')[1]);
+            // What follows the first '_' is logged, and its number (0 for a name without one).
+            Debug.Log("====Start load battle scene : " + levelName + "====" + this.name + "        " + StringUtil.chgInt(levelName.Substring(levelName.IndexOf('_') + 1)));
+            Debug.Log(levelName.Substring(levelName.IndexOf('_') + 1));
             if (!GameData.isRelease)
             {
                 GameData.alertScenePanelID = GameData.nativeStartDownloadSceneID;

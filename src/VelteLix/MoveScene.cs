@@ -550,16 +550,16 @@ namespace VelteLix {
 		/// <param name="targetD">Target d.</param>
 		/// <param name="targetH">Target h.</param>
 		public void followTween(float targetD, float targetH, bool now) {
-			// Start values are captured before a jump with now, so the later frame lerps between
-			// old and target values at a time of zero.
+			// A jump with now starts from the target values, so the frame step at a time of zero
+			// already lands on them.
 			_oldD = _followTarget.distance;
 			_oldH = _followTarget.height;
 			_targetD = targetD;
 			_targetH = targetH;
 			_startTime = getTimer();
 			if(now){
-				_followTarget.distance = _targetD;
-				_followTarget.height = _targetH;
+				_oldD = _followTarget.distance = _targetD;
+				_oldH = _followTarget.height = _targetH;
 				enterFrame(null);
 			}
 			// The listener stays attached even when now is set; it comes off once the target is
@@ -653,8 +653,7 @@ namespace VelteLix {
 			Ray ray = GameData.camera.ScreenPointToRay(screenPos);//从摄像机照出的一个光线
 
 			r = null;
-			// The nearest hit wins; _hitPoint only changes when a later hit replaces the first, so
-			// a single hit leaves it unchanged.
+			// The nearest hit wins, and _hitPoint is where the ray met it.
 			rr = 1000;
 			d = 0;
 			_hitGameObjectList = null;
@@ -684,6 +683,7 @@ namespace VelteLix {
 				if(!GameData.is25D){
 
 					if(r == null) {
+						_hitPoint = hit.point;
 						rr = d;
 						r = hit.transform.gameObject;
 						

@@ -257,13 +257,13 @@ namespace VelteLix {
 				gameList.Add (gameMap);
 
 				// An existing SaveData is left untouched; only a newly added one is filled in,
-				// with position zero and the object's current scale and rotation.
+				// with the object's current position, scale and rotation.
 				SaveData saveData = go.GetComponent<SaveData>();
 				if(saveData == null) {
 					saveData = go.AddComponent<SaveData>();
 					saveData.libraryName = go.name;
 					saveData.name = go.name;
-					saveData.position = Vector3.zero; 
+					saveData.position = go.transform.position; 
 					saveData.scale = go.transform.localScale;
 					saveData.rotation = go.transform.rotation.eulerAngles;
 				}

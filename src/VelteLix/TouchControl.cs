@@ -209,7 +209,7 @@ namespace VelteLix {
 						nowPos.x = 0;
 						nowPos.y = 0;
 						delta.x = 0;
-						if (Mathf.Abs(dif.z) > Mathf.Abs(dif.x)) {
+						if (Mathf.Abs(dif.z) < Mathf.Abs(dif.x)) {
 							delta.y = 0;
 						}
 					}

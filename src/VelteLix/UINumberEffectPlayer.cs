@@ -244,12 +244,15 @@ namespace VelteLix
 		}
 
 		/// <summary>
-		/// Safe to call more than once. Removing an entry that is not in the list, or a task that
-		/// is not queued, does nothing. _spriteList stays non-null so a later play() loop still
-		/// runs.
+		/// Safe to call more than once: only the first call gives the object back. _spriteList
+		/// stays non-null so a later play() loop still runs.
 		/// </summary>
 		public void free()
 		{
+			if (_isFree)
+			{
+				return;
+			}
 			_isFree = true;
 			playerList.Remove(this);
 			_followTransform = null;

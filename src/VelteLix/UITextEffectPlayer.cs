@@ -84,9 +84,8 @@ namespace VelteLix
 			_mustFront = mustFront;
 			if (_mustFront)
 			{
-				// The shifted srcPos is not used after this point. The object is placed at _srcPos
-				// or at the followed transform.
-				srcPos = getFrontPosition(srcPos);
+				// The object is placed at the shifted position, unless it follows a transform.
+				_srcPos = getFrontPosition(srcPos);
 			}
 
 			_followTransform = followTransform;
@@ -185,6 +184,10 @@ namespace VelteLix
 
 		public void free()
 		{
+			if (_isFree)
+			{
+				return;
+			}
 			_isFree = true;
 			playerList.Remove(this);
 			_followTransform = null;
