@@ -193,7 +193,7 @@ public class IKTarget : MonoBehaviour
 			//
 			// 求注视正常状况下的落点，注意使用相似三角形算法
 			//
-			Vector3 lookAtPos = curPos + (lookEndPoint - curPos) * Mathf.Abs( (targetPos.x - curPos.x)  / (lookEndPoint.x - curPos.x));
+			Vector3 lookAtPos = curPos + (lookEndPoint - curPos) * (lookAtDic.magnitude / distance);
 			
 			// 如果原点第一个点和目标点接近，这种情况下表示没有jump过
 			if (VelteLix.MathUtil.comparePosition(AimIKTarget.transform.position, lookAtPos, 0.01f))

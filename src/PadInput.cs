@@ -650,9 +650,17 @@ public class PadInput : MonoBehaviour
 		rightDrag = false;
 		leftButtonPos = leftCenterPos;
 		rightButtonPos = rightCenterPos;
+        leftFingerID = -1;
+        rightFingerID = -1;
 
         LeftStickDir = Vector2.zero;
         RightStickDir = Vector2.zero;
+
+        SinglePlayerController main = PlayerController as SinglePlayerController;
+        if (main != null)
+        {
+            main.fire = false;
+        }
 
 		if (leftJoystick)
 		{

@@ -71,6 +71,9 @@ public class PlayerBuffManager : MonoBehaviour {
     /// </summary>
     public void OnlyAddBuff(BuffBase buff, float duration = 0) {
         Debug.Log("OnlyAddBuff buffID : " + buff.buffID + " BuffInfo:" + buff.BuffInfo + " name:" + name);
+        // As in AddBuff, the buff is dropped on an inactive object.
+        if (!gameObject.activeSelf)
+            return;
         if (!this.buffSet.ContainsKey(buff.buffID)) {
             this.buffSet.Add(buff.buffID, buff);
             this.buffList.Add(buff);
@@ -85,11 +88,13 @@ public class PlayerBuffManager : MonoBehaviour {
         }
     }
     /// <summary>
-    /// Returns null when the id is already active, leaving that buff unchanged. A non-auto buff is
-    /// stored here without OnBuffBegin.
+    /// Returns null when the id is already active, leaving that buff unchanged, or when the object
+    /// is inactive. A non-auto buff is stored here without OnBuffBegin.
     /// </summary>
     public BuffBase AddBuff(PlayerBuff buff, float duration = 0) {
         Debug.Log("AddBuff2 buffID : " + buff);
+        if (!gameObject.activeSelf)
+            return null;
         BuffBase buffBaseData = null;
         if (!this.buffSet.ContainsKey(buff)) {
             buffBaseData = BuffBase.GetBuffInstance(buff,charState);
@@ -146,6 +151,7 @@ public class PlayerBuffManager : MonoBehaviour {
             buffIconList.Remove(icon);
             VelteLix.GamePool.despawn(icon);
         }
+        buffIconSet.Clear();
     }
 	
     public bool HasBuff(PlayerBuff buff) {

@@ -13,6 +13,7 @@ public class TeddyBear : MonoBehaviour {
     {
         // Reset on each enable because the pool reuses the object.
         timeCounter = 0;
+        rigidbody.isKinematic = false;
     }
     void FixedUpdate()
     {

@@ -153,6 +153,15 @@ public class BuffTests : World
 		icons = BattleSceneNGUI.instance.mainPanel.GetComponentsInChildren<UISprite>();
 		Assert.Equal("buff_icon_4", icons.Single().spriteName);
 		Assert.Equal(120f, icons[0].transform.localPosition.x);
+
+		buffs.RemoveAllBuffIcon();
+		buffs.AddBuff(Buff(PlayerBuff.SpeedUp, 0.5f, 9.2f));
+		buffs.AddBuff(Buff(PlayerBuff.ExtraExp, 2f, 7.2f));
+		buffs.RemoveBuff(PlayerBuff.ExtraGold);
+		Engine.Run(0.2f);
+		icons = BattleSceneNGUI.instance.mainPanel.GetComponentsInChildren<UISprite>();
+		Assert.Equal(new[] { "buff_icon_9", "buff_icon_5" }, icons.Select(i => i.spriteName));
+		Assert.Equal(new[] { "9s", "7s" }, icons.Select(i => i.GetComponentInChildren<UILabel>().text));
 	}
 
 	[Fact]
@@ -257,7 +266,14 @@ public class BuffTests : World
 	{
 		player.SetActive(false);
 		buffs.AddBuff(Buff(PlayerBuff.SpeedUp, 0.5f, 5));
+		buffs.OnlyAddBuff(Buff(PlayerBuff.ExtraGold, 0.5f, 5));
+		buffs.AddBuff(PlayerBuff.GatherGold, 5);
 		Assert.False(buffs.HasBuff(PlayerBuff.SpeedUp));
 		Assert.Equal(1f, status.buffAttribute.mSpeedPer);
+
+		player.SetActive(true);
+		buffs.AddBuff(Buff(PlayerBuff.SpeedUp, 0.5f, 1));
+		Engine.Run(2f);
+		Assert.False(buffs.HasBuff(PlayerBuff.SpeedUp));
 	}
 }

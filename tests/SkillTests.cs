@@ -185,6 +185,10 @@ public class SkillTests : World
 		Engine.Run(7.5f);
 		Assert.Empty(Spawned<TeddyBear>());
 		Assert.True(Avaliable(2016));
+		player.transform.position = new Vector3(0, 2, 0);
+		skills.UseItem(2016);
+		Engine.Run(0.6f);
+		Assert.True(Spawned<TeddyBear>().Single().transform.position.z > 1f);
 
 		skills.UseItem(2019);
 		Assert.Equal("Tank", player.GetComponent<Weapon>().gunName);

@@ -73,6 +73,11 @@ public class TouchCameraTests : World
 		Engine.Frame();
 		Assert.Equal(Vector2.zero, player.GetComponent<PlayerMovementMoter>().moveDir);
 		Assert.True(fire.fire);
+		player.GetComponent<PadInput>().resetLeftJoyPosition();
+		Assert.False(fire.fire);
+		TouchControl.instance.touchDown(3, 1, Screen(left, 120));
+		Engine.Frame();
+		Assert.NotEqual(Vector2.zero, player.GetComponent<PlayerMovementMoter>().moveDir);
 	}
 
 	[Fact]
@@ -158,6 +163,10 @@ public class TouchCameraTests : World
 		Assert.True(ik.lookAtPosition.x > 0 && ik.lookAtPosition.x < 2);
 		Engine.Run(0.5f);
 		Assert.Equal(2, ik.lookAtPosition.x, 3);
+		Assert.Equal(5, ik.lookAtPosition.z, 3);
+		ik.lookAtPosition = new Vector3(0, 1, 5);
+		Engine.Run(0.5f);
+		Assert.Equal(0, ik.lookAtPosition.x, 3);
 		Assert.Equal(5, ik.lookAtPosition.z, 3);
 		ik.close = true;
 		ik.aimIKEnabled = true;

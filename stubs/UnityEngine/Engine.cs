@@ -435,6 +435,8 @@ namespace UnityEngine
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
 		{
+			// As in Unity, an inactive object starts no coroutine.
+			if (!owner.gameObject.activeInHierarchy) { Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!"); return null; }
 			var co = new Coroutine { owner = owner, methodName = methodName };
 			co.stack.Push(routine);
 			coroutines.Add(co);
