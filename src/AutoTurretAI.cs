@@ -204,7 +204,7 @@ public class AutoTurretAI : MonoBehaviour
             }
             else
             {
-                light.enabled = false;
+                if (light != null) light.enabled = false;
                 yield return new WaitForSeconds(delay);
             }
         }

@@ -74,15 +74,18 @@ public class DamagableBarrel : DamagableItem
 		GameUtil.damagableItemDestoryShakeCamera();
 		collider.enabled = false;
 		PlayDestroySound();
+		HealthChange -= healthBar.SetHealth;
 		GamePool.despawn(healthBar.gameObject);
+		healthBarGo = null;
+		healthBar = null;
         TaskModule.Instance.OnDestroyObj(this.objId);
 		StartCoroutine(WaitForDestroyObject());
 	}
 	
 	IEnumerator WaitForDestroyObject()
 	{
-		// Waits for whichever is longer, the clip at index 2 or the sound, before despawning.
-		yield return new WaitForSeconds(Mathf.Max(damageAnimations[2].length, destroySound?destroySound.length:0));
+		// Waits for whichever is longer, the destruction clip or the sound, before despawning.
+		yield return new WaitForSeconds(Mathf.Max(damageAnimations[phaseLife.Length].length, destroySound?destroySound.length:0));
 		GamePool.despawn(this.gameObject);
 	}
 }

@@ -149,8 +149,8 @@ public class DamagableItem : DamagableObject
         //生命条
         if (healthBarPrefab != null)
         {
-            // Each enable spawns its own bar and subscribes it; OnDisable returns the bar to the
-            // pool.
+            // Each enable spawns its own bar and subscribes it; OnDisable unsubscribes the bar and
+            // returns it to the pool.
             healthBarGo = VelteLix.GamePool.spawn(healthBarPrefab, true);
             healthBarGo.transform.position = healthBarAnchor.position;
             healthBar = healthBarGo.GetComponent<HealthBar>();
@@ -164,6 +164,7 @@ public class DamagableItem : DamagableObject
     {
         if (healthBarGo != null)
         {
+            HealthChange -= healthBar.SetHealth;
             VelteLix.GamePool.despawn(healthBarGo);
             healthBarGo = null;
             healthBar = null;
@@ -223,8 +224,8 @@ public class DamagableItem : DamagableObject
         try
         {
             // Only the player can damage these, and items already below zero ignore further hits;
-            // any exception here is swallowed and damage still applies.
-            if (applier.tag != "Player" || Life < 0f)
+            // a hit with no applier is ignored too.
+            if (applier == null || applier.tag != "Player" || Life < 0f)
                 return;
 
         }
@@ -292,6 +293,7 @@ public class DamagableItem : DamagableObject
 		//生命条gameobject
         if (healthBarGo != null)
         {
+            HealthChange -= healthBar.SetHealth;
             VelteLix.GamePool.despawn(healthBarGo);
             healthBarGo = null;
             healthBar = null;

@@ -30,7 +30,7 @@ public class HealBagItemSkill : ItemSkillBase
         fx.transform.parent = controller.transform;
         Vector3 roadPos = CommonFunction.getRoadPosition(controller.transform.position);
         fx.transform.position = roadPos;
-        controller.StartCoroutine(WaitForCD());
+        controller.StartCoroutine(WaitForCD(fx));
         CharacterStatus status = controller.GetComponent<CharacterStatus>();
         status.CurrentHp += healHp;
         // Clamp so the heal never raises health above MaxHp.
@@ -49,7 +49,7 @@ public class HealBagItemSkill : ItemSkillBase
     }
     #endregion
 
-    IEnumerator WaitForCD()
+    IEnumerator WaitForCD(GameObject fx)
     {
         // The item is freed after one frame, while the fx stays for 2 seconds and is despawned
         // only if it still exists.

@@ -49,10 +49,10 @@ public class RechargeSet
 	{
 		StringBuilder sb =new StringBuilder(RehargeName + " : " + RehargeID + '\n');
 		
-		// Entry strings carry no trailing newline, so entries are joined directly.
+		// Entry strings carry no trailing newline, so each entry is given one.
 		foreach(RechargeData ld in RechargeDesc)
 		{
-			sb.Append(ld.ToString());
+			sb.Append(ld.ToString() + '\n');
 		}
 		return sb.ToString();
 	}

@@ -71,14 +71,14 @@ public class BreakableTests : World
 	}
 
 	[Fact]
-	public void ABrokenItemTakesNoMoreHitsButAnApplierlessOneAndASetControllerTakesTheHitsAndReportsEachSecond()
+	public void ABrokenItemTakesNoMoreHitsNorAnApplierlessOneAndASetControllerTakesTheHitsAndReportsEachSecond()
 	{
 		var item = Place("Crate3", "DamagableItem", "/ DamagableItem.objId = 1\n", Vector3.zero).GetComponent<DamagableItem>();
 		item.OnDamageApplying(120, player);
 		item.OnDamageApplying(10, null);
-		Assert.Equal(-30, item.Life);
+		Assert.Equal(-20, item.Life);
 		item.OnDamageApplying(10, player);
-		Assert.Equal(-30, item.Life);
+		Assert.Equal(-20, item.Life);
 
 		var other = Place("Crate4", "DamagableItem", "/ DamagableItem.objId = 1\n", Vector3.zero).GetComponent<DamagableItem>();
 		var controller = new Counting(other);
