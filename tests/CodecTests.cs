@@ -19,7 +19,7 @@ public class CodecTests : World
 	public void FramesSplitAnywhereGiveTheOrdersBackAndBigBodiesAreZipped()
 	{
 		var writer = new JsonManager();
-		byte[] small = writer.encode(new KeepActiveSendBean { cmd = "active", msgid = "7" });
+		byte[] small = writer.encode(new KeepActiveSendBean { cmd = "active", msgid = "7 \"a\\b\"\n" });
 		string longId = new string('9', GameConstants.NEED_ZIP_SIZE);
 		byte[] big = writer.encode(new Hashtable { { "cmd", "active" }, { "msgid", longId } });
 		Assert.Equal(0, small[4]);
@@ -30,7 +30,7 @@ public class CodecTests : World
 		Assert.Empty(reader.addRecvMSG(all.Take(3).ToArray()));
 		var first = reader.addRecvMSG(all.Skip(3).Take(small.Length + 7).ToArray());
 		var rest = reader.addRecvMSG(all.Skip(small.Length + 10).ToArray());
-		Assert.Equal("7", Assert.IsType<KeepActiveSendBean>(Assert.Single(first)).msgid);
+		Assert.Equal("7 \"a\\b\"\n", Assert.IsType<KeepActiveSendBean>(Assert.Single(first)).msgid);
 		Assert.Equal(longId, Assert.IsType<KeepActiveSendBean>(Assert.Single(rest)).msgid);
 	}
 
@@ -64,7 +64,7 @@ public class CodecTests : World
 		var table = JsonUtil.toHashtable("{\"cmd\":\"active\",\"n\":3}");
 		Assert.Equal("active", table["cmd"]);
 		Assert.Equal(3, StringUtil.chgInt(table["n"]));
-		Assert.Equal("{\"cmd\":\"active\"}", JsonUtil.toJson(new Hashtable { { "cmd", "active" } }));
+		Assert.Equal("{\"cmd\":\"say \\\"hi\\\"\\n\"}", JsonUtil.toJson(new Hashtable { { "cmd", "say \"hi\"\n" } }));
 		var bean = (KeepActiveSendBean)JsonUtil.toObject("{\"cmd\":\"active\",\"msgid\":\"5\"}", typeof(KeepActiveSendBean));
 		Assert.Equal("5", bean.msgid);
 
@@ -75,9 +75,13 @@ public class CodecTests : World
 		var inner = new HashMap();
 		inner.put("x", "s");
 		var outer = new HashMap();
-		outer.put("list", new ArrayList { inner });
-		// name length, name, type tag, value length, value: the list's one entry is the map, unnamed
-		byte[] expected = { 4, (byte)'l', (byte)'i', (byte)'s', (byte)'t', 102, 6, 0, 101, 3, 1, (byte)'x', 107 };
+		outer.put("list", new ArrayList { inner, 7, new[] { 1 } });
+		// name length, name, type tag, value length, value: the list's entries are unnamed, an int
+		// is 4 bytes high byte first, an array is its elements as a list's entries
+		byte[] expected = { 4, (byte)'l', (byte)'i', (byte)'s', (byte)'t', 102, 25,
+			0, 101, 5, 1, (byte)'x', 107, 1, (byte)'s',
+			0, 103, 4, 0, 0, 0, 7,
+			0, 108, 7, 0, 103, 4, 0, 0, 0, 1 };
 		Assert.Equal(expected, LinkNameProtocol.instance.encode(outer));
 	}
 }

@@ -64,25 +64,39 @@ public class SocketTests : World
 			Assert.Equal("active", order.cmd);
 			Assert.Equal("1", order.msgid);
 
+			// a body far bigger than the socket's send buffer still arrives whole
+			string data = string.Concat(Enumerable.Range(0, 500000).Select(i => Guid.NewGuid().ToString("N")));
+			socket.send(new { cmd = "active", data });
+			Assert.True(Engine.RunUntil(() => got.Count > 2, 10));
+			Assert.Equal(Events.SOCKET_RECEIVE_ORDER, got[2].type);
+			Assert.Contains(data, server.Received[1]);
+
 			server.CloseClients();
-			Assert.True(Engine.RunUntil(() => got.Count > 2, 5));
-			Assert.Equal(Events.SOCKET_CLOSE, got[2].type);
+			Assert.True(Engine.RunUntil(() => got.Count > 3, 5));
+			Assert.Equal(Events.SOCKET_CLOSE, got[3].type);
 		}
 	}
 
 	[Fact]
 	public void TheSameRequestWithinTheMaxDelayIsHeldBackAndAfterItGoesOutAgain()
 	{
-		var socket = new Sockets();
-		var request = new HashMap();
-		request.put("cmd", "rankList");
-		Engine.Run(20.5f);
-		Assert.True(socket.sendCheckDelay(request));
-		Engine.Run(GameConstants.requestServerMaxDelay - 1);
-		Assert.False(socket.sendCheckDelay(request));
-		Engine.Run(2f);
-		Assert.True(socket.sendCheckDelay(request));
-		Assert.False(socket.sendCheckDelay(request));
+		using (var server = new GameServer(RecvConfig))
+		{
+			var socket = Connected(server.Listen());
+			var request = new HashMap();
+			request.put("cmd", "rankList");
+			Engine.Run(20.5f);
+			Assert.True(socket.sendCheckDelay(request));
+			Assert.True(SpinWait.SpinUntil(() => server.Received.Length == 1, 2000));
+			Assert.Equal("{\"cmd\":\"rankList\"}", server.Received[0]);
+			Engine.Run(GameConstants.requestServerMaxDelay - 1);
+			Assert.False(socket.sendCheckDelay(request));
+			Engine.Run(2f);
+			Assert.True(socket.sendCheckDelay(request));
+			Assert.False(socket.sendCheckDelay(request));
+			Assert.True(SpinWait.SpinUntil(() => server.Received.Length == 2, 2000));
+			socket.close();
+		}
 	}
 
 	[Fact]
@@ -93,6 +107,20 @@ public class SocketTests : World
 		socket.connect("127.0.0.1", FreePort(), false);
 		Assert.True(Engine.RunUntil(() => got.Count > 0, 5));
 		Assert.Equal(Events.SOCKET_CONNECT_ERROR, got[0].type);
+	}
+
+	[Fact]
+	public void AHostOnIpv6Connects()
+	{
+		var listener = new TcpListener(IPAddress.IPv6Loopback, 0);
+		listener.Start();
+		var socket = new Sockets();
+		var got = Record(socket, Events.SOCKET_CONNECT_SUCCESS, Events.SOCKET_CONNECT_ERROR);
+		socket.connect("::1", ((IPEndPoint)listener.LocalEndpoint).Port, false);
+		Assert.True(Engine.RunUntil(() => got.Count > 0, 5));
+		Assert.Equal(Events.SOCKET_CONNECT_SUCCESS, got[0].type);
+		socket.close();
+		listener.Stop();
 	}
 
 	[Fact]
@@ -143,6 +171,14 @@ public class SocketTests : World
 	[Fact]
 	public void LineServerAcceptsItsClientReadsEachLineAndStopListeningStops()
 	{
+		var taken = new TcpListener(IPAddress.Loopback, 0);
+		taken.Start();
+		var busy = new SocketServer();
+		busy._port = ((IPEndPoint)taken.LocalEndpoint).Port;
+		busy.start();
+		busy.stopListening();
+		taken.Stop();
+
 		var server = new SocketServer();
 		server._port = FreePort();
 		server.start();
@@ -165,7 +201,14 @@ public class SocketTests : World
 		Assert.Equal(new[] { "hello", "world" }, lines);
 		reader.stop();
 		Assert.Empty(clients);
+		writer.ReceiveTimeout = 3000;
+		Assert.Equal(0, writer.GetStream().Read(new byte[1], 0, 1));
 		writer.Close();
+
+		var closing = new TcpClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+		lock (clients) clients.Add(new Client(clients, listener.AcceptTcpClient(), (c, line) => { }));
+		closing.Close();
+		Assert.True(SpinWait.SpinUntil(() => { lock (clients) return clients.Count == 0; }, 3000));
 		listener.Stop();
 	}
 }

@@ -49,6 +49,9 @@ namespace VelteLix
 							strLine = _streamReader.ReadLine();
 						}
 					}
+					// ReadLine gives null only once the peer has closed the stream, so the client
+					// stops.
+					stop();
 					
 				}catch(Exception e){
 					UnityEngine.Debug.Log(e.Message+"\n"+ e.StackTrace);
@@ -62,7 +65,10 @@ namespace VelteLix
 		}
 		public void stop() {
 			_running = false;
-			_clientList.Remove(this);
+			lock (_clientList) {
+				_clientList.Remove(this);
+			}
+			_ns.Close();
 		}
 	}
 }

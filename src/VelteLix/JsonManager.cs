@@ -143,9 +143,6 @@ namespace VelteLix {
 			byte[] temp = null;
 			try {
 				string json = JsonWriter.Serialize(table);
-				// Unescape turns JSON escape sequences back into literal characters before the
-				// body is encoded.
-				json =System.Text.RegularExpressions.Regex.Unescape(json);
 				temp = BytesUtil.charToBytes(json);
 				temp = PassWord.xor(temp,GameConstants.xorKey);
 				byte isZip = 0;

@@ -24,7 +24,6 @@ namespace VelteLix
 				return string.Empty;
 			
 			string str = JsonFx.Json.JsonWriter.Serialize(obj);
-			str = System.Text.RegularExpressions.Regex.Unescape(str);
 			return str;
 
         }

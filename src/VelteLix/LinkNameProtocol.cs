@@ -106,6 +106,21 @@ namespace VelteLix {
 						Array.Copy(temp,0,b,curLen,temp.Length);
 						curLen += temp.Length;
 					}
+				}else if(objType == LinkNameType.TString) {
+					b = BytesUtil.charToBytes((string)obj);
+				}else if(objType >= LinkNameType.TIntArray) {
+					// An array is written as a list of its elements.
+					b = parserObject(new ArrayList((Array)obj));
+				}else if(objType != 0) {
+					// int, float, double and bool: the value's bytes, high byte first as in the frame
+					// length.
+					b = objType == LinkNameType.TInt ? BitConverter.GetBytes((int)obj)
+						: objType == LinkNameType.TFloat ? BitConverter.GetBytes((float)obj)
+						: objType == LinkNameType.TDouble ? BitConverter.GetBytes((double)obj)
+						: BitConverter.GetBytes((bool)obj);
+					if(BitConverter.IsLittleEndian) {
+						Array.Reverse(b);
+					}
 				}
 			}catch(Exception e) {
 				UnityEngine.Debug.Log(e.Message+"\n"+ e.StackTrace);
@@ -144,7 +159,10 @@ namespace VelteLix {
 		}
 		
 		public byte getType(object obj) {
-			// Compares exact runtime types, so subclasses fall through; a null obj throws here.
+			// Compares exact runtime types, so subclasses fall through; a null obj gives 0.
+			if(obj == null) {
+				return 0;
+			}
 			if(typeof(HashMap) == obj.GetType()) {
 				return LinkNameType.THashMap;
 			}else if(typeof(ArrayList) == obj.GetType()) {

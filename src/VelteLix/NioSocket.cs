@@ -46,9 +46,8 @@ namespace VelteLix {
 				
 				Debug.Log("start connect : "+ips[0]+" time:"+getTimer());
 				
-				// InterNetwork limits the socket to IPv4, so ips[0] must be an IPv4 address for
-				// the connect to succeed.
-				_socket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
+				// The socket takes the family of the first address, IPv4 or IPv6.
+				_socket = new Socket(ips[0].AddressFamily,SocketType.Stream,ProtocolType.Tcp);
 				IPEndPoint iPEndPoint = new IPEndPoint(ips[0],port);
 				
 				_socket.Blocking = false;
@@ -156,7 +155,13 @@ namespace VelteLix {
 				if(data == null || _socket == null) {
 					return;
 				}
-				_socket.Send(data);
+				// The socket is non-blocking: each send takes what fits in the send buffer, so the
+				// rest waits until the buffer has room again.
+				int sent = 0;
+				while(sent < data.Length) {
+					_socket.Poll(-1,SelectMode.SelectWrite);
+					sent += _socket.Send(data,sent,data.Length-sent,SocketFlags.None);
+				}
 			}catch(Exception e) {
 				this.dispatchError(e.Message+"\n"+ e.StackTrace);
 				UnityEngine.Debug.Log(e.Message+"\n"+ e.StackTrace);

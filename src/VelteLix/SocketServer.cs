@@ -65,17 +65,24 @@ namespace VelteLix
                     TcpClient tClient = _tcp_Listener.AcceptTcpClient();
                     Debug.Log("accepted");
                     // Each Client removes itself from this list in stop(); the list is shared
-                    // across threads without a lock.
-                    _arrReader.Add(new Client(_arrReader,tClient,this._onRecvMsg));
+                    // across threads, so it is locked.
+                    lock (_arrReader) {
+                        _arrReader.Add(new Client(_arrReader,tClient,this._onRecvMsg));
+                    }
                 }
             }
             catch (ThreadAbortException) {
                 Debug.Log("exception");
             }
+            catch (System.Exception e) {
+                Debug.Log(e.Message+"\n"+ e.StackTrace);
+            }
             finally
             {
                 _running = false;
-                _tcp_Listener.Stop();
+                if (_tcp_Listener != null) {
+                    _tcp_Listener.Stop();
+                }
             }
         }
 		
@@ -83,12 +90,14 @@ namespace VelteLix
         {
 			_running = false;
 			Client client = null;
-			for (int i=_arrReader.Count-1;i>=0;i--) {
-				client = _arrReader[i];
-				if(client==null) {
-					continue;
+			lock (_arrReader) {
+				for (int i=_arrReader.Count-1;i>=0;i--) {
+					client = _arrReader[i];
+					if(client==null) {
+						continue;
+					}
+					client.stop();
 				}
-				client.stop();
 			}
 			// Waits for the listener thread for at most 500 ms, then returns even if the thread is
 			// still running.

@@ -235,7 +235,7 @@ namespace VelteLix {
 			}
 			
 			_checkDelayMap.put(key,getTimer());
-			send((object)map);
+			send(_pm.encode(map.getInstance()));
 			
 			return true;
 		}
