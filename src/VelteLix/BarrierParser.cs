@@ -42,9 +42,9 @@ namespace VelteLix{
             foreach (XmlElement itemRole in node) {
                 foreach (XmlElement ogreType in itemRole) {
                     barrierWaveBean = new BarrierWaveBean();
-                    waveList.Add(barrierWaveBean);
                     groupList = barrierWaveBean.groupList;
                     if ("wave" == ogreType.Name.ToLower()) {
+                        waveList.Add(barrierWaveBean);
                         delay = StringUtil.chgFloat(StringUtil.chgSpace(ogreType.Attributes["delay"].Value));
                         //取属性
                         barrierWaveBean.delay = delay;

@@ -59,6 +59,7 @@ namespace VelteLix
             ChatCloudXMLBean xmlBean = null;
             ChatCloudXMLBeanParser parser = new ChatCloudXMLBeanParser();
             HashMap chatMap = parser.parser();
+            GameData.chatCloudXMLMap = new HashMap();
             ArrayList keyChatList = chatMap.getKeyList();
             for (int i = 0; i < keyChatList.Count; i++)
             {
@@ -71,9 +72,8 @@ namespace VelteLix
                     continue;
                 }
 
-                // Rows are merged into the existing chatCloudXMLMap rather than a new map, one
-                // bean per library name. Rows that share a libraryName add to the same bean, and
-                // each call adds every line again.
+                // Rows are merged into chatCloudXMLMap, new for each call, one bean per library
+                // name. Rows that share a libraryName add to the same bean.
                 bean = (ChatCloudBean)GameData.chatCloudXMLMap.get(xmlBean.libraryName);
                 if (bean == null)
                 {

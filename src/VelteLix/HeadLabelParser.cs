@@ -18,7 +18,7 @@ namespace VelteLix{
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
 				doc.LoadXml(xml);
-				XmlNodeList node = doc.DocumentElement.ChildNodes;
+				XmlNodeList node = doc.DocumentElement.SelectNodes("*");
 				foreach (XmlElement item in node){
 					bean = new HeadLabelXMLBean();
 					bean.resName = StringUtil.chgSpace(item.Attributes["resName"].Value);// 面板资源名字

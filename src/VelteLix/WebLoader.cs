@@ -90,6 +90,7 @@ namespace VelteLix{
 								_event.data.put( "process" , 0f );
 								_event.data.put( "error" , "load overtime!");	
 								_event.data.put( "cookie" , string.Empty);
+								_web.Dispose();
 							
 								dispatch( _event );
 							}
@@ -178,7 +179,7 @@ namespace VelteLix{
 				
 				arr = value.Split(';');
 				value = StringUtil.chgSpace(arr[0]);
-				arr = value.Split('=');
+				arr = value.Split(new char[]{'='}, 2);
 				if( arr.Length != 2 ){
 					continue;
 				}

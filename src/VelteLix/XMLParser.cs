@@ -124,7 +124,7 @@ namespace VelteLix
                                 aniName = aniName + "_" + gNames[j];
                             }
                         }
-                        aniName = aniName + "_" + aniNameTmp.Replace(aniNameTmp.Substring(aniNameTmp.Length - 1), "");
+                        aniName = aniName + "_" + aniNameTmp.Substring(0, aniNameTmp.Length - 1);
                     }
 
                 }
