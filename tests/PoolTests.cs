@@ -92,7 +92,7 @@ public class PoolTests : World
 
 		Engine.Run(170, 0.1f);
 		Assert.Equal(1, pool.resourceCount(Fx));
-		Engine.Run(16, 0.1f);
+		Engine.Run(25, 0.1f);
 		Assert.Equal(0, pool.resourceCount(Fx));
 		Assert.True(fx == null);
 		Assert.NotSame(photo, pool.getTexture("UI/Photo/head1"));

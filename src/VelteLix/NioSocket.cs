@@ -139,6 +139,8 @@ namespace VelteLix {
 				}
 			}catch(Exception e) {
 				UnityEngine.Debug.Log(e.Message+"\n"+ e.StackTrace);
+				// A receive that fails (the server reset the connection) ends it as a close does.
+				this.onClose( socket );
 			}
 		}
 		private void onClose(Socket socket) {
