@@ -74,10 +74,7 @@ public class DamagableBarrel : DamagableItem
 		GameUtil.damagableItemDestoryShakeCamera();
 		collider.enabled = false;
 		PlayDestroySound();
-		HealthChange -= healthBar.SetHealth;
-		GamePool.despawn(healthBar.gameObject);
-		healthBarGo = null;
-		healthBar = null;
+		DespawnHealthBar();
         TaskModule.Instance.OnDestroyObj(this.objId);
 		StartCoroutine(WaitForDestroyObject());
 	}

@@ -54,12 +54,7 @@ public class DamagableBurrow : DamagableItem
                 if (mainRender)
                     mainRender.material.color = DamagedColor;
                 if (healthBar)
-                {
-                    HealthChange -= healthBar.SetHealth;
-                    GamePool.despawn(healthBar.gameObject);
-                    healthBarGo = null;
-                    healthBar = null;
-                }
+                    DespawnHealthBar();
             }
 		}
 	}

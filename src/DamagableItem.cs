@@ -164,11 +164,16 @@ public class DamagableItem : DamagableObject
     {
         if (healthBarGo != null)
         {
-            HealthChange -= healthBar.SetHealth;
-            VelteLix.GamePool.despawn(healthBarGo);
-            healthBarGo = null;
-            healthBar = null;
+            DespawnHealthBar();
         }
+    }
+    /// <summary>Unsubscribes the bar, returns it to the pool and forgets it.</summary>
+    protected void DespawnHealthBar()
+    {
+        HealthChange -= healthBar.SetHealth;
+        VelteLix.GamePool.despawn(healthBarGo);
+        healthBarGo = null;
+        healthBar = null;
     }
     private void setBaseLife()
     {
@@ -293,10 +298,7 @@ public class DamagableItem : DamagableObject
 		//生命条gameobject
         if (healthBarGo != null)
         {
-            HealthChange -= healthBar.SetHealth;
-            VelteLix.GamePool.despawn(healthBarGo);
-            healthBarGo = null;
-            healthBar = null;
+            DespawnHealthBar();
         }
 
         SendMessage("OnDropItem", SendMessageOptions.DontRequireReceiver);

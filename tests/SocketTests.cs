@@ -30,11 +30,11 @@ public class SocketTests : World
 		return port;
 	}
 
-	static Sockets Connected(int port)
+	static Sockets Connected(int port, string host = "127.0.0.1")
 	{
 		var socket = new Sockets();
 		var done = Record(socket, Events.SOCKET_CONNECT_SUCCESS);
-		socket.connect("127.0.0.1", port, false);
+		socket.connect(host, port, false);
 		Assert.True(Engine.RunUntil(() => done.Count > 0, 5));
 		return socket;
 	}
@@ -114,11 +114,7 @@ public class SocketTests : World
 	{
 		var listener = new TcpListener(IPAddress.IPv6Loopback, 0);
 		listener.Start();
-		var socket = new Sockets();
-		var got = Record(socket, Events.SOCKET_CONNECT_SUCCESS, Events.SOCKET_CONNECT_ERROR);
-		socket.connect("::1", ((IPEndPoint)listener.LocalEndpoint).Port, false);
-		Assert.True(Engine.RunUntil(() => got.Count > 0, 5));
-		Assert.Equal(Events.SOCKET_CONNECT_SUCCESS, got[0].type);
+		var socket = Connected(((IPEndPoint)listener.LocalEndpoint).Port, "::1");
 		socket.close();
 		listener.Stop();
 	}
