@@ -13,8 +13,7 @@ public class AutoMachineItem : EatableItem {
         ShowUseItemMessage();
         Counter.OnGetItem(itemID);
         // The eater must have a SpecialSkillsController.
-        var sc = eater.GetComponent<SpecialSkillsController>();
-        sc.UseItem(itemID);
+        eater.GetComponent<SpecialSkillsController>().UseItem(itemID);
 
         base.OnEaten(eater);
     }

@@ -125,9 +125,8 @@ public class AutoTurretAI : MonoBehaviour
 	
 	protected void ActiveUpdate()
 	{
-		SceneTalkManager mgr = SceneTalkManager.instance;
 		// Nothing is targeted or fired once the battle is over.
-		if (mgr.isBattleFinished)
+		if (SceneTalkManager.instance.isBattleFinished)
 			return;
 		
 		if(!HasTarget())

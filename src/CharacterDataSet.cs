@@ -20,8 +20,7 @@ public class CharacterDataSet
 	{
 		XmlSerializer serializer = new XmlSerializer(typeof(List<CharacterDataSet>));
 		MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-		List<CharacterDataSet> ary = serializer.Deserialize(stream) as List<CharacterDataSet>;
-		return ary;
+		return serializer.Deserialize(stream) as List<CharacterDataSet>;
 	}
 	
 

@@ -19,8 +19,7 @@ public class DropItemObject
     {
         XmlSerializer serializer = new XmlSerializer(typeof(List<DropItemObject>));
         MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-        List<DropItemObject> ary = serializer.Deserialize(stream) as List<DropItemObject>;
-        return ary;
+        return serializer.Deserialize(stream) as List<DropItemObject>;
     }
 }
 

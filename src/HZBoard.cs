@@ -24,8 +24,7 @@ public class LocalContentData{
 	{
 		XmlSerializer serializer = new XmlSerializer(typeof(List<LocalContentData>));
 		MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-		List<LocalContentData> ary = serializer.Deserialize(stream) as List<LocalContentData>;
-		return ary;
+		return serializer.Deserialize(stream) as List<LocalContentData>;
 	}
 }
 
@@ -49,7 +48,6 @@ public class DuiHuaMaData{
 	{
 		XmlSerializer serializer = new XmlSerializer(typeof(List<DuiHuaMaData>));
 		MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-		List<DuiHuaMaData> ary = serializer.Deserialize(stream) as List<DuiHuaMaData>;
-		return ary;
+		return serializer.Deserialize(stream) as List<DuiHuaMaData>;
 	}
 }

@@ -259,15 +259,14 @@ public class HeroHome : MonoBehaviour {
 		// Each gun mount is replaced in place: the new gun takes the old one's parent and local
 		// transform, is written into the same slot, and the old gun is returned to the pool.
 		foreach (Transform gunTransform in playerWeapon.gunTransforms) {
-			GameObject newGunTF = GamePool.spawn ("weapon_" + weaponData.modelName, true);
-			newGunTF.transform.parent = gunTransform.parent;
-			newGunTF.transform.localRotation = gunTransform.localRotation;
-			newGunTF.transform.localPosition = gunTransform.localPosition;
-			newGunTF.transform.localScale = gunTransform.localScale;
+			GameObject newGun = GamePool.spawn ("weapon_" + weaponData.modelName, true);
+			newGun.transform.parent = gunTransform.parent;
+			newGun.transform.localRotation = gunTransform.localRotation;
+			newGun.transform.localPosition = gunTransform.localPosition;
+			newGun.transform.localScale = gunTransform.localScale;
 
 			
-			Weapon tweapon = player.GetComponent<Weapon> ();
-			tweapon.gunTransforms [index++] = newGunTF.transform;
+			playerWeapon.gunTransforms [index++] = newGun.transform;
 			GamePool.despawn (gunTransform.gameObject);
 		}
 		

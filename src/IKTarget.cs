@@ -26,7 +26,7 @@ public class IKTarget : MonoBehaviour
 	// Use this for initialization
 	void Awake ()
 	{
-		_aimIK = GetComponent<AimIK>() as AimIK;
+		_aimIK = GetComponent<AimIK>();
 		if (_aimIK == null)
 			return;
 
@@ -119,7 +119,7 @@ public class IKTarget : MonoBehaviour
 				return null;
 
 			if (_qiangKouAnchor == null)
-				_qiangKouAnchor = _qiangKou.GetComponent<QiangKouAnchor>() as QiangKouAnchor;
+				_qiangKouAnchor = _qiangKou.GetComponent<QiangKouAnchor>();
 
 			return _qiangKouAnchor;
 		}
@@ -156,7 +156,7 @@ public class IKTarget : MonoBehaviour
 		get 
 		{ 
 			if (_aimIK == null)
-				_aimIK = GetComponent<AimIK>() as AimIK;
+				_aimIK = GetComponent<AimIK>();
 			
 			return _aimIK; 
 		}

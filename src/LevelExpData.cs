@@ -24,7 +24,6 @@ public class LevelExpData
         // The string is encoded to UTF-8 bytes before parsing, so the XML declaration's encoding
         // should agree.
         MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-        List<LevelExpData> ary = serializer.Deserialize(stream) as List<LevelExpData>;
-        return ary;
+        return serializer.Deserialize(stream) as List<LevelExpData>;
     }
 }

@@ -73,8 +73,7 @@ public class MonsterData
 	{
 		XmlSerializer serializer = new XmlSerializer(typeof(List<MonsterData>));
 		MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-		List<MonsterData> ary = serializer.Deserialize(stream) as List<MonsterData>;
-		return ary;
+		return serializer.Deserialize(stream) as List<MonsterData>;
 	}
 	
 }

@@ -25,8 +25,7 @@ public class MonsterWaveData
 
         XmlSerializer serializer = new XmlSerializer(typeof(List<MonsterWaveData>));
         MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-        List<MonsterWaveData> ary = serializer.Deserialize(stream) as List<MonsterWaveData>;
-        return ary;
+        return serializer.Deserialize(stream) as List<MonsterWaveData>;
     }
 }
 

@@ -39,9 +39,8 @@ public class NewShopItemAlert : MonoBehaviour {
 		if (GUI.Button (CsGUI.CRect(0f,0f,169f,239f,UIRelative.AllRelative), "", "Label")) {
 			GlobalPlayerInfo globalPlayerInfo = GlobalPlayerInfo.instance;
 			globalPlayerInfo.lastLevelName = "SelectLevel";
-			// A type value of 0 or UpgradeSkill opens the skill tab; every other type opens the
-			// talent tab.
-			if(type == 0 || type == AlertType.UpgradeSkill){
+			// NewSkill or UpgradeSkill opens the skill tab; every other type opens the talent tab.
+			if(type == AlertType.NewSkill || type == AlertType.UpgradeSkill){
 				globalPlayerInfo.shopSceneInfo.defaultItemID = itemID;
 				globalPlayerInfo.shopSceneInfo.defaultCategory = ShopCategory.Skill;
 			}else{

@@ -697,9 +697,7 @@ public class PadInput : MonoBehaviour
         operateDirection.y = 0;
 
 
-        Vector2 dstShootDir2D = ShootDirectionAdjustment(operateDirection);
-
-        return dstShootDir2D;
+        return ShootDirectionAdjustment(operateDirection);
     }
 
 	/// <summary>

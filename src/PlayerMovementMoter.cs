@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class PlayerMovementMoter : MonoBehaviour
 {
-    public float moveSpeed = 5f;
+    public float moveSpeed = GameConstants.playerMoveSpeed;
     /// <summary>The move direction on the ground (x, z).</summary>
     public Vector2 moveDir = Vector2.zero;
     /// <summary>The face (aim) direction on the ground (x, z); zero when not aiming.</summary>

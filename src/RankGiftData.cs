@@ -21,7 +21,6 @@ public class RankGiftData
         XmlSerializer serializer = new XmlSerializer(typeof(List<RankGiftData>));
         MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
         // A root that does not match the list type throws rather than returning null.
-        List<RankGiftData> ary = serializer.Deserialize(stream) as List<RankGiftData>;
-        return ary;
+        return serializer.Deserialize(stream) as List<RankGiftData>;
     }
 }

@@ -30,8 +30,7 @@ public class SceneData
 	{
 		XmlSerializer serializer = new XmlSerializer(typeof(List<SceneData>));
 		MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-		List<SceneData> ary = serializer.Deserialize(stream) as List<SceneData>;
-		return ary;
+		return serializer.Deserialize(stream) as List<SceneData>;
 	}
 }
 
@@ -53,8 +52,7 @@ public class DamagableItemZerosDataTest
 		Debug.Log("xmlString:" + xmlString);
 		XmlSerializer serializer = new XmlSerializer(typeof(List<DamagableItemZerosDataTest>));
 		MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-		List<DamagableItemZerosDataTest> ary = serializer.Deserialize(stream) as List<DamagableItemZerosDataTest>;
-		return ary;
+		return serializer.Deserialize(stream) as List<DamagableItemZerosDataTest>;
 	}
 }
 

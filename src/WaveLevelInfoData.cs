@@ -35,9 +35,7 @@ public class WaveLevelInfoData
 		XmlSerializer serializer = new XmlSerializer(typeof(List<WaveLevelInfoData>));
 		MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
 
-		List<WaveLevelInfoData> ary = serializer.Deserialize(stream) as List<WaveLevelInfoData>;
-
-		return ary;
+		return serializer.Deserialize(stream) as List<WaveLevelInfoData>;
 	}
 }
 

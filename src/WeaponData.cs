@@ -27,8 +27,7 @@ public class CharacterShopData
         {
             XmlSerializer serializer = new XmlSerializer(typeof(List<CharacterShopData>));
             MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-            List<CharacterShopData> ary = serializer.Deserialize(stream) as List<CharacterShopData>;
-            return ary;
+            return serializer.Deserialize(stream) as List<CharacterShopData>;
         }
         catch (Exception e)
         {
@@ -204,8 +203,7 @@ public class WeaponData
         {
             XmlSerializer serializer = new XmlSerializer(typeof(List<WeaponData>));
             MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));
-            List<WeaponData> ary = serializer.Deserialize(stream) as List<WeaponData>;
-            return ary;
+            return serializer.Deserialize(stream) as List<WeaponData>;
         }
         catch (Exception e)
         {
