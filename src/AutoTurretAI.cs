@@ -31,7 +31,7 @@ public class AutoTurretAI : MonoBehaviour
     BulletSpawner[] bulletSpawner;
 	
 	float durationTimeCount = 0f;
-	float cdTimeCount = 0f;
+	float lastFireTime = 0f;
 	float aimTimeCount = 0f;
 	
 	/// <summary>
@@ -116,8 +116,8 @@ public class AutoTurretAI : MonoBehaviour
             // Bullet lifetime covers the alert range plus 2 units. Example: range 10, speed 30
             // gives 0.4 s.
             float duration = (alertRange + 2) / bulletSpeed;
-            // Pool size is the bullets one muzzle can have in flight at once, plus one. Example:
-            // 0.4 / (0.02 * 2 muzzles) + 1 = 11.
+            // Pool size is the lifetime over the fire interval times the muzzle count, plus one.
+            // Example: 0.4 / (0.02 * 2 muzzles) + 1 = 11.
             bulletSpawner[i].InitSpawner((int)(duration / (cdTime * fireTrans.Length) + 1), bulletSpeed, duration, "AutoTurret", bulletInfo);
             i++;
         }
@@ -153,11 +153,11 @@ public class AutoTurretAI : MonoBehaviour
 			
 			// Fires only after RotateTowardsTarget reports the target is roughly in front, and at
 			// most once per cdTime.
-			if(aimAtTarget && Time.time - cdTimeCount > cdTime)
+			if(aimAtTarget && Time.time - lastFireTime > cdTime)
 			{
 				//reset temp cd time
 				OnOpenFire();
-				cdTimeCount = Time.time;
+				lastFireTime = Time.time;
                 foreach (BulletSpawner spawner in bulletSpawner)
                 {
                     if (spawner != null)
@@ -225,7 +225,7 @@ public class AutoTurretAI : MonoBehaviour
 		// chase; otherwise the nearest zombie wins.
 		if(atkApplier != null && InRange(atkApplier.transform.position))
 		{
-			float distance = float.PositiveInfinity;
+			float nearestSqrDist = float.PositiveInfinity;
 			
 			int targetPriority = 0;
 			
@@ -270,17 +270,17 @@ public class AutoTurretAI : MonoBehaviour
 				
 				// A higher priority always replaces the current pick; an equal one replaces it
 				// only when closer.
-				if(thisPriority > targetPriority || sqrDist < distance)
+				if(thisPriority > targetPriority || sqrDist < nearestSqrDist)
 				{
 					targetPriority = thisPriority;
-					distance = sqrDist;
+					nearestSqrDist = sqrDist;
 					target = zombieGo.transform;
 				}
 			}
 		}
 		else
 		{
-			float distance = float.PositiveInfinity;
+			float nearestSqrDist = float.PositiveInfinity;
 			foreach(GameObject zombieGo in ZombieManager.aliveZombies)
 			{
 				float sqrDist = SqrDist(zombieGo.transform.position);
@@ -294,9 +294,9 @@ public class AutoTurretAI : MonoBehaviour
 					continue;
 				}
 				
-				if(sqrDist < distance)
+				if(sqrDist < nearestSqrDist)
 				{
-					distance = sqrDist;
+					nearestSqrDist = sqrDist;
 					target = zombieGo.transform;
 				}
 			}

@@ -42,9 +42,9 @@ public class ChangeGunBuff : BuffBase
 
     public override void RefreshBuff(BuffBase newBuff)
     {
-        ChangeGunBuff newBuff2 = newBuff as ChangeGunBuff;
-        this.duration = newBuff2.duration;
-        this.buffValue = newBuff2.buffValue;
+        ChangeGunBuff newChangeGunBuff = newBuff as ChangeGunBuff;
+        this.duration = newChangeGunBuff.duration;
+        this.buffValue = newChangeGunBuff.buffValue;
         // The same gun id only extends the timer.
         if ((int)buffValue != GunID) {
             OnBuffBegin();

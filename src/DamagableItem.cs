@@ -11,8 +11,8 @@ public class DamagableItem : DamagableObject
 	/// <summary>
 	/// Per-instance number taken from a static counter shared by all instances.
 	/// </summary>
-	private int id = testGameObject++;
-	private static int testGameObject = 0;
+	private int id = instanceCount++;
+	private static int instanceCount = 0;
 	
 	protected GlobalPlayerInfo playerInfo;
 	public int objId;

@@ -13,7 +13,7 @@ public class DefendBarrel : DamagableBarrel
     private float healHpPerSec = 0f;
 	private GameObject repairFx;
     private bool isFrist = false;
-    private int n=0;
+    private int hitCount=0;
     protected override int CalculateMaxLife(int level)
     {
         return CsConst.CalculateDefendBarrelHP(baseLife,level);
@@ -44,8 +44,8 @@ public class DefendBarrel : DamagableBarrel
         // DefendModeFence, so it is not shown again.
         if (isFrist == true)
         {
-            n = n + 1;
-            if (n == 1)
+            hitCount = hitCount + 1;
+            if (hitCount == 1)
             {
                 string des = StaticGameScripts.GetSceneScript("LoadingDescribe").GetScript("defendRoadBlock");
                 

@@ -92,11 +92,11 @@ public class FireBombItemSkill : ItemSkillBase
         yield return new WaitForSeconds(.2f);
         Debug.Log("Throw Grenade");
         // lookat
-        GameObject zomibie = findNearZombie(controller.transform);
+        GameObject nearestZombie = findNearZombie(controller.transform);
         Vector3 faceDir = controller.transform.forward;
-        if (zomibie != null)
+        if (nearestZombie != null)
         {
-            faceDir = zomibie.transform.position - controller.transform.position;
+            faceDir = nearestZombie.transform.position - controller.transform.position;
             faceDir.y = 0;
             // Faces the nearest valid zombie on the horizontal plane; otherwise the current facing
             // is kept.
@@ -142,8 +142,8 @@ public class FireBombItemSkill : ItemSkillBase
             {
                 continue;
             }
-            // Only zombies whose distance value is above 1 and at most 8 qualify; the nearest of
-            // them wins.
+            // Compared against 1 and 8 as a squared distance, so targets lie roughly between 1 and
+            // 2.83 units away; the nearest of them wins.
             sqrDistanceTemp = MathUtil.getSimpleDistance(zombie.transform.position, player.transform.position);
             if (sqrDistanceTemp <= 1f ||
                 sqrDistanceTemp > sqrDistance ||

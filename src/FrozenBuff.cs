@@ -36,9 +36,9 @@ public class FrozenBuff : BuffBase
         charState.StartCoroutine(DestroyBuffEffect(iceModel));
     }
 
-    private IEnumerator DestroyBuffEffect(GameObject buff)
+    private IEnumerator DestroyBuffEffect(GameObject effect)
     {        
         yield return new WaitForSeconds(1);
-        VelteLix.GamePool.despawn(buff);
+        VelteLix.GamePool.despawn(effect);
     }
 }

@@ -90,11 +90,11 @@ public class GrenadeItemSkill : ItemSkillBase
         yield return new WaitForSeconds(.2f);
         Debug.Log("Throw Grenade");
         // lookat
-        GameObject zomibie = findNearZombie(controller.transform);
+        GameObject nearestZombie = findNearZombie(controller.transform);
         Vector3 faceDir = controller.transform.forward;
-        if (zomibie != null)
+        if (nearestZombie != null)
         {
-            faceDir = zomibie.transform.position - controller.transform.position;
+            faceDir = nearestZombie.transform.position - controller.transform.position;
             faceDir.y = 0;
             // Turns the player flat toward the target zombie; with none in range the current
             // facing is kept.

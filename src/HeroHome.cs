@@ -192,10 +192,10 @@ public class HeroHome : MonoBehaviour {
 
 		// Pool key is the character name plus weapon type, e.g. a hero named "A" with weapon type
 		// 2 spawns "A-2".
-		GameObject newCharter = CreateNewCharacter (CharName + "-" + weaponData.weaponType, weaponData);
+		GameObject newCharacter = CreateNewCharacter (CharName + "-" + weaponData.weaponType, weaponData);
 		// CreateNewCharacter already swaps the guns once, so this second call replaces them again
 		// with the same weapon.
-		hero.HeroModel = ChangeSameTypeGun(newCharter,weaponData);
+		hero.HeroModel = ChangeSameTypeGun(newCharacter,weaponData);
 		return hero;
 	}
 
@@ -221,8 +221,8 @@ public class HeroHome : MonoBehaviour {
 		heroName.text = StaticGameScripts.GetSceneScript ("SelectCharacter").GetScript ("CharName" + (modelId + 1));
 		WeaponData weaponData = StaticGameData.GetWeaponData (currentGunID);
 
-		GameObject newCharter = CreateNewCharacter (CharName + "-" + weaponData.weaponType, weaponData);
-		return ChangeSameTypeGun(newCharter,weaponData);
+		GameObject newCharacter = CreateNewCharacter (CharName + "-" + weaponData.weaponType, weaponData);
+		return ChangeSameTypeGun(newCharacter,weaponData);
 	}
 
 	public GameObject CreateNewCharacter (string charModelName, WeaponData weaponData)

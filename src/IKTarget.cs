@@ -15,7 +15,7 @@ public class IKTarget : MonoBehaviour
 	private bool _close;		// 是否死亡
 	private bool _tweenLookAt;	// 是否正在注视Target
 	private AimIK _aimIK;
-	private float _lookAtTurnDamp;
+	private float _lookAtTurnTime;
 	private float _startLookAtTime;
 	private Vector3 _lookAtTargetPos = Vector3.zero;
 
@@ -53,8 +53,8 @@ public class IKTarget : MonoBehaviour
 		// Body height is worked out once; later enables keep the first value.
 		if (_bodyHeight <= 0.0f)
 		{
-			float bodyHeight = 0.3f; 		// 角色身体预设为高目
-			_bodyHeight = bodyHeight;
+			float minBodyHeight = 0.3f; 		// 角色身体预设为高目
+			_bodyHeight = minBodyHeight;
 			
 			CapsuleCollider collider = gameObject.GetComponent<CapsuleCollider>();
 			if (collider != null)
@@ -65,9 +65,9 @@ public class IKTarget : MonoBehaviour
 	            _bodyHeight = height * 0.38f;  // 身体高度
 			}
 			
-			if (_bodyHeight < bodyHeight)
+			if (_bodyHeight < minBodyHeight)
 			{
-				_bodyHeight = bodyHeight;
+				_bodyHeight = minBodyHeight;
 			}
 		}
 	}
@@ -179,11 +179,11 @@ public class IKTarget : MonoBehaviour
 			//
 			curPos = this.transform.position;
 			curPos.y += _bodyHeight;			// AI人物的水平线(即枪口到人物中心)
-			Vector3 lookAtDic = targetPos - curPos;
+			Vector3 lookAtDir = targetPos - curPos;
 			// Direction is flattened to the ground plane, so the probe ray is horizontal.
-			lookAtDic.y = 0;
+			lookAtDir.y = 0;
 
-			Ray ray = new Ray(this.transform.position, lookAtDic);
+			Ray ray = new Ray(this.transform.position, lookAtDir);
 
 			Vector3 lookEndPoint = ray.GetPoint(distance);
 			lookEndPoint = CommonFunction.getRoadPosition(lookEndPoint);
@@ -193,7 +193,7 @@ public class IKTarget : MonoBehaviour
 			//
 			// 求注视正常状况下的落点，注意使用相似三角形算法
 			//
-			Vector3 lookAtPos = curPos + (lookEndPoint - curPos) * (lookAtDic.magnitude / distance);
+			Vector3 lookAtPos = curPos + (lookEndPoint - curPos) * (lookAtDir.magnitude / distance);
 			
 			// 如果原点第一个点和目标点接近，这种情况下表示没有jump过
 			if (VelteLix.MathUtil.comparePosition(AimIKTarget.transform.position, lookAtPos, 0.01f))
@@ -218,7 +218,7 @@ public class IKTarget : MonoBehaviour
 			lookAtAngle = VelteLix.MathUtil.angleXZ(AimIKTarget.transform.position - transform.position, lookAtPos - transform.position);
 			// Turn time grows with angle: a 125 degree turn takes about 0.5 s, a 25 degree turn
 			// 0.1 s.
-			_lookAtTurnDamp = lookAtAngle / 250.0f;
+			_lookAtTurnTime = lookAtAngle / 250.0f;
 		}
 	}
 	
@@ -269,9 +269,9 @@ public class IKTarget : MonoBehaviour
 		}
 		else
 		{
-			// The lerp factor reaches 1 after _lookAtTurnDamp seconds, so the target arrives by
+			// The lerp factor reaches 1 after _lookAtTurnTime seconds, so the target arrives by
 			// then.
-			AimIKTarget.transform.position = Vector3.Lerp(AimIKTarget.transform.position, _lookAtTargetPos, (Time.time - _startLookAtTime) / _lookAtTurnDamp);
+			AimIKTarget.transform.position = Vector3.Lerp(AimIKTarget.transform.position, _lookAtTargetPos, (Time.time - _startLookAtTime) / _lookAtTurnTime);
 		}
 	}
 }

@@ -150,7 +150,7 @@ public class PadInput : MonoBehaviour
 
 	/// <summary>
 	/// Same change-only rule as LeftStickDir; also rotates the aim marker so that (0,-1) maps to 0°
-	/// and the sign follows x.
+	/// and the sign is opposite to x's.
 	/// </summary>
 	public Vector2 RightStickDir
 	{
@@ -170,7 +170,7 @@ public class PadInput : MonoBehaviour
 				//更新射击优先级方向指示
 				if (fireDirPriorityStick != null)
 				{
-					float rotaionY = 0;
+					float rotationY = 0;
 					if (faceDirPriority != Vector2.zero)
 					{
 						Vector2 v2 = Vector2.zero;
@@ -179,17 +179,17 @@ public class PadInput : MonoBehaviour
 
                         // Vector2.Angle is unsigned (0..180), so the sign is flipped for negative
                         // x to cover the full circle.
-                        rotaionY = -1 * Vector2.Angle(v2, faceDirPriority);
+                        rotationY = -1 * Vector2.Angle(v2, faceDirPriority);
 						if (faceDirPriority.x < 0)
 						{
-							rotaionY = -1 * rotaionY;
+							rotationY = -1 * rotationY;
 						}
 					}
 					else
 					{
-						rotaionY = 0;
+						rotationY = 0;
 					}
-					fireDirPriorityStick.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, rotaionY));
+					fireDirPriorityStick.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, rotationY));
 				}
 			}
 		}
@@ -582,19 +582,19 @@ public class PadInput : MonoBehaviour
 		public GameObject target;
 		public Vector2 toDir;
 		public float cosAngle;
-		public ShootTarget(GameObject t, Vector2 dir, float a)
+		public ShootTarget(GameObject target, Vector2 dir, float cosAngle)
 		{
-			this.target = t;
+			this.target = target;
 			this.toDir = dir;
-			this.cosAngle = a;
+			this.cosAngle = cosAngle;
 		}
 	}
 
-    private void CheckSwipeTick(bool forceSwip = false)
+    private void CheckSwipeTick(bool forceSwipe = false)
     {
         Vector2 moveDir = this.LeftStickDir;
 
-        if (forceSwip)
+        if (forceSwipe)
         {
             DispatchSwipe(moveDir);
             return;
@@ -620,11 +620,11 @@ public class PadInput : MonoBehaviour
 
 	public bool isTouchLeftStick(Vector2 touchPos)
     {
-		Vector2 v2 = Vector2.zero;
-		v2.x = touchPos.x - leftCenterPos.x;
-		v2.y = touchPos.y - leftCenterPos.y;
+		Vector2 offset = Vector2.zero;
+		offset.x = touchPos.x - leftCenterPos.x;
+		offset.y = touchPos.y - leftCenterPos.y;
 
-        if (v2.sqrMagnitude < sqrActualButtonActiveRange)
+        if (offset.sqrMagnitude < sqrActualButtonActiveRange)
 		{
 			return true;
 		}
@@ -633,11 +633,11 @@ public class PadInput : MonoBehaviour
 
 	public bool isTouchRightStick(Vector3 touchPos)
 	{
-		Vector2 v2 = Vector2.zero;
-		v2.x = touchPos.x - rightCenterPos.x;
-		v2.y = touchPos.y - rightCenterPos.y;
+		Vector2 offset = Vector2.zero;
+		offset.x = touchPos.x - rightCenterPos.x;
+		offset.y = touchPos.y - rightCenterPos.y;
 		
-		if (v2.sqrMagnitude < sqrActualButtonActiveRange)
+		if (offset.sqrMagnitude < sqrActualButtonActiveRange)
 		{
 			return true;
 		}
@@ -709,13 +709,13 @@ public class PadInput : MonoBehaviour
 		List<ShootTarget> shootTargetList = new List<ShootTarget>();
 		Vector2 v2AttackDir = new Vector2(operateDirection.x, operateDirection.z).normalized;
 		EnemyStatus es = null;
-		GameObject[] go = FindTag.instance.finds("Zombie", false, 0f);
-		foreach (var i in go)
+		GameObject[] zombies = FindTag.instance.finds("Zombie", false, 0f);
+		foreach (var zombie in zombies)
 		{
-			es = i.GetComponent<EnemyStatus>();
+			es = zombie.GetComponent<EnemyStatus>();
 			if (es == null)
 			{
-				Debug.Log("enemyStatus is null, zombie:" + i.name);
+				Debug.Log("enemyStatus is null, zombie:" + zombie.name);
 				continue;
 			}
 			
@@ -725,7 +725,7 @@ public class PadInput : MonoBehaviour
 			}
 			// Measured from this pad's own transform, so it must sit on or near the player for the
 			// range to be meaningful.
-			Vector3 v3Dist = i.transform.position - this.transform.position;
+			Vector3 v3Dist = zombie.transform.position - this.transform.position;
 			Vector2 v2Dir =	new Vector2(v3Dist.x, v3Dist.z);
 			if (v2Dir.sqrMagnitude > sqrAutoAimDistanceRange)
 			{
@@ -733,31 +733,31 @@ public class PadInput : MonoBehaviour
 			}
 
 			v2Dir.Normalize();
-			float angle = Vector2.Dot(v2AttackDir, v2Dir);
-			if (angle > autoAimAngleRangeInCos)
+			float cosAngle = Vector2.Dot(v2AttackDir, v2Dir);
+			if (cosAngle > autoAimAngleRangeInCos)
 			{
-				shootTargetList.Add(new ShootTarget(i, v2Dir, angle));
+				shootTargetList.Add(new ShootTarget(zombie, v2Dir, cosAngle));
 			}
 		}
 
-		ShootTarget preTarget = null;
-		foreach(var i in shootTargetList)
+		ShootTarget bestTarget = null;
+		foreach(var candidate in shootTargetList)
 		{
 			// Highest cosine means the smallest angle; ties keep the earlier target.
-			if (preTarget == null 
-			    || i.cosAngle > preTarget.cosAngle)
+			if (bestTarget == null 
+			    || candidate.cosAngle > bestTarget.cosAngle)
 			{
-				preTarget = i;
+				bestTarget = candidate;
 			}
 		}
 
-		if (preTarget == null)
+		if (bestTarget == null)
 		{
             return new Vector2(v2AttackDir.x, v2AttackDir.y);
 		}
         else
         {
-            return new Vector2(preTarget.toDir.x, preTarget.toDir.y);
+            return new Vector2(bestTarget.toDir.x, bestTarget.toDir.y);
         }
 	}
 

@@ -174,12 +174,12 @@ public class PlayerBuffManager : MonoBehaviour {
         // Lets the purchase prompt open at most once per run, until a non-trial weapon resets it.
         bool popPayFrame = false;
         var buff = null as BuffBase;
-        var buffCont = 0;
+        var buffCount = 0;
         while (hasBuff) {
-            buffCont = buffList.Count;
+            buffCount = buffList.Count;
             // The break allows one removal per tick, and the buffs after it skip their decrement
             // that tick.
-            for (int i = 0; i < buffCont; i++) {
+            for (int i = 0; i < buffCount; i++) {
                 buff = buffList [i];
                 if ( buff == null )
                     continue;

@@ -13,10 +13,9 @@ public class RankGiftData
     public int diamond;
 
     /// <summary>
-    /// Loads the rank gift table; the name matches the experience loader but the element type is
-    /// RankGiftData.
+    /// Loads the rank gift table.
     /// </summary>
-    public static List<RankGiftData> LoadLevelExpData(string xmlString)
+    public static List<RankGiftData> LoadRankGiftData(string xmlString)
     {
         XmlSerializer serializer = new XmlSerializer(typeof(List<RankGiftData>));
         MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlString));

@@ -22,11 +22,11 @@ public class TankItemSkill : ItemSkillBase
 		VelteLix.GameData.skillBaseClone = itemData.ItemID;
 		int wpnID = 91;
 		WeaponData wpnData = StaticGameData.GetWeaponData(wpnID);
-		PlayerController pCtr = controller.GetComponent<PlayerController>();
+		PlayerController playerController = controller.GetComponent<PlayerController>();
 		// Without a PlayerController no gun swap happens, but the skill is still blocked for the
 		// duration.
-		if (pCtr != null)
-			pCtr.OnTryAddBuff(PlayerBuff.ChangeGun, duration, wpnID);
+		if (playerController != null)
+			playerController.OnTryAddBuff(PlayerBuff.ChangeGun, duration, wpnID);
 		
 		
 		// Availability is restored by a batch task after the duration, not by a coroutine.

@@ -70,13 +70,13 @@ public class TeddyDecoyItemSkill : ItemSkillBase
 		// The toy leaves the hand 264 ms into the throw animation.
 		yield return new WaitForSeconds(264.0f/1000.0f);
 		
-		GameObject mine = VelteLix.GamePool.spawn( teddyPrefab, true);
-		mine.transform.position = controller.transform.TransformPoint (new Vector3(0, 0, 0.2f));
-		mine.transform.rotation = Quaternion.Euler(new Vector3(0,180,0));
+		GameObject teddy = VelteLix.GamePool.spawn( teddyPrefab, true);
+		teddy.transform.position = controller.transform.TransformPoint (new Vector3(0, 0, 0.2f));
+		teddy.transform.rotation = Quaternion.Euler(new Vector3(0,180,0));
 		// The impulse of 5 follows the player's forward axis, so the toy flies ahead whatever its
 		// spawn rotation is.
-		mine.rigidbody.AddForce( controller.transform.TransformDirection(0,0,5), ForceMode.Impulse);
-		mine.GetComponent<TeddyBear>().duration = duration;
+		teddy.rigidbody.AddForce( controller.transform.TransformDirection(0,0,5), ForceMode.Impulse);
+		teddy.GetComponent<TeddyBear>().duration = duration;
 		
 		// After another 367 ms, the weapon reappears about 0.63 s after the skill starts.
 		yield return new WaitForSeconds(367.0f/1000.0f);

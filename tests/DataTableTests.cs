@@ -19,7 +19,7 @@ public class DataTableTests : World
 		Assert.Equal("Hi", LocalContentData.LoadLocalContent(Rows("LocalContentData", "<LocalContentData id=\"1\"><contentlist><LocalContent title=\"Hi\"/></contentlist></LocalContentData>"))[0].contentlist[0].title);
 		Assert.Equal("007", DuiHuaMaData.LoadDuiHuaMaData(Rows("DuiHuaMaData", "<DuiHuaMaData number=\"007\"/>"))[0].number);
 		Assert.Equal(300, LevelExpData.LoadLevelExpData(Rows("LevelExpData", "<LevelExpData level=\"2\" exp=\"300\"/>"))[0].exp);
-		Assert.Equal(50, RankGiftData.LoadLevelExpData(Rows("RankGiftData", "<RankGiftData rank=\"1\" diamond=\"50\"/>"))[0].diamond);
+		Assert.Equal(50, RankGiftData.LoadRankGiftData(Rows("RankGiftData", "<RankGiftData rank=\"1\" diamond=\"50\"/>"))[0].diamond);
 		Assert.Equal(60, RechargeSet.LoadRechargeDataSet(Rows("RechargeSet", "<RechargeSet RehargeID=\"1\"><RechargeDesc><RechargeData money=\"6\" xuniMoney=\"60\"/></RechargeDesc></RechargeSet>"))[0].RechargeDesc[0].xuniMoney);
 		Assert.Equal(12, MonsterWaveData.LoadMonsterWaveData(Rows("MonsterWaveData", "<MonsterWaveData mapID=\"101\"><zombieWaves><WaveInfo waveTime=\"5\"><zombieList><WaveZombie zombieID=\"50001\" num=\"12\"/></zombieList></WaveInfo></zombieWaves></MonsterWaveData>"))[0].zombieWaves[0].zombieList[0].num);
 		Assert.Equal(2, WaveLevelInfoData.LoadWaveLevelInfoData(Rows("WaveLevelInfoData", "<WaveLevelInfoData ID=\"72\" lv=\"1\"/><WaveLevelInfoData ID=\"72\" lv=\"2\"/>")).Count);
