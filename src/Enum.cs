@@ -700,7 +700,7 @@ public enum GraphDebugMode
     /// <summary>
     /// Shows Penalty applied depending on the y coordinate of the node.
     /// Shows the values at the moment when the color was last set.
-    /// I.e, this will ignore anyared graph updates.
+    /// I.e, this will ignore later graph updates.
     /// </summary>
     Penalty,
 
@@ -710,7 +710,7 @@ public enum GraphDebugMode
     Connections,
 
     /// <summary>
-    /// Volorful colors are assigned to nodes depending on their tag.
+    /// Distinct colors are assigned to nodes depending on their tag.
     /// A good way of identifying which nodes belongs to what tag is to go into play mode,
     /// select a single node with the graph debugger enabled, then press the 'tag' button on the graph
     /// debugging menu. This will show the tag with the same color as in the scene view and makes it
@@ -864,7 +864,7 @@ public delegate void OnAppPayVerifyFaied();
 ///////////
 public enum PathState
 {
-    /// <summary>Path has just been created, extremely similar to <see cref="Created"/> but used internally</summary>
+    /// <summary>Path has just been created</summary>
     Created,
 
     /// <summary>Path is in the queue waiting to be calculated</summary>
