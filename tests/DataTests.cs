@@ -13,7 +13,7 @@ public class DataTests : World
 		Assert.Equal("100", ((RoleLevelXMLBean)GameData.roleLevelXMLMap.get("100")).level);
 		Assert.NotNull(GameData.armyLevelUpXMLMap.get("1000"));
 		Assert.NotNull(GameData.gunUpGridXMLMap.get("WQ1002"));
-		Assert.NotNull(GameData.killZombieXMLLMap.get("50001"));
+		Assert.NotNull(GameData.killZombieXMLMap.get("50001"));
 		var gem = (ShopGoodsListBean)GameData.shopGoodsListXMLMap.get("BaoShi11");
 		Assert.Equal("60", gem.value32);
 		Assert.Equal("50", gem.value33);

@@ -41,9 +41,9 @@ namespace VelteLix
             GameData.gunItemsXMLMap = new GunItemsXMLBeanParser().parser();
             GameData.gunUpGridXMLMap = new GunUpGridXMLBeanParser().parser();
             GameData.defItemsXMLMap = new DefItemsXMLBeanParser().parser();
-            GameData.defLevelUpXMLLMap = new DefLevelUpXMLBeanParser().parser();
+            GameData.defLevelUpXMLMap = new DefLevelUpXMLBeanParser().parser();
             GameData.gemComposeXMLMap = new GemComposeXMLBeanParser().parser();
-            GameData.gemLevelUpXMLLMap = new GemLevelUpXMLBeanParser().parser();
+            GameData.gemLevelUpXMLMap = new GemLevelUpXMLBeanParser().parser();
             GameData.skillLevelUpXMLMap = new SkillLevelUpXMLBeanParser().parser();
             GameData.towerLevelUpXMLMap = new TowerLevelUpXMLBeanParser().parser();
             // Scene dialogue is picked by GameConstants.language, so the language has to be set
@@ -53,7 +53,7 @@ namespace VelteLix
             GameData.EndlessRefreshXMLMap = new EndlessRefreshXMLBeanParser().parser();
             GameData.FightForceXMLMap = new FightForceXMLBeanParser().parser();
             GameData.RedPointXMLMap = new RedPointXMLBeanParser().parser();
-            GameData.killZombieXMLLMap = new KillZombieXMLBeanParser().parser();
+            GameData.killZombieXMLMap = new KillZombieXMLBeanParser().parser();
 
             ChatCloudBean bean = null;
             ChatCloudXMLBean xmlBean = null;

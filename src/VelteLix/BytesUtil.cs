@@ -35,12 +35,12 @@ namespace VelteLix
 			return value;
 		}
 
-		public static byte[] charToBytes(string str)
+		public static byte[] stringToBytes(string str)
 		{
 			return Encoding.UTF8.GetBytes(str);
 		}
 
-		public static string bytesToChar(byte[] b)
+		public static string bytesToString(byte[] b)
 		{
 			return Encoding.UTF8.GetString(b);
 		}

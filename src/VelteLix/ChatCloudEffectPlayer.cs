@@ -33,12 +33,12 @@ namespace VelteLix
         private UILabel _message;
         private UISprite _bg;
         private UIPanel _panel;
-        private Transform _followTransfrom;
+        private Transform _followTransform;
         private Timer _timer;
 
-        public Transform followTransfrom
+        public Transform followTransform
         {
-            get { return _followTransfrom; }
+            get { return _followTransform; }
         }
 
         //注意：如果followT==null那么destPos对象将会是聊天云的出现点，
@@ -81,7 +81,7 @@ namespace VelteLix
                     followT = null;
                 }
             }
-            _followTransfrom = followT;
+            _followTransform = followT;
             _targetPos.x = destPos.x;
             _targetPos.y = destPos.y;
             _targetPos.z = destPos.z;
@@ -115,8 +115,7 @@ namespace VelteLix
             if (_uiAnchor == null)
             {
                 _uiAnchor = go.GetComponent<GameUIAnchor>();
-                Camera uiCamara = CommonFunction.getUICamera().camera;
-                _uiAnchor.uiCamera = uiCamara;
+                _uiAnchor.uiCamera = CommonFunction.getUICamera().camera;
             }
             if (_uiAnchor.enabled == false)
             {
@@ -132,7 +131,7 @@ namespace VelteLix
         }
 
         /// <summary>
-        /// ChatCloudItem panel gameobject scaling tween animation.
+        /// Fades the chat bubble's panel in and schedules its fade-out.
         /// </summary>
         private void scaleTween()
         {
@@ -142,7 +141,6 @@ namespace VelteLix
             }
             float animTime = 0.1f;
             float showTime = _displayDelay;
-            animTime = 0.1f;
             if (_panel != null)
             {
                 _panel.alpha = 0;
@@ -193,7 +191,7 @@ namespace VelteLix
                 _go = null;
             }
             _panel = null;
-            _followTransfrom = null;
+            _followTransform = null;
             _message = null;
             removeEventListener(Events.ENTER_FRAME, update);
             if (_timer != null)
@@ -221,20 +219,20 @@ namespace VelteLix
             }
             GameObjectUtil.show(_go);
             GameObjectUtil.changeLayer(_go, GameConstants.uiLayer);
-            GameObject mGO = GameObjectUtil.findChild(_go, "Message");
-            if (mGO == null)
+            GameObject messageGo = GameObjectUtil.findChild(_go, "Message");
+            if (messageGo == null)
             {
                 Debug.Log("message go is null");
                 return;
             }
-            GameObject tGO = GameObjectUtil.findChild(_go, "BG");
-            if (tGO == null)
+            GameObject bgGo = GameObjectUtil.findChild(_go, "BG");
+            if (bgGo == null)
             {
                 Debug.Log("BG go is null");
                 return;
             }
-            _bg = tGO.GetComponent<UISprite>();
-            _message = mGO.GetComponent<UILabel>();
+            _bg = bgGo.GetComponent<UISprite>();
+            _message = messageGo.GetComponent<UILabel>();
             _panel = _go.GetComponent<UIPanel>();
             _panel.alpha = 1;
             // Requires GameData.ThreeDTalkPanel to be set at construction time.
@@ -277,12 +275,10 @@ namespace VelteLix
                 return;
             }
 
-            if (_followTransfrom != null)
+            if (_followTransform != null)
             {
-                _targetPos = _followTransfrom.position;
-                Vector3 pos;
-                pos = GameUtil.WorldToUIPosition(_targetPos);
-                setChatItemPosition(_go, pos, false);
+                _targetPos = _followTransform.position;
+                setChatItemPosition(_go, GameUtil.WorldToUIPosition(_targetPos), false);
             }
         }
         /// <summary>
@@ -333,7 +329,7 @@ namespace VelteLix
                 {
                     continue;
                 }
-                if (player.followTransfrom == transform)
+                if (player.followTransform == transform)
                 {
                     Debug.Log("find role talk message:" + transform.name);
                     return true;

@@ -12,7 +12,7 @@ namespace VelteLix
 	/// </summary>
 	public class Client
 	{
-		private Thread _tread;
+		private Thread _thread;
 		private StreamReader _streamReader;
 		private bool _running = true;
 		private OnReceiveMessage _onRecvMsg;
@@ -27,12 +27,11 @@ namespace VelteLix
 			_ns = client.GetStream();
 			_streamReader = new StreamReader(_ns);
 			
-			ThreadStart ts = new ThreadStart(this.startTread);
-			_tread = new Thread(ts);
-			_tread.Start();
+			_thread = new Thread(new ThreadStart(this.readLoop));
+			_thread.Start();
 		}
 		
-		private void startTread() {
+		private void readLoop() {
 			string strLine;
 			while (_running)
 			{

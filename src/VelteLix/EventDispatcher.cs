@@ -5,8 +5,8 @@ using UnityEngine;
 namespace VelteLix
 {
 	/// <summary>
-	/// flash actionscript写的事件分发
-	/// /// </summary>
+	/// 仿 flash actionscript 的事件分发
+	/// </summary>
 	public class EventDispatcher
 	{
 		/// <summary>
@@ -129,14 +129,12 @@ namespace VelteLix
 				}
 				
 				ArrayList list;
-				EventBean evt;
+				EventBean bean;
 				int j, i, k;
 				int lenMain = keys.Count;
-				object keyObj;
 				for (i = 0; i < lenMain; i ++)
 				{
-					keyObj = keys[i];
-					string key = (string)keyObj;
+					string key = (string)keys[i];
 					list = (ArrayList)_eventMap.get(key);
 					if (list == null)
 					{
@@ -146,18 +144,18 @@ namespace VelteLix
 					j = list.Count;
 					for (k = 0; k < j; ++k)
 					{
-						evt = (EventBean)list[k];
-						if (evt == null)
+						bean = (EventBean)list[k];
+						if (bean == null)
 						{
 							continue;
 						}
 						// ENTER_FRAME entries are also removed from Tick, where they run.
 						if (key == Events.ENTER_FRAME && id != "Tick")
 						{
-							Tick.instance.removeEventListener(key, evt.method);
+							Tick.instance.removeEventListener(key, bean.method);
 						}
-						evt.events = null;
-						evt.method = null;
+						bean.events = null;
+						bean.method = null;
 					}
 				}
 				_eventMap.clear();
@@ -188,7 +186,7 @@ namespace VelteLix
 				
 				// Matches are collected first and removed in a second pass, because removing while
 				// indexing arr would skip entries.
-				ArrayList arr2 = new ArrayList();
+				ArrayList matches = new ArrayList();
 				EventBean mm;
                 int j = arr.Count;
                 for (int i = 0; i < j; i++)
@@ -200,14 +198,14 @@ namespace VelteLix
                     }
                     if (mm.method == method)
                     {
-                        arr2.Add(mm);
+                        matches.Add(mm);
                     }
                 }
 
-                j = arr2.Count;
+                j = matches.Count;
                 for (int i = 0; i < j; i++)
                 {
-                    mm = (EventBean)arr2[i];
+                    mm = (EventBean)matches[i];
                     if (mm == null)
                     {
                         continue;

@@ -31,7 +31,7 @@ public class GameContainer {
 
     public void addEventListener(string type, Dispatcher.Method function)
     {
-        MonoEventDispatcher scriptcs = null;
+        MonoEventDispatcher dispatcher = null;
         try
         {
             if (_go == null)
@@ -47,14 +47,14 @@ public class GameContainer {
                 comp = _go.AddComponent(ClassUtil.getClassType(type));
                 _eventMap.put(type, comp);
             }
-            scriptcs = (MonoEventDispatcher)comp;
-            if (scriptcs == null)
+            dispatcher = (MonoEventDispatcher)comp;
+            if (dispatcher == null)
             {
                 return;
             }
-            scriptcs.addEventListener(function);
-            scriptcs.type = type; ;
-            scriptcs.container = this;
+            dispatcher.addEventListener(function);
+            dispatcher.type = type; ;
+            dispatcher.container = this;
         }
         catch (System.Exception e)
         {
@@ -63,7 +63,7 @@ public class GameContainer {
     }
 
     public void removeEventListener(string type, Dispatcher.Method function) { 
-        MonoEventDispatcher scriptcs = null;
+        MonoEventDispatcher dispatcher = null;
         try
         {
             if (_go == null)
@@ -76,14 +76,14 @@ public class GameContainer {
             {
                 return;
             }
-            scriptcs = (MonoEventDispatcher)comp;
-            if (scriptcs == null)
+            dispatcher = (MonoEventDispatcher)comp;
+            if (dispatcher == null)
             {
                 Debug.Log(type + " component is null");
                 return;
             }
-            scriptcs.removeEventListener(function);
-            scriptcs.destory(comp);
+            dispatcher.removeEventListener(function);
+            dispatcher.destory(comp);
         }
         catch (System.Exception e)
         {
@@ -93,7 +93,7 @@ public class GameContainer {
 
     public void clearGameObject()
     {
-        MonoEventDispatcher scriptcs = null;
+        MonoEventDispatcher dispatcher = null;
         Component comp;
         ArrayList keyList = _eventMap.getKeyList();
         for (int i = 0; i < keyList.Count; i++)
@@ -104,13 +104,13 @@ public class GameContainer {
                 Debug.Log("component is null");
                 continue;
             }
-            scriptcs = (MonoEventDispatcher)comp;
-            if (scriptcs == null)
+            dispatcher = (MonoEventDispatcher)comp;
+            if (dispatcher == null)
             {
                 Debug.Log("script is null");
                 continue;
             }
-            scriptcs.destory(comp);
+            dispatcher.destory(comp);
         }
         _eventMap.clear();
 		// After this, _go is null, so later add or remove calls only log and return.

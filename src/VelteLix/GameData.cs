@@ -103,7 +103,7 @@ namespace VelteLix
 
         #endregion
 
-        public static bool enableRightStick = true; //是否禁用右摇杆
+        public static bool enableRightStick = true; //是否启用右摇杆
 
         /// <summary>
         /// Separate from HeadLabelManager.ui3DAnchorGO. Setting one does not set the other.
@@ -183,8 +183,8 @@ namespace VelteLix
         #endregion
 
         public static HashMap goodsLevelXMLMap = new HashMap(); //物品升级表
-        public static HashMap clientRecvMap = new HashMap();    //客户端消息发送表
-        public static HashMap clientSendMap = new HashMap();    //客户端响应表
+        public static HashMap clientRecvMap = new HashMap();    //客户端消息接收表
+        public static HashMap clientSendMap = new HashMap();    //客户端消息发送表
 
         public static HashMap webOrderRecvMap = new HashMap();  //Web订单返回表
         public static HashMap attackAniXMLMap = new HashMap();  //攻击动作配置表，为了调整每个攻击动画的速度，使手感一至
@@ -200,10 +200,10 @@ namespace VelteLix
         public static HashMap gunItemsXMLMap = new HashMap();           //武器升级道具表
         public static HashMap gunUpGridXMLMap = new HashMap();          //武器升级槽位表
         public static HashMap defItemsXMLMap = new HashMap();           //铠甲升级道具表
-        public static HashMap defLevelUpXMLLMap = new HashMap();        //铠甲等级表
+        public static HashMap defLevelUpXMLMap = new HashMap();        //铠甲等级表
         public static HashMap gemComposeXMLMap = new HashMap();         //宝石合成表
-        public static HashMap gemLevelUpXMLLMap = new HashMap();        //宝石升级表
-        public static HashMap killZombieXMLLMap = new HashMap();        //杀死不同僵尸奖励表
+        public static HashMap gemLevelUpXMLMap = new HashMap();        //宝石升级表
+        public static HashMap killZombieXMLMap = new HashMap();        //杀死不同僵尸奖励表
         public static HashMap RandomBoxXMLMap = new HashMap();          //随机宝箱表
         public static HashMap EndlessRefreshXMLMap = new HashMap();     //无尽数值表
         public static HashMap FightForceXMLMap = new HashMap();         //战斗力公式表

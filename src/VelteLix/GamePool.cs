@@ -17,15 +17,15 @@ namespace VelteLix
 		private static GamePool _instance = null;
 
 		//对象池GameObject
-		private GameObject _pooGO = null;
+		private GameObject _poolGO = null;
 
 		//对象池GameObject(暂存资源)
-		private GameObject _pooTempGO = null;
+		private GameObject _poolTempGO = null;
 
 		//保存对象的MAP
 		private HashMap _poolMap = new HashMap();
 
-		//资源数统计MAP
+		//按路径缓存已加载预制体的MAP
 		private HashMap _resMap = new HashMap();
 
 		//存放贴图的HashMap
@@ -100,8 +100,7 @@ namespace VelteLix
 			}
 			// "(Clone)" is stripped so an instance's name resolves to the same key as its prefab.
 			string resource = prefabGo.name.Replace("(Clone)", string.Empty);
-			GameObject target = spawn(resource, Vector3.zero, Quaternion.identity, parentPoolChild, prefabGo);
-			return target;
+			return spawn(resource, Vector3.zero, Quaternion.identity, parentPoolChild, prefabGo);
 		}
 
 		/// <summary>
@@ -113,21 +112,20 @@ namespace VelteLix
 		/// <param name='pos'>
 		/// Position.
 		/// </param>
-		/// <param name='rat'>
-		/// Rat.
+		/// <param name='rotation'>
+		/// Rotation.
 		/// </param>
 		/// <param name='parentPoolChild'>
 		/// Parent pool child.
 		/// </param>
-		public static GameObject spawn(GameObject prefabGo, Vector3 pos, Quaternion rat, bool parentPoolChild = true)
+		public static GameObject spawn(GameObject prefabGo, Vector3 pos, Quaternion rotation, bool parentPoolChild = true)
 		{
 			if (prefabGo == null)
 			{
 				return null;
 			}
 			string resource = prefabGo.name.Replace("(Clone)", string.Empty);
-			GameObject target = spawn(resource, pos, rat, parentPoolChild, prefabGo);
-			return target;
+			return spawn(resource, pos, rotation, parentPoolChild, prefabGo);
 		}
 
 		/// <summary>
@@ -153,8 +151,8 @@ namespace VelteLix
 		/// <param name='pos'>
 		/// Position.
 		/// </param>
-		/// <param name='rat'>
-		/// Rat.
+		/// <param name='rotation'>
+		/// Rotation.
 		/// </param>
 		/// <param name='parentPoolChild'>
 		/// Parent pool child.
@@ -162,7 +160,7 @@ namespace VelteLix
 		/// <param name='prefabGo'>
 		/// Prefab go.(如果prefabGo不为空,场景中会使用它的材质和贴图.不必根据资源路径加载)
 		/// </param>
-		public static GameObject spawn(string resource, Vector3 pos, Quaternion rat, bool parentPoolChild = true, GameObject prefabGo = null)
+		public static GameObject spawn(string resource, Vector3 pos, Quaternion rotation, bool parentPoolChild = true, GameObject prefabGo = null)
 		{
 			GameObject target = instance.createGameObject(resource, parentPoolChild, prefabGo);
 			if (target == null)
@@ -170,7 +168,7 @@ namespace VelteLix
 				return null;
 			}
 			target.transform.position = pos;
-			target.transform.rotation = rat;
+			target.transform.rotation = rotation;
 			return target;
 		}
 
@@ -200,24 +198,24 @@ namespace VelteLix
 		{
 			Debug.Log("=====GamePool.clearPool======");
 			//如果存在则先移除
-			if (_pooGO != null)
+			if (_poolGO != null)
 			{
-				MonoBehaviour.Destroy(_pooGO);
-				this._pooGO = null;
+				MonoBehaviour.Destroy(_poolGO);
+				this._poolGO = null;
 			}
-			if (_pooTempGO != null)
+			if (_poolTempGO != null)
 			{
-				MonoBehaviour.Destroy(_pooTempGO);
-				this._pooTempGO = null;
+				MonoBehaviour.Destroy(_poolTempGO);
+				this._poolTempGO = null;
 			}
 
-			_pooGO = new GameObject();
-			this._pooGO.name = "GamePool";
+			_poolGO = new GameObject();
+			this._poolGO.name = "GamePool";
 			// Both pool roots survive scene loads; only clearPool destroys them.
-			MonoBehaviour.DontDestroyOnLoad(_pooGO);
-			_pooTempGO = new GameObject();
-			this._pooTempGO.name = "GamePoolTemp";
-			MonoBehaviour.DontDestroyOnLoad(_pooTempGO);
+			MonoBehaviour.DontDestroyOnLoad(_poolGO);
+			_poolTempGO = new GameObject();
+			this._poolTempGO.name = "GamePoolTemp";
+			MonoBehaviour.DontDestroyOnLoad(_poolTempGO);
 
 			this._poolMap.clear();
 			this._resMap.clear();
@@ -245,7 +243,7 @@ namespace VelteLix
 		/// </summary>
 		public GameObject getGamePool()
 		{
-			return _pooGO;
+			return _poolGO;
 		}
 
 		/// <summary>
@@ -253,7 +251,7 @@ namespace VelteLix
 		/// </summary>
 		public GameObject getTempGamePool()
 		{
-			return _pooTempGO;
+			return _poolTempGO;
 		}
 
 		private void SavePreLoadMap()
@@ -309,7 +307,7 @@ namespace VelteLix
 				Debug.Log("PreLoadBattleResource mapID is null");
 				yield break;
 			}
-			TextAsset preLoadText = (TextAsset)SceneTools.LoadResources("config/pool/GamePoolPreLoad_" + mapID + string.Empty, typeof(TextAsset));
+			TextAsset preLoadText = (TextAsset)SceneTools.LoadResources("config/pool/GamePoolPreLoad_" + mapID, typeof(TextAsset));
 			if (preLoadText == null)
 			{
 				Debug.Log("PreLoadBattleResource preLoadText is null");
@@ -467,7 +465,7 @@ namespace VelteLix
 		/// <summary>定时器</summary>
 		private void timerHandler(Events evt)
 		{
-			ArrayList keyObj = this._poolMap.getKeyList();
+			ArrayList keys = this._poolMap.getKeyList();
 			try
 			{
 				long startTime = TimeUtil.currentTimeMillis();
@@ -475,11 +473,11 @@ namespace VelteLix
 				int maxCount = 10;
 				int count = 0;
 				//================= GameObject对象池 ===================
-				keyObj = this._poolMap.getKeyList();
-				int len = keyObj.Count;
+				keys = this._poolMap.getKeyList();
+				int len = keys.Count;
 				for (int i = 0; i < len; i++)
 				{
-					List<GameObject> l = (List<GameObject>)this._poolMap.get(keyObj[i]);
+					List<GameObject> l = (List<GameObject>)this._poolMap.get(keys[i]);
 					if (l == null) continue;
 					for (int j = 0; j < l.Count; j++)
 					{
@@ -510,11 +508,11 @@ namespace VelteLix
 					}
 				}
 				//================= Texture对象池 ===================
-				keyObj = this._poolTexMap.getKeyList();
-				len = keyObj.Count;
+				keys = this._poolTexMap.getKeyList();
+				len = keys.Count;
 				for (int i = 0; i < len; i++)
 				{
-					List<TexturePoolBean> l = (List<TexturePoolBean>)this._poolTexMap.get(keyObj[i]);
+					List<TexturePoolBean> l = (List<TexturePoolBean>)this._poolTexMap.get(keys[i]);
 					if (l == null) continue;
 					for (int j = 0; j < l.Count; j++)
 					{
@@ -695,7 +693,7 @@ namespace VelteLix
 				{
 					// With parentPoolChild, handed-out copies sit under GamePoolTemp, which
 					// survives scene loads.
-					go.transform.parent = this._pooTempGO.transform;
+					go.transform.parent = this._poolTempGO.transform;
 				}
 				else
 				{
@@ -735,7 +733,7 @@ namespace VelteLix
 			{
 				for (int i = 0; i < renders.Length; i++)
 				{
-					renderer = renders[i] as Renderer;
+					renderer = renders[i];
 					if (renderer == null)
 					{
 						continue;
@@ -751,7 +749,7 @@ namespace VelteLix
 					}
 				}
 			}
-			// resetColor always leaves the object inactive, even if it was active on entry.
+			// An object with SaveData is left inactive, even if it was active on entry.
 			go.SetActive(false);
 		}
 
@@ -780,7 +778,7 @@ namespace VelteLix
 			{
 				for (int i = 0; i < renders.Length; i++)
 				{
-					renderer = renders[i] as Renderer;
+					renderer = renders[i];
 					if (renderer == null)
 					{
 						continue;
@@ -879,7 +877,7 @@ namespace VelteLix
 		{
 			try
 			{
-				if (go == null || go == this._pooTempGO || go == this._pooGO)
+				if (go == null || go == this._poolTempGO || go == this._poolGO)
 				{
 					return;
 				}
@@ -943,7 +941,7 @@ namespace VelteLix
 				}
 				this.DelResourceCount(path);
 				saveData.data.clear();
-				if (this._pooGO != null)
+				if (this._poolGO != null)
 				{
 					// Inactive or NGUI-layer objects are left at the scene root; others are kept
 					// under the persistent GamePool object.
@@ -953,7 +951,7 @@ namespace VelteLix
 					}
 					else
 					{
-						go.transform.parent = this._pooGO.transform;
+						go.transform.parent = this._poolGO.transform;
 					}
 				}
 				// Rotation and scale are restored to the values captured at creation, so a reused
@@ -1166,13 +1164,13 @@ namespace VelteLix
 				// With no resolver, the library XML cannot pull in external DTDs or entities.
 				xDoc.XmlResolver = null;
 				xDoc.LoadXml(xml);
-				XmlNodeList nnl = xDoc.DocumentElement.ChildNodes;
-				foreach (XmlElement nde in nnl)
+				XmlNodeList nodes = xDoc.DocumentElement.ChildNodes;
+				foreach (XmlElement element in nodes)
 				{
 					// Each child element needs both a "name" and a "path" attribute. A missing one
 					// throws, and the remaining entries are skipped.
-					name = StringUtil.chgSpace(nde.Attributes["name"].Value);
-					path = StringUtil.chgSpace(nde.Attributes["path"].Value);
+					name = StringUtil.chgSpace(element.Attributes["name"].Value);
+					path = StringUtil.chgSpace(element.Attributes["path"].Value);
 					this._libraryMap.put(name, path);
 				}
 			}

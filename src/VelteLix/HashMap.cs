@@ -98,8 +98,7 @@ namespace VelteLix
         {
             // The copy lets the caller put or remove entries while walking the keys without
             // breaking the enumeration.
-            ArrayList keyList = new ArrayList(_hashTable.Keys);
-            return keyList;
+            return new ArrayList(_hashTable.Keys);
         }
         /// <summary>
         /// Returns the live table, so changes made through it show up in this map.

@@ -104,7 +104,7 @@ namespace VelteLix {
 		
 		private OrderBeanInterface decode(byte[] data) {
 			data = PassWord.xor(data,GameConstants.xorKey);
-			string json = BytesUtil.bytesToChar(data);
+			string json = BytesUtil.bytesToString(data);
 			string orderName = getOrderName(json);
 			OrderXMLBean xmlBean = GameData.clientRecvMap.get(orderName) as OrderXMLBean;
 			if(xmlBean == null) {
@@ -143,7 +143,7 @@ namespace VelteLix {
 			byte[] temp = null;
 			try {
 				string json = JsonWriter.Serialize(table);
-				temp = BytesUtil.charToBytes(json);
+				temp = BytesUtil.stringToBytes(json);
 				temp = PassWord.xor(temp,GameConstants.xorKey);
 				byte isZip = 0;
 				if(temp.Length >= GameConstants.NEED_ZIP_SIZE) {

@@ -107,7 +107,7 @@ namespace VelteLix {
 						curLen += temp.Length;
 					}
 				}else if(objType == LinkNameType.TString) {
-					b = BytesUtil.charToBytes((string)obj);
+					b = BytesUtil.stringToBytes((string)obj);
 				}else if(objType >= LinkNameType.TIntArray) {
 					// An array is written as a list of its elements.
 					b = parserObject(new ArrayList((Array)obj));
@@ -133,7 +133,7 @@ namespace VelteLix {
 		/// value bytes; the value length is left out when the value is null.
 		/// </summary>
 		private byte[] lineName(string name,byte typeByte,byte[] valueBytes) {
-			byte[] nameByte = BytesUtil.charToBytes(name);
+			byte[] nameByte = BytesUtil.stringToBytes(name);
 			byte[] nameLenByte = BytesUtil.compressLen(nameByte.Length);
 			byte[] valueLenByte = new byte[0];
 			if(valueBytes != null) {
