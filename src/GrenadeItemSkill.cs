@@ -144,7 +144,7 @@ public class GrenadeItemSkill : ItemSkillBase
             }
             // Compared against 1 and 8 as a squared distance, so targets lie roughly between 1 and
             // 2.83 units away.
-            sqrDistanceTemp = MathUtil.getSimpleDistance(zombie.transform.position, player.transform.position);
+            sqrDistanceTemp = MathUtil.getSqrDistance(zombie.transform.position, player.transform.position);
             if (sqrDistanceTemp <= 1f ||
                 sqrDistanceTemp > sqrDistance ||
                 sqrDistanceTemp > 8f)

@@ -333,10 +333,10 @@ namespace VelteLix
             vec.y = 1.0f / tileY;
             uiTexture.material.SetTextureScale("_MainTex", vec);
             vec = new Vector2();
-            vec.x = (x) * 1.0f / tileX;
+            vec.x = x / tileX;
             // UV origin is bottom-left, so the row index is flipped. Example: on a 4 by 4 grid,
             // cell (1, 0) gives scale (0.25, 0.25) and offset (0.25, 0.75).
-            vec.y = (tileY - 1.0f - y) * 1.0f / tileY;
+            vec.y = (tileY - 1.0f - y) / tileY;
             uiTexture.material.SetTextureOffset("_MainTex", vec);
         }
 
@@ -355,14 +355,14 @@ namespace VelteLix
                 return;
             }
             texGo.SetActive(true);
-            UISprite uiTexture = texGo.GetComponent<UISprite>();
-            if (uiTexture == null)
+            UISprite uiSprite = texGo.GetComponent<UISprite>();
+            if (uiSprite == null)
             {
                 Debug.Log("uiTexture is null, textureName:" + textureName);
                 return;
             }
-            uiTexture.spriteName = textureLibName;
-            uiTexture.MakePixelPerfect();
+            uiSprite.spriteName = textureLibName;
+            uiSprite.MakePixelPerfect();
         }
 
         public void setTexture(GameObject container, string textureName, string textureLibName)

@@ -6,7 +6,7 @@ namespace VelteLix {
 	/// One raycast hit with its distance from the camera, used for sorting.
 	/// </summary>
 	public class HitGameObjectBean{
-		public float d;
+		public float distance;
 		public GameObject go;
 		public RaycastHit hit;
 	}

@@ -88,9 +88,9 @@ namespace VelteLix {
 				if(curLen > _dataLen+5) {//长度 大于完整长度，那么后面的看看再次做处理
 					// Example: with 30 bytes buffered and _dataLen of 20, the first 25 bytes form
 					// one frame and the last 5 are kept for the next pass.
-					byte[] sockByte2 = new byte[curLen-_dataLen-5];
-					Array.Copy(_socketByte,_dataLen+5,sockByte2,0,sockByte2.Length);
-					_socketByte = sockByte2;
+					byte[] remainingBytes = new byte[curLen-_dataLen-5];
+					Array.Copy(_socketByte,_dataLen+5,remainingBytes,0,remainingBytes.Length);
+					_socketByte = remainingBytes;
 					_dataLen = 0;
 					this._isZip = 0;
 					reading(list);//递归继续读
@@ -116,8 +116,7 @@ namespace VelteLix {
 				UnityEngine.Debug.Log(orderName+" bean:"+xmlBean.bean+" no find type");
 				return null;
 			}
-			OrderBeanInterface order = JsonReader.Deserialize(json,ClassUtil.getClassType(xmlBean.bean)) as OrderBeanInterface;
-			return order;
+			return JsonReader.Deserialize(json,t) as OrderBeanInterface;
 		}
 		
 		/// <summary>
@@ -126,12 +125,10 @@ namespace VelteLix {
 		/// </summary>
 		private string getOrderName(string json) {
 			string findStr = "\"cmd\":\"";
-			string order;
 			int startIndex = json.IndexOf(findStr);
 			json = json.Substring(startIndex+findStr.Length);
 			startIndex = json.IndexOf("\"");
-			order = json.Substring(0,startIndex);
-			return order;
+			return json.Substring(0,startIndex);
 		}
 		
 		/// <summary>
@@ -170,8 +167,7 @@ namespace VelteLix {
 			if(orderMap == null) {
 				return string.Empty;
 			}
-			string json = JsonWriter.Serialize(orderMap);
-			return json;
+			return JsonWriter.Serialize(orderMap);
 		}
 	}
 }

@@ -23,8 +23,7 @@ namespace VelteLix
 			if (obj == null)
 				return string.Empty;
 			
-			string str = JsonFx.Json.JsonWriter.Serialize(obj);
-			return str;
+			return JsonFx.Json.JsonWriter.Serialize(obj);
 
         }
 

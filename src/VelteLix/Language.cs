@@ -10,7 +10,7 @@ namespace VelteLix
 	{
 		private static Language _instance;
 		
-		private string _character = cn;
+		private string _currentLanguage = cn;
 		
 		private HashMap _map = new HashMap(null);
 		
@@ -50,7 +50,7 @@ namespace VelteLix
 			if (value != cn && value != en && value != jp)
 				return;
 			
-			_character = value;
+			_currentLanguage = value;
 		}
 
 		/// <summary>
@@ -69,11 +69,11 @@ namespace VelteLix
 					return string.Empty;
 				}
 				
-				if (_character == Language.en)
+				if (_currentLanguage == Language.en)
 					txt = bean.en;
-				else if (_character == Language.cn)
+				else if (_currentLanguage == Language.cn)
 					txt = bean.cn;
-				else if (_character == Language.jp)
+				else if (_currentLanguage == Language.jp)
 					txt = bean.jp;
 			}
 			catch( Exception e )

@@ -39,7 +39,7 @@ namespace VelteLix
         public List<UILabel> LevelMissionStrs;
         public List<UITexture> taskToken;
         public List<GameObject> TaskContents;
-        private List<GameObject> TaskBouques = new List<GameObject>();
+        private List<GameObject> hiddenTaskContents = new List<GameObject>();
         private int discountPrice;
         private ItemPackData discountItem;
         private WeaponData discountWeapon;
@@ -112,7 +112,7 @@ namespace VelteLix
             for (int i = 3; i > TaskMissionPics.Count; --i)
             {
                 var go = TaskContents[i - 1];
-                TaskBouques.Add(go);
+                hiddenTaskContents.Add(go);
                 go.SetActive(false);
             }
         }
@@ -123,9 +123,9 @@ namespace VelteLix
         public override void hide()
         {
             base.hide();
-            for (int i = 0; i < TaskBouques.Count; ++i)
+            for (int i = 0; i < hiddenTaskContents.Count; ++i)
             {
-                TaskBouques[i].SetActive(true);
+                hiddenTaskContents[i].SetActive(true);
             }
         }
         private void ImproveAutoFireClick(Events evt)
@@ -304,7 +304,7 @@ namespace VelteLix
             {
                 using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
-                    jo.Call("onBegin", player.currentMapID + "" + (string.Empty));
+                    jo.Call("onBegin", player.currentMapID + "");
                 }
             }
             // Registered before hide, so the loading step waits until the hide has completed.
@@ -366,13 +366,13 @@ namespace VelteLix
             // picked at random.
             int[] recommendGunList = StaticGameData.GetMapData(GlobalPlayerInfo.instance.currentMapID).Recommend;
             List<WeaponData> validRecommGun = new List<WeaponData>();
-            foreach (int candWaepon in recommendGunList)
+            foreach (int candidateGunId in recommendGunList)
             {
-                if (!PlayerStoreData.Instance.CanUseGun(candWaepon, 0))
+                if (!PlayerStoreData.Instance.CanUseGun(candidateGunId, 0))
                 {
                     continue;
                 }
-                validRecommGun.Add(StaticGameData.GetWeaponData(candWaepon));
+                validRecommGun.Add(StaticGameData.GetWeaponData(candidateGunId));
             }
             LevelTaskPanelData LevelTaskPanelInf = new LevelTaskPanelData();
 
@@ -405,7 +405,7 @@ namespace VelteLix
 
             LevelTaskPanelInf.TaskDes = maptaskData.MissionDescribe;//玩家剧情描述
             LevelTaskPanelInf.TaskTokenCount = currMapTaskTokenCount(missionData);//三个任务金币
-            LevelTaskPanelInf.TaskMissionPics = currMapTaskTaskMissionPics(missionData);//三个任务图标
+            LevelTaskPanelInf.TaskMissionPics = currMapTaskMissionPics(missionData);//三个任务图标
 
 
             LevelTaskPanelInf.PerfectPicShow = currMapPerfectPicShow(playertaskData);//插在图片
@@ -543,33 +543,33 @@ namespace VelteLix
         /// Each of these helpers returns one entry per mission, in mission order, so the indexes
         /// line up across lists.
         /// </summary>
-        private List<string> currMapTaskTokenCount(List<MissionData> missionData1)
+        private List<string> currMapTaskTokenCount(List<MissionData> missions)
         {
             List<string> taskTokenCount = new List<string>();
-            for (int i = 0; i < missionData1.Count; ++i)
+            for (int i = 0; i < missions.Count; ++i)
             {
-                taskTokenCount.Add(missionData1[i].GainGold.ToString());
+                taskTokenCount.Add(missions[i].GainGold.ToString());
             }
             return taskTokenCount;
         }
-        private List<string> currMapTaskTaskMissionPics(List<MissionData> missionData1)
+        private List<string> currMapTaskMissionPics(List<MissionData> missions)
         {
             List<string> missionPics = new List<string>();
-            for (int i = 0; i < missionData1.Count; ++i)
+            for (int i = 0; i < missions.Count; ++i)
             {
                 // For example, Image 3 gives "bg_mission_3".
-                string missionPic = "bg_mission_" + missionData1[i].Image;
+                string missionPic = "bg_mission_" + missions[i].Image;
                 missionPics.Add(missionPic);
             }
             return missionPics;
         }
-        private List<bool> currMapPerfectPicShow(List<TaskData> playertaskData1)
+        private List<bool> currMapPerfectPicShow(List<TaskData> playerTasks)
         {
             List<bool> perfectPicFlag = new List<bool>();
-            for (int i = 0; i < playertaskData1.Count; ++i)
+            for (int i = 0; i < playerTasks.Count; ++i)
             {
                 // Only the Finished state counts as perfect, and every other state gives false.
-                if (playertaskData1[i].State == TaskState.Finished)
+                if (playerTasks[i].State == TaskState.Finished)
                 {
                     perfectPicFlag.Add(true);
                 }
@@ -580,24 +580,24 @@ namespace VelteLix
             }
             return perfectPicFlag;
         }
-        private List<string> currMapLevelMissionStrs(List<MissionData> missionData1)
+        private List<string> currMapLevelMissionStrs(List<MissionData> missions)
         {
-            List<string> LevelMissionStrs = new List<string>();
-            for (int i = 0; i < missionData1.Count; ++i)
+            List<string> levelMissionStrs = new List<string>();
+            for (int i = 0; i < missions.Count; ++i)
             {
-                Debug.Log("~~~~~~~~~~~~~currMapLevelMissionStrs:" + missionData1[i].Des);
-                LevelMissionStrs.Add(missionData1[i].Des);
+                Debug.Log("~~~~~~~~~~~~~currMapLevelMissionStrs:" + missions[i].Des);
+                levelMissionStrs.Add(missions[i].Des);
             }
-            return LevelMissionStrs;
+            return levelMissionStrs;
         }
-        private List<string> currMapTaskNumbers(List<TaskData> playertaskData1, List<MissionData> missionData1)
+        private List<string> currMapTaskNumbers(List<TaskData> playerTasks, List<MissionData> missions)
         {
             List<string> taskNumbers = new List<string>();
-            for (int i = 0; i < missionData1.Count; ++i)
+            for (int i = 0; i < missions.Count; ++i)
             {
                 // For example, Arg 2 and ObjValue2 5 give "2/5". playertaskData needs at least as
                 // many entries as missionData.
-                string number = playertaskData1[i].Arg + "/" + missionData1[i].ObjValue2;
+                string number = playerTasks[i].Arg + "/" + missions[i].ObjValue2;
                 taskNumbers.Add(number);
             }
             return taskNumbers;

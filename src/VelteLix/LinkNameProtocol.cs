@@ -40,7 +40,7 @@ namespace VelteLix {
 		public byte[] encode(HashMap map) {
 			byte[] b;
 			try {
-				b = parserObject(map);
+				b = encodeObject(map);
 			} catch(Exception e) {
 				UnityEngine.Debug.Log(e.Message+"\n"+ e.StackTrace);
 				return null;
@@ -48,8 +48,8 @@ namespace VelteLix {
 			return b; 
 		}
 		
-		//解析组合对象
-		private byte[] parserObject(object obj) {
+		//编码组合对象
+		private byte[] encodeObject(object obj) {
 			byte[] b = null;
 			byte[] valueBytes = null;
 			byte[] temp = null;
@@ -67,10 +67,10 @@ namespace VelteLix {
 					int i = 0;
 					for (; i < count; i++) {
 						string key = keyPool[i] as string;
-						valueBytes = parserObject(map.get(key));
+						valueBytes = encodeObject(map.get(key));
 						// Key order follows getKeyList, so the output bytes depend on the map's
 						// key order.
-						temp = lineName(key,getType(map.get(key)),valueBytes);
+						temp = encodeEntry(key,getType(map.get(key)),valueBytes);
 						len += temp.Length;
 						tempList.Add(temp);
 					}
@@ -91,10 +91,10 @@ namespace VelteLix {
 					int count = arrPool.Count;
 					int i = 0;
 					for (; i < count; i++) {
-						valueBytes = parserObject(arrPool[i]);
+						valueBytes = encodeObject(arrPool[i]);
 						// List elements are written with an empty name, so each one keeps only a
 						// zero name length.
-						temp = lineName(string.Empty,getType(arrPool[i]),valueBytes);
+						temp = encodeEntry(string.Empty,getType(arrPool[i]),valueBytes);
 						len += temp.Length;
 						tempList.Add(temp);
 					}
@@ -110,7 +110,7 @@ namespace VelteLix {
 					b = BytesUtil.stringToBytes((string)obj);
 				}else if(objType >= LinkNameType.TIntArray) {
 					// An array is written as a list of its elements.
-					b = parserObject(new ArrayList((Array)obj));
+					b = encodeObject(new ArrayList((Array)obj));
 				}else if(objType != 0) {
 					// int, float, double and bool: the value's bytes, high byte first as in the frame
 					// length.
@@ -132,7 +132,7 @@ namespace VelteLix {
 		/// Layout: compressed name length, name bytes, one type byte, compressed value length,
 		/// value bytes; the value length is left out when the value is null.
 		/// </summary>
-		private byte[] lineName(string name,byte typeByte,byte[] valueBytes) {
+		private byte[] encodeEntry(string name,byte typeByte,byte[] valueBytes) {
 			byte[] nameByte = BytesUtil.stringToBytes(name);
 			byte[] nameLenByte = BytesUtil.compressLen(nameByte.Length);
 			byte[] valueLenByte = new byte[0];

@@ -99,7 +99,7 @@ namespace VelteLix
             GC.Collect();
 
             List<LoadingInfo> candLoadings = StaticGameData.LoadingInfoList;
-            List<LoadingInfo> avaliableLoadings = new List<LoadingInfo>();
+            List<LoadingInfo> availableLoadings = new List<LoadingInfo>();
             LoadingInfo curLoading = null;
 
             // Tips with beginSceneID 0 are always eligible, and others only once the player has
@@ -109,13 +109,13 @@ namespace VelteLix
             {
                 if (loading.beginSceneID == 0)
                 {
-                    avaliableLoadings.Add(loading);
+                    availableLoadings.Add(loading);
                 }
                 else
                 {
                     if (PlayerStoreData.Instance.HasLoadingInfo(loading.id))
                     {
-                        avaliableLoadings.Add(loading);
+                        availableLoadings.Add(loading);
                     }
                     if (loading.beginSceneID == GlobalPlayerInfo.instance.currentMapID)
                     {
@@ -128,7 +128,7 @@ namespace VelteLix
             }
 
             if (curLoading == null)
-                curLoading = avaliableLoadings[UnityEngine.Random.Range(0, avaliableLoadings.Count)];//Available
+                curLoading = availableLoadings[UnityEngine.Random.Range(0, availableLoadings.Count)];//Available
             _loadDesIndex = 1;
             TextScript describe = StaticGameScripts.GetSceneScript("LoadingDescribe");
             // The key is built from type and index. For example, type 2 with describeIndex 5 gives
@@ -174,8 +174,7 @@ namespace VelteLix
         /// </summary>
         private IEnumerator LoadLevel(string levelName)
         {
-            string path = string.Empty;
-            path = Application.persistentDataPath + "/" + GameData.Version + "/" + levelName + ".unity";
+            string path = Application.persistentDataPath + "/" + GameData.Version + "/" + levelName + ".unity";
             Debug.Log(path);
             if (SceneBundleManager.SceneBundle != null)
             {
@@ -184,8 +183,7 @@ namespace VelteLix
             byte[] bytes = FileUtils.readBytes(path);
             // The whole file is read into memory and loaded synchronously. The coroutine ends
             // without yielding.
-            AssetBundle asset = AssetBundle.CreateFromMemoryImmediate(bytes);
-            SceneBundleManager.SceneBundle = asset;
+            SceneBundleManager.SceneBundle = AssetBundle.CreateFromMemoryImmediate(bytes);
             loadAsync = SceneTools.LoadLevelAsync(levelName);
             yield break;
         }
@@ -194,8 +192,8 @@ namespace VelteLix
         {
 
             #region 如果有大地图的话，等待大地图加载完成再执行加载界面关闭的动作
-            // Searches by name every frame until the battle scene's BattleSceneManager exists. In
-            // the shown code, hide happens only through OnFinishInitScene.
+            // Searches by name every frame until the battle scene's BattleSceneManager exists. Hide
+            // happens only through OnFinishInitScene.
             if (_battleSceneManager == null)
             {
                 GameObject bsgo = GameObject.Find("BattleSceneManager");
@@ -224,9 +222,9 @@ namespace VelteLix
             time += Time.deltaTime;
 
             // Thirty degrees per second, with the two sprites turning in opposite directions.
-            float arotatepreSecond = 30f;
-            _root.Animation1.transform.Rotate(0, 0, Time.deltaTime * arotatepreSecond, Space.World);
-            _root.Animation2.transform.Rotate(0, 0, -Time.deltaTime * arotatepreSecond, Space.World);
+            float degreesPerSecond = 30f;
+            _root.Animation1.transform.Rotate(0, 0, Time.deltaTime * degreesPerSecond, Space.World);
+            _root.Animation2.transform.Rotate(0, 0, -Time.deltaTime * degreesPerSecond, Space.World);
 
             //动画效果Loading...
             if (Time.time - _lastChangeLoadDesTime > 1.5f)

@@ -40,7 +40,7 @@ namespace VelteLix
 		}
 
 		/// <summary>The squared distance between a and b (no square root).</summary>
-		public static float getSimpleDistance(Vector3 a, Vector3 b)
+		public static float getSqrDistance(Vector3 a, Vector3 b)
 		{
 			return (a - b).sqrMagnitude;
 		}

@@ -7,7 +7,7 @@ using System.Linq;
 namespace VelteLix {
 	/**
 	 * 	拖动场景的模块
-	 * 	主要给 TouchController 类使用
+	 * 	主要给 TouchControl 类使用
 	 * 	
 	 */	
 	public class MoveScene : EventDispatcher{
@@ -46,12 +46,12 @@ namespace VelteLix {
 		
 		private bool _moveEnable = true;// 是否能移动
 		private bool _zoomEnable = true;//是否能缩放
-		private bool _minDistance;
+		private bool _atMinDistance;
 
 		private bool _is2DScene;
 		
 		private Rect _moveRange = new Rect();
-		private Rect _oldMoveRange = new Rect();
+		private Rect _rawMoveRange = new Rect();
 		private Vector3 _targetPosition;//镜头拖到达这个位置点
 		private float _targetD;
 		private float _targetH;
@@ -139,7 +139,7 @@ namespace VelteLix {
 		}
 
 		public void refreshMoveRange() {
-			setMoveRange(_oldMoveRange);
+			setMoveRange(_rawMoveRange);
 			// A move with zero offset clamps the camera target to the newly clipped range without
 			// panning.
 			move(1,0,Vector3.zero,Vector3.zero,Vector2.zero);
@@ -151,7 +151,7 @@ namespace VelteLix {
 		public void setMoveRange(Rect rect) {
 			// The raw rect is kept so refreshMoveRange can clip it again after the zoom size
 			// changes.
-			_oldMoveRange = rect;
+			_rawMoveRange = rect;
 
 			if(GameData.is25D){
 				// In 2.5D the bounds shrink by one tile and then by the visible screen area at the
@@ -279,11 +279,11 @@ namespace VelteLix {
 			}
 			// Toggles between near and far limits; the flag only tracks double-taps, so other zoom
 			// calls can leave it out of step with the real distance.
-			if (_minDistance) {
-				_minDistance = false;
+			if (_atMinDistance) {
+				_atMinDistance = false;
 				setMaxDistance(false);
 			} else {
-				_minDistance = true;
+				_atMinDistance = true;
 				setMinDistance(false);
 			}
 
@@ -381,7 +381,7 @@ namespace VelteLix {
 			// Small wheel steps become a fixed unit step (twice as large in 2.5D); in 3D, larger
 			// steps scale in blocks of 20, e.g. step 65 with standard 0.01 gives 3 * 0.01 = 0.03.
 			float standardStep = 20;//当步长超过这个范围之后单步按步长处理，而不是按正负1的状态处理
-			if(Mathf.Abs(step) <= 20){
+			if(Mathf.Abs(step) <= standardStep){
 				if(!GameData.is25D){
 					step = step < 0 ? -1 * standard : standard;
 				
@@ -600,15 +600,15 @@ namespace VelteLix {
 					}
 				}
 			}else{
-				float speed2 = 3;
+				float tweenSpeed = 3;
 				// 2.5D steps through zoomSpeed with step ±100, which takes the large-step branch
 				// so the step is exactly the size difference this frame.
-				float target2 = Mathf.Lerp(_tweenOldCameraSize, _targetCameraSize, (getTimer() - _startTime) * speed2);
-				target2 = Mathf.Abs(target2-_oldCameraSize);
+				float sizeStep = Mathf.Lerp(_tweenOldCameraSize, _targetCameraSize, (getTimer() - _startTime) * tweenSpeed);
+				sizeStep = Mathf.Abs(sizeStep-_oldCameraSize);
 				if(_targetCameraSize > _tweenOldCameraSize){
-					zoomSpeed(100, target2);
+					zoomSpeed(100, sizeStep);
 				}else{
-					zoomSpeed(-100, target2);
+					zoomSpeed(-100, sizeStep);
 				}
 
 				if (Mathf.Abs(_targetCameraSize - _oldCameraSize) < 0.01f || (getTimer() - _startTime) > 2) {
@@ -628,19 +628,19 @@ namespace VelteLix {
 		/// 获取一个点下的第一个其他物体（非摄像机自身与地面）
 		/// </summary>
 		/// <returns>得到的第一个对象.</returns>
-		/// <param name="screenPos">Screen position.场景内的世界坐标.</param>
+		/// <param name="screenPos">Screen position.屏幕坐标.</param>
 		public GameObject getHitGameObject(Vector3 screenPos) {
 			List<HitGameObjectBean> list = null;
 			HitGameObjectBean hitGameObjectBean = null;
 			tk2dBaseSprite sprite = null;
-			GameObject r = null;
+			GameObject nearestGo = null;
 			Vector3 cameraPoint;
 			RaycastHit hit;
 			float min = 0.6f;//点击触发范围0.6米（3D下）
-			float rr;
+			float nearestDistance;
 			float d;
 
-			// A touch on the interface hides everything in the scene and clears the last hit list.
+			// A touch on the interface hits nothing in the scene and clears the last hit list.
 			if (TouchControl.instance.hitGUI()) {
 				_hitGameObjectList = null;
 				return null;
@@ -652,9 +652,9 @@ namespace VelteLix {
 			cameraPoint = GameData.camera.transform.position;
 			Ray ray = GameData.camera.ScreenPointToRay(screenPos);//从摄像机照出的一个光线
 
-			r = null;
+			nearestGo = null;
 			// The nearest hit wins, and _hitPoint is where the ray met it.
-			rr = 1000;
+			nearestDistance = 1000;
 			d = 0;
 			_hitGameObjectList = null;
 			RaycastHit[] rList = Physics.RaycastAll(ray,Mathf.Infinity);
@@ -677,21 +677,21 @@ namespace VelteLix {
 				}
 				d = Vector3.Distance(cameraPoint, hit.point);
 				hitGameObjectBean = new HitGameObjectBean();
-				hitGameObjectBean.d = d;
+				hitGameObjectBean.distance = d;
 				hitGameObjectBean.go = hit.transform.gameObject;
 				list.Add(hitGameObjectBean);
 				if(!GameData.is25D){
 
-					if(r == null) {
+					if(nearestGo == null) {
 						_hitPoint = hit.point;
-						rr = d;
-						r = hit.transform.gameObject;
+						nearestDistance = d;
+						nearestGo = hit.transform.gameObject;
 						
 					}else {
-						if(rr > d) {
+						if(nearestDistance > d) {
 							_hitPoint = hit.point;
-							rr = d;
-							r = hit.transform.gameObject;
+							nearestDistance = d;
+							nearestGo = hit.transform.gameObject;
 						}
 					}
 					
@@ -700,16 +700,16 @@ namespace VelteLix {
 				}
 				}
 			}
-			// The list holds every skipped-filter hit sorted near to far, including in 2.5D where
-			// r stays null.
+			// The list holds every hit that passed the filters, sorted near to far, including in
+			// 2.5D where nearestGo stays null.
 			if(list.Count > 0) {
 				_hitGameObjectList = new GameObject[list.Count];
-				list = list.OrderBy(bean => bean.d).ToList();
+				list = list.OrderBy(bean => bean.distance).ToList();
 				for (int i=0; i<list.Count; i++) {
 					_hitGameObjectList[i] = list[i].go;
 				}
 			}
-			return r;
+			return nearestGo;
 		}
 
 		public GameObject[] getHitGameObjectList() {

@@ -20,7 +20,7 @@ namespace VelteLix {
 		/// </summary>
 		private byte[] _messageBuff = new byte[1024*10];
 		private int _policyDelay = 500;
-		private JsonManager _pm = new JsonManager();
+		private JsonManager _jsonManager = new JsonManager();
 		
 		public NioSocket () {
 			
@@ -34,15 +34,15 @@ namespace VelteLix {
 					Security.PrefetchSocketPolicy(host, port, _policyDelay);
 				}
 				IPAddress[] ips = Dns.GetHostAddresses(host);
-				string str1 = " ip[";
+				string ipListText = " ip[";
 				for (int i = 0; i < ips.Length; i++)
 				{
 					if (i == 0)
-						str1 += ips[i];
+						ipListText += ips[i];
 					else
-						str1 = str1 + ", " + ips[i];
+						ipListText = ipListText + ", " + ips[i];
 				}
-				str1 = str1 + "]";
+				ipListText = ipListText + "]";
 				
 				Debug.Log("start connect : "+ips[0]+" time:"+getTimer());
 				
@@ -196,22 +196,22 @@ namespace VelteLix {
 		/// null socket is allowed when bytes come from HTTP.
 		/// </summary>
 		public void processMessage(Socket socket, byte[] message, int count) {
-			byte[] remain = new byte[count];
+			byte[] receivedBytes = new byte[count];
 			
 			Events evt = null;
 			OrderBeanInterface order = null;
 			
 			try {
-				Array.Copy(message, 0, remain, 0, count);
+				Array.Copy(message, 0, receivedBytes, 0, count);
 				// Returns one order for each complete frame; an incomplete tail stays buffered
 				// until later reads finish it.
-				ArrayList _list = _pm.addRecvMSG(remain);
-				if (_list == null || _list.Count == 0) {
+				ArrayList orders = _jsonManager.addRecvMSG(receivedBytes);
+				if (orders == null || orders.Count == 0) {
 					return;
 				}
 				
-				for (int i = 0; i < _list.Count; i++) {
-					order = (OrderBeanInterface)_list[i];
+				for (int i = 0; i < orders.Count; i++) {
+					order = (OrderBeanInterface)orders[i];
 					evt = new Events();
 					evt.type = Events.SOCKET_RECEIVE_ORDER;
 					evt.data.put("ORDER", order);

@@ -19,9 +19,8 @@ namespace VelteLix{
 			int keyCount = 0;
 			try {
 				if (instream == null) {return null;}
-				string keys = key;
-				keyCount = keys.Length;
-				char[] keyarr = keys.ToCharArray();
+				keyCount = key.Length;
+				char[] keyarr = key.ToCharArray();
 				int len = instream.Length;
 				int index;
 				int keyValue;

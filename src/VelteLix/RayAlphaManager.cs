@@ -68,13 +68,13 @@ namespace VelteLix
             }
 
             Ray ray;
-            Vector3 mpos = _lookAtGo.transform.position;
+            Vector3 aimPoint = _lookAtGo.transform.position;
             // Aims 2 units above the target's pivot, roughly head height, so the ray passes over
             // the ground.
-            mpos.y += 2;
-            Vector3 tpos = GameData.camera.WorldToScreenPoint(mpos);
+            aimPoint.y += 2;
+            Vector3 screenPoint = GameData.camera.WorldToScreenPoint(aimPoint);
             // Converting to screen space and back gives a ray from the camera through that point.
-            ray = GameData.camera.ScreenPointToRay(tpos);
+            ray = GameData.camera.ScreenPointToRay(screenPoint);
             // RaycastAll returns every hit along the ray, not only the nearest, so every blocker
             // is faded.
             foreach (RaycastHit hit in Physics.RaycastAll(ray, float.PositiveInfinity))

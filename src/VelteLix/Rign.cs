@@ -10,7 +10,7 @@ namespace VelteLix
     public class Rign
     {
         //转成本地坐标系,暂时只支持XZ平面
-        private ArrayList CountXY(ArrayList list, Point ptCheck)//目标点
+        private ArrayList toLocalPoints(ArrayList list, Point ptCheck)//目标点
         {
             // Shifts every vertex so ptCheck becomes the origin; non-Point entries are dropped, so
             // indices may shift.
@@ -59,7 +59,7 @@ namespace VelteLix
         public bool PtInRegion(ArrayList list, Point ptCheck)
         {
             //集合组合：转换成本地坐标系
-            ArrayList innerList = CountXY(list, ptCheck);
+            ArrayList innerList = toLocalPoints(list, ptCheck);
 
             //多边形至少需要三条边
             if (innerList.Count < 3)
@@ -82,15 +82,15 @@ namespace VelteLix
             double value = 0.0;
             
             // Walks each edge once, starting at a vertex off the axis and wrapping by modulo.
-            int tmpLen = innerList.Count + start;
+            int endIndex = innerList.Count + start;
             tpos = null;
             Point tPre=null;
-            for (int i = start; i < tmpLen; i++)
+            for (int i = start; i < endIndex; i++)
             {
                 tPre = (Point)innerList[i % innerList.Count];
                 tpos = (Point)innerList[(i + 1) % innerList.Count];
                 // Edge crosses x = 0 from one side to the other.
-                if ((tPre.x > 0 && tpos.x < 0) || (tPre.x < -0 && tpos.x > 0))
+                if ((tPre.x > 0 && tpos.x < 0) || (tPre.x < 0 && tpos.x > 0))
                 {
                     // Sign of the cross product times the x difference tells whether the crossing
                     // is above the origin; near zero means the point is on the edge.
@@ -113,7 +113,7 @@ namespace VelteLix
                     {
                         int idx = (i + 2) % innerList.Count;
                         int j;
-                        for (j = i + 2; j < tmpLen + 1; j++)
+                        for (j = i + 2; j < endIndex + 1; j++)
                         {
                             idx = (j) % innerList.Count;
                             tpos = (Point)innerList[idx];
@@ -123,7 +123,7 @@ namespace VelteLix
                             }
                         }
                         tpos = (Point)innerList[idx];
-                        if ((tPre.x > 0 && tpos.x < 0) || (tPre.x < -0 && tpos.x > 0))
+                        if ((tPre.x > 0 && tpos.x < 0) || (tPre.x < 0 && tpos.x > 0))
                         {
                             count++;
                         }

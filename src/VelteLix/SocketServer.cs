@@ -19,7 +19,7 @@ namespace VelteLix
 		
 		private Thread _mThread;
 		private TcpListener _tcp_Listener;
-		private List<Client> _arrReader;
+		private List<Client> _clientList;
 		#endregion
         #region Public Methods
 		
@@ -31,9 +31,8 @@ namespace VelteLix
 		public void start() {
 			this._onRecvMsg = new OnReceiveMessage(this.onReceiveMessage);
 			_running = true;
-			_arrReader = new List<Client>();
-			ThreadStart ts = new ThreadStart(clientCheck);
-			_mThread = new Thread(ts);
+			_clientList = new List<Client>();
+			_mThread = new Thread(new ThreadStart(clientCheck));
 			_mThread.Start();
 		}
 		
@@ -66,8 +65,8 @@ namespace VelteLix
                     Debug.Log("accepted");
                     // Each Client removes itself from this list in stop(); the list is shared
                     // across threads, so it is locked.
-                    lock (_arrReader) {
-                        _arrReader.Add(new Client(_arrReader,tClient,this._onRecvMsg));
+                    lock (_clientList) {
+                        _clientList.Add(new Client(_clientList,tClient,this._onRecvMsg));
                     }
                 }
             }
@@ -90,9 +89,9 @@ namespace VelteLix
         {
 			_running = false;
 			Client client = null;
-			lock (_arrReader) {
-				for (int i=_arrReader.Count-1;i>=0;i--) {
-					client = _arrReader[i];
+			lock (_clientList) {
+				for (int i=_clientList.Count-1;i>=0;i--) {
+					client = _clientList[i];
 					if(client==null) {
 						continue;
 					}

@@ -11,9 +11,9 @@ namespace VelteLix {
 		private string _host = "";
 		private bool _isHTTP = false;
 		private NioSocket _socket;
-		private WebOrderManager _webSocket;
+		private WebOrderManager _webOrderManager;
 		
-		private JsonManager _pm = new JsonManager();
+		private JsonManager _jsonManager = new JsonManager();
 		private bool _keepActive = false;
 		private int _port = 0;
 		private int _msgid;
@@ -48,7 +48,7 @@ namespace VelteLix {
 			_errorEvent.type = Events.SOCKET_ERROR;
 			_errorEvent.data.put("error","connect no send message over time");
 			
-			_webSocket = WebOrderManager.instance;
+			_webOrderManager = WebOrderManager.instance;
 			
 			initSocket();
 		}
@@ -84,11 +84,11 @@ namespace VelteLix {
 				}
 			}
 			_socket = new NioSocket();
-			_socket.addEventListener(Events.SOCKET_RECEIVE_ORDER,this.socketEvet);
-			_socket.addEventListener(Events.SOCKET_CONNECT_ERROR,this.socketEvet);
-			_socket.addEventListener(Events.SOCKET_CONNECT_SUCCESS,this.socketEvet);
-			_socket.addEventListener(Events.SOCKET_CLOSE,this.socketEvet);
-			_socket.addEventListener(Events.SOCKET_ERROR,this.socketEvet);
+			_socket.addEventListener(Events.SOCKET_RECEIVE_ORDER,this.socketEventHandler);
+			_socket.addEventListener(Events.SOCKET_CONNECT_ERROR,this.socketEventHandler);
+			_socket.addEventListener(Events.SOCKET_CONNECT_SUCCESS,this.socketEventHandler);
+			_socket.addEventListener(Events.SOCKET_CLOSE,this.socketEventHandler);
+			_socket.addEventListener(Events.SOCKET_ERROR,this.socketEventHandler);
 			_lastSendMsgTime = TimeUtil.currentTimeMillis();
 		}
 		
@@ -164,7 +164,7 @@ namespace VelteLix {
 					return;
 				}
 				if(isHTTP) {
-					_webSocket.send(data);
+					_webOrderManager.send(data);
 				}else {
 					_socket.send(data);
 				}
@@ -199,7 +199,7 @@ namespace VelteLix {
 				// string into the bean's "msgid" field.
 				this._msgid = this._msgid >999999? 1:this._msgid+1;
 				ClassUtil.setFieldValue(data,"msgid",""+this._msgid);
-				send(_pm.encode(data));
+				send(_jsonManager.encode(data));
 			}catch(Exception e) {
 				UnityEngine.Debug.Log(e.Message+"\n"+ e.StackTrace);
 			}
@@ -210,7 +210,7 @@ namespace VelteLix {
 		/// the map's JSON text; returns false when the send is suppressed or the key is too short.
 		/// </summary>
 		public bool sendCheckDelay(HashMap map) {
-			bool b = false;
+			bool shouldSend = false;
 			if(map == null) {
 				return false;
 			}
@@ -222,20 +222,20 @@ namespace VelteLix {
 				return false;
 			}
 			if(_checkDelayMap.contains(key)) {
-				long timer = StringUtil.chgLong(_checkDelayMap.get(key));
-				if((getTimer() - timer)> GameConstants.requestServerMaxDelay) {//如果已经大于最大超时时间那么再次请求 
-					b = true;
+				long lastSendTime = StringUtil.chgLong(_checkDelayMap.get(key));
+				if((getTimer() - lastSendTime)> GameConstants.requestServerMaxDelay) {//如果已经大于最大超时时间那么再次请求 
+					shouldSend = true;
 				}
 			}else {
 				_checkDelayMap.put(key,getTimer());
-				b = true;
+				shouldSend = true;
 			}
-			if(!b){
+			if(!shouldSend){
 				return false;
 			}
 			
 			_checkDelayMap.put(key,getTimer());
-			send(_pm.encode(map.getInstance()));
+			send(_jsonManager.encode(map.getInstance()));
 			
 			return true;
 		}
@@ -282,7 +282,7 @@ namespace VelteLix {
 		
 		private void activeTimerHandler(Events evt) {
 			try {
-				send((object)_keepActiveOrder);
+				send(_keepActiveOrder);
 			}catch(Exception e) {
 				UnityEngine.Debug.Log(e.Message+"\n"+ e.StackTrace);
 			}
@@ -300,7 +300,7 @@ namespace VelteLix {
 			_socket.processMessage(null,data,data.Length);
 		}
 		
-		private void socketEvet(Events evt) {
+		private void socketEventHandler(Events evt) {
 			try {
 				if(evt.type == Events.SOCKET_CLOSE) {
 					Debug.Log(evt.type+" isConnect"+isConnect());

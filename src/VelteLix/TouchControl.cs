@@ -69,8 +69,8 @@ namespace VelteLix {
 					//如果屏幕尺寸变化特别大，需要进行屏幕的拉伸
 					tk2dCamera tk2dCamera = GameData.camera.GetComponent<tk2dCamera>();
 					if(tk2dCamera != null) {
-						tk2dCamera.nativeResolutionWidth = (int)(Screen.width);
-						tk2dCamera.nativeResolutionHeight = (int)(Screen.height);
+						tk2dCamera.nativeResolutionWidth = Screen.width;
+						tk2dCamera.nativeResolutionHeight = Screen.height;
 						tk2dCamera.forceResolution = new Vector2(Screen.width,Screen.height);
 					}
 				}
@@ -106,7 +106,7 @@ namespace VelteLix {
 		}
 		
 		/// <summary>
-		/// 设置摄像机的种类 sence.CameraPerspective和sence.CameraOrthographic
+		/// 设置摄像机的种类: GameConstants.CameraPerspective为透视，其他为正交
 		/// </summary>
 		/// <param name="kind">Kind.</param>
 		public void setCameraKind(string kind) {
@@ -171,7 +171,7 @@ namespace VelteLix {
 				}
 				Events event1 = _moveEvent[touchIndex];
 				
-				//队部判断
+				// A touch that may not move the scene is reported as a UI touch move.
 				if (!canMove) {
 					event1.type = Events.UI_TOUCH_MOVE;
 					event1.data.put("screenPos", pos);
@@ -324,11 +324,11 @@ namespace VelteLix {
 			}
 			Vector3 val = new Vector3(_tweenSrcPos.x, _tweenSrcPos.y, _tweenSrcPos.z);
 			// Eases from the release point to the end over 0.4 seconds.
-			float temp_val = MathUtil.easeOutCubic(srcVal, destVal, (getTimer() - _tweenStartTime) / 0.4f);
+			float easedValue = MathUtil.easeOutCubic(srcVal, destVal, (getTimer() - _tweenStartTime) / 0.4f);
 			if (_dragX) {
-				val.x = temp_val;
+				val.x = easedValue;
 			} else if (_dragZ) {
-				val.z = temp_val;
+				val.z = easedValue;
 			}
 			if (MathUtil.comparePosition(val, _tweenDestPos)) {
 				removeEventListener(Events.ENTER_FRAME, tweenEnterFrame);

@@ -196,10 +196,10 @@ namespace VelteLix
 
 			// The anchor is used to turn the world point into a local UI position. Each result is
 			// read back from localPosition before the anchor is moved again.
-			setChatItemPosition(_go, GameUtil.WorldToUIPosition(_startPos), true);
+			setAnchorPosition(_go, GameUtil.WorldToUIPosition(_startPos), true);
 			_startPos = _go.transform.localPosition;
 
-			setChatItemPosition(_go, GameUtil.WorldToUIPosition(_endPos), true);
+			setAnchorPosition(_go, GameUtil.WorldToUIPosition(_endPos), true);
 			_endPos = _go.transform.localPosition;
 
 			// The object is put back at the start position, since the second anchor call left it
@@ -298,7 +298,7 @@ namespace VelteLix
 			}
 		}
 
-		private void setChatItemPosition(GameObject go, Vector3 uiPos, bool refresh = false)
+		private void setAnchorPosition(GameObject go, Vector3 uiPos, bool refresh = false)
 		{
 			if (go == null)
 			{
@@ -307,8 +307,7 @@ namespace VelteLix
 			if (_uiAnchor == null)
 			{
 				_uiAnchor = go.GetComponent<GameUIAnchor>();
-				Camera uiCamera = CommonFunction.getUICamera().camera;
-				_uiAnchor.uiCamera = uiCamera;
+				_uiAnchor.uiCamera = CommonFunction.getUICamera().camera;
 			}
 
 			if (!_uiAnchor.enabled)

@@ -120,7 +120,7 @@ namespace VelteLix
 			Vector3 fPos = destPos;
 			Vector3 pos = destPos;
 			UITextEffectPlayer player;
-			float distance = getDistance(destPos, viewPos);
+			float distance = getSqrDistanceXZ(destPos, viewPos);
 			float mDist = 0;
 			fPos = pos;
 
@@ -137,7 +137,7 @@ namespace VelteLix
 				{
 					continue;
 				}
-				mDist = getDistance(player.position, viewPos);
+				mDist = getSqrDistanceXZ(player.position, viewPos);
 				if (mDist < distance)
 				{
 					pos = player.position;
@@ -151,8 +151,8 @@ namespace VelteLix
 			return fPos;
 		}
 
-		//根据2维坐标求距离
-		private float getDistance(Vector3 src, Vector3 dest)
+		//根据2维坐标求距离的平方
+		private float getSqrDistanceXZ(Vector3 src, Vector3 dest)
 		{
 			float a = src.x - dest.x;
 			float b = src.z - dest.z;
@@ -168,9 +168,8 @@ namespace VelteLix
 		private void scaleTweenComplete(Events evt)
 		{
 			float time = 0.6f;
-			float height = _height;
 			Vector3 endPos = _go.transform.position;
-			endPos.y += height;
+			endPos.y += _height;
 			TweenAlpha.Begin(_go, time, 0.2f);
 			iTween.MoveTo(_go, endPos, time);
 

@@ -5,7 +5,7 @@ namespace VelteLix {
 		private AsyncOperation _async = null;
 		private Timer _timer;
 		private Events _event;
-		private float _process;
+		private float _lastProgress;
 		private Timer _delayTimer;
 		private int _sceneID = -1;
 
@@ -52,27 +52,27 @@ namespace VelteLix {
 		}
 
 		private void timerHandler(Events evt) {
-			float process = 0;
+			float progress = 0;
 			try {
 				if (_async == null) {
 					return;
 				}
 
 				if (_async.isDone) {
-					_process = 1;
+					_lastProgress = 1;
 					_timer.stop ();
 					_async = null;
 					dispatchCompleteEvent();
 				}
 				else {
-					process = _async.progress;
+					progress = _async.progress;
 					// PROCESS is sent only when the progress value changes, so identical polls
 					// produce no event.
-					if (_process != process) {
+					if (_lastProgress != progress) {
 						_event.type = Events.PROCESS;
-						_event.data.put ("progress", process);
+						_event.data.put ("progress", progress);
 						_event.data.put("sceneID", _sceneID);
-						_process = process;
+						_lastProgress = progress;
 						dispatch (_event);
 					}
 				}

@@ -84,13 +84,13 @@ namespace VelteLix
 				if( method == "POST" ){
 					string[] arr = url.Split('?');
 					url = arr[0];
-					string f = string.Empty;
+					string query = string.Empty;
 					if( arr.Length > 1 ){
-						f = arr[1];
+						query = arr[1];
 					}
 					WWWForm form = new WWWForm();
 					
-					string[] items = f.Split( '&' );
+					string[] items = query.Split( '&' );
 					string[] item;
 					string key;
 					string value;

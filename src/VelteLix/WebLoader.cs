@@ -14,9 +14,9 @@ namespace VelteLix{
 		/// overwritten.
 		/// </summary>
 		private Events _event;
-		private float _process;
+		private float _lastProgress;
 		private bool _complete;
-		private float _lastProcessTime;
+		private float _lastProgressTime;
 		private string _url = string.Empty;
 		
 		public WebLoader(){
@@ -28,7 +28,7 @@ namespace VelteLix{
 			try{
 				_url = url;
 				_event.data.put( "url" , _url );
-				_lastProcessTime = 0;
+				_lastProgressTime = 0;
 				_web = new WWW( _url );
 				_event.data.put( "process" , 0f );
 				addEventListener( Events.ENTER_FRAME , onEnterFrame );
@@ -57,7 +57,7 @@ namespace VelteLix{
 				_event.data.put( "process" , 0f );
 				_event.data.put( "web" , null );
 				_event.data.put( "error" , string.Empty );
-				_lastProcessTime = 0;
+				_lastProgressTime = 0;
 				addEventListener( Events.ENTER_FRAME , onEnterFrame );
 			}
 			catch( Exception e )
@@ -79,10 +79,10 @@ namespace VelteLix{
 			{
 				if( _web != null ){
 					if( _web.isDone == false ){
-						if( _process == _web.progress ){
+						if( _lastProgress == _web.progress ){
 							// A stall only counts after some progress has been seen; a request
 							// that never moves is never timed out here.
-							if( getTimer() - _lastProcessTime > 10 && _lastProcessTime > 0  ){ //如果超过10秒没进展
+							if( getTimer() - _lastProgressTime > 10 && _lastProgressTime > 0  ){ //如果超过10秒没进展
 								removeEventListener( Events.ENTER_FRAME , onEnterFrame );
 								_event.type = Events.ERROR;
 								_event.data.put( "url" , _url );
@@ -97,8 +97,8 @@ namespace VelteLix{
 							return ;
 						}
 						// Progress is sent as a percentage, e.g. 0.42 becomes 42.
-						_process = _web.progress;
-						_lastProcessTime = getTimer();
+						_lastProgress = _web.progress;
+						_lastProgressTime = getTimer();
 						_event.type = Events.PROCESS;
 						_event.data.put( "url" , _url );
 						_event.data.put( "process" , _web.progress*100 );
@@ -107,14 +107,14 @@ namespace VelteLix{
 					
 						removeEventListener( Events.ENTER_FRAME , onEnterFrame );
 						
-						string o = _web.error;
+						string error = _web.error;
 					
-						if( o != null ){
+						if( error != null ){
 							_event.type = Events.ERROR;
 							_event.data.put( "url" , _url );
 							_event.data.put( "web" , null );
 							_event.data.put( "process" , 0f );
-							_event.data.put( "error" , o );	
+							_event.data.put( "error" , error );	
 							_event.data.put( "cookie" , getCookie() );
 
 							// The WWW is disposed before dispatch, so error listeners get no live
