@@ -57,8 +57,7 @@ namespace VelteLix
 
             ChatCloudBean bean = null;
             ChatCloudXMLBean xmlBean = null;
-            ChatCloudXMLBeanParser parser = new ChatCloudXMLBeanParser();
-            HashMap chatMap = parser.parser();
+            HashMap chatMap = new ChatCloudXMLBeanParser().parser();
             GameData.chatCloudXMLMap = new HashMap();
             ArrayList keyChatList = chatMap.getKeyList();
             for (int i = 0; i < keyChatList.Count; i++)

@@ -22,13 +22,13 @@ namespace VelteLix{
 				doc.XmlResolver = null;
 				doc.LoadXml(xml);
 				XmlNodeList node = doc.DocumentElement.ChildNodes;
-				foreach (XmlElement itemRole in node) 
+				foreach (XmlElement order in node) 
 				{
-                    int id = StringUtil.chgInt(itemRole.Attributes["id"].Value);
-					string name=StringUtil.chgSpace(itemRole.Attributes["name"].Value);
-					string process=StringUtil.chgSpace(itemRole.Attributes["process"].Value);
-					string bean=StringUtil.chgSpace(itemRole.Attributes["bean"].Value);
-					string info=StringUtil.chgSpace(itemRole.Attributes["info"].Value);
+                    int id = StringUtil.chgInt(order.Attributes["id"].Value);
+					string name=StringUtil.chgSpace(order.Attributes["name"].Value);
+					string process=StringUtil.chgSpace(order.Attributes["process"].Value);
+					string bean=StringUtil.chgSpace(order.Attributes["bean"].Value);
+					string info=StringUtil.chgSpace(order.Attributes["info"].Value);
 
 					OrderXMLBean orderXMLBean = new OrderXMLBean();
                     orderXMLBean.id = id;

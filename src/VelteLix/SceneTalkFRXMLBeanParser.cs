@@ -7,7 +7,7 @@ namespace VelteLix
     public partial class SceneTalkFRXMLBeanParser
     {
         /// <summary>
-        /// Parameterless constructor required so XmlSerializer can instantiate this type.
+        /// Public parameterless constructor; it does no setup of its own.
         /// </summary>
         public SceneTalkFRXMLBeanParser()
         {

@@ -22,10 +22,10 @@ namespace VelteLix{
 				doc.XmlResolver = null;
 				doc.LoadXml(xml);
 				XmlNodeList node = doc.DocumentElement.ChildNodes;
-				foreach (XmlElement itemRole in node){
-					string process=StringUtil.chgSpace(itemRole.Attributes["process"].Value);
-					string name=StringUtil.chgSpace(itemRole.Attributes["name"].Value);
-					string info=StringUtil.chgSpace(itemRole.Attributes["info"].Value);
+				foreach (XmlElement order in node){
+					string process=StringUtil.chgSpace(order.Attributes["process"].Value);
+					string name=StringUtil.chgSpace(order.Attributes["name"].Value);
+					string info=StringUtil.chgSpace(order.Attributes["info"].Value);
 
 					OrderXMLBean orderXMLBean = new OrderXMLBean();
 					orderXMLBean.name = name;

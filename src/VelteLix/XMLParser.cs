@@ -16,10 +16,8 @@ namespace VelteLix
         * */
         public static HashMap parserClientRecvXML(string xml)
         {
-            HashMap root;
             ClientRecvParser clientRecvParser = new ClientRecvParser();
-            root = clientRecvParser.parser(xml);
-            return root;
+            return clientRecvParser.parser(xml);
         }
 
         /**
@@ -27,10 +25,8 @@ namespace VelteLix
         * */
         public static HashMap parserClientSendXML(string xml)
         {
-            HashMap root;
             ClientSendParser clientSendParser = new ClientSendParser();
-            root = clientSendParser.parser(xml);
-            return root;
+            return clientSendParser.parser(xml);
         }
 
         /**
@@ -38,10 +34,8 @@ namespace VelteLix
         * */
         public static HashMap parserWebOrderRecvXML(string xml)
         {
-            HashMap root;
             WebOrderRecvParser clientWebOrderRecvParser = new WebOrderRecvParser();
-            root = clientWebOrderRecvParser.parser(xml);
-            return root;
+            return clientWebOrderRecvParser.parser(xml);
         }
 
         /// <summary>
@@ -60,7 +54,7 @@ namespace VelteLix
 
             string[] list = xml.Split('\n');
 
-            string[] gNames;
+            string[] nameParts;
 
             string name = "";
             string aniName ="";
@@ -79,52 +73,52 @@ namespace VelteLix
                 }
 
                 name = line;
-                gNames = name.Split('_');
+                nameParts = name.Split('_');
                 // A name with no underscore is logged and left out of every group.
-                if (gNames.Length < 2)
+                if (nameParts.Length < 2)
                 {
-                    Debug.Log("动作名称属性小于2:len:" + gNames.Length + " clipName:" + name);
+                    Debug.Log("动作名称属性小于2:len:" + nameParts.Length + " clipName:" + name);
                     continue;
                 }
                 aniName = string.Empty;
 
                 //去掉_0,_1这样的片段
-                string aniNameTmp = StringUtil.chgSpace(gNames[gNames.Length - 1]);
+                string lastPart = StringUtil.chgSpace(nameParts[nameParts.Length - 1]);
                 // The trailing number is stripped in two cases: the last segment is wholly
                 // numeric, or only its last character is a digit.
-                if (StringUtil.isNumber(aniNameTmp) || StringUtil.isNumber(aniNameTmp.Substring(aniNameTmp.Length - 1)))
+                if (StringUtil.isNumber(lastPart) || StringUtil.isNumber(lastPart.Substring(lastPart.Length - 1)))
                 {
                     // Here the last segment is dropped, so "Hero_Attack_2" becomes "Hero_Attack".
-                    if (StringUtil.isNumber(gNames[gNames.Length - 1]))
+                    if (StringUtil.isNumber(nameParts[nameParts.Length - 1]))
                     {
-                        for (int j = 0; j < gNames.Length - 1; j++)
+                        for (int j = 0; j < nameParts.Length - 1; j++)
                         {
                             if (j == 0)
                             {
-                                aniName = gNames[j];
+                                aniName = nameParts[j];
                             }
                             else
                             {
-                                aniName = aniName + "_" + gNames[j];
+                                aniName = aniName + "_" + nameParts[j];
                             }
                         }
                     }
-                    else if (StringUtil.isNumber(aniNameTmp.Substring(aniNameTmp.Length - 1)))
+                    else if (StringUtil.isNumber(lastPart.Substring(lastPart.Length - 1)))
                     {
                         // Here the digit is cut from the last segment, so "Hero_Attack2" becomes
                         // "Hero_Attack".
-                        for (int j = 0; j < gNames.Length - 1; j++)
+                        for (int j = 0; j < nameParts.Length - 1; j++)
                         {
                             if (j == 0)
                             {
-                                aniName = gNames[j];
+                                aniName = nameParts[j];
                             }
                             else
                             {
-                                aniName = aniName + "_" + gNames[j];
+                                aniName = aniName + "_" + nameParts[j];
                             }
                         }
-                        aniName = aniName + "_" + aniNameTmp.Substring(0, aniNameTmp.Length - 1);
+                        aniName = aniName + "_" + lastPart.Substring(0, lastPart.Length - 1);
                     }
 
                 }
