@@ -84,8 +84,8 @@ namespace VelteLix {
 		
 		public void freeCurrentScene() {
 			try {
-				// An empty name means nothing is loaded, either because freeCurrentScene has
-				// already run or because a level was never entered.
+				// An empty name means freeCurrentScene has already run, or enter was given an
+				// empty name.
 				if (_sceneName == null || _sceneName == string.Empty) {
 					return;
 				}

@@ -33,7 +33,7 @@ namespace VelteLix {
 			
 			// Fires every 5000 ms while keep-alive is on; every send resets it, so "active" goes
 			// out only after 5 s with no other traffic.
-			_activeTimer = new Timer(5000, 0);
+			_activeTimer = new Timer((int)GameConstants.MAX_NOT_SPEAK_PASS_TIME, 0);
 			_activeTimer.addEventListener(Events.TIMER,this.activeTimerHandler);
 			
 			// The connect runs 500 ms after connect() is called, as a one-shot: the handler stops

@@ -17,7 +17,7 @@ namespace VelteLix
 		private bool					_mustFront = false;
 		private Vector3					_srcPos = Vector3.zero;
 		private float					_height = 2;
-		private UILabel					_textMesh;
+		private UILabel					_label;
 
 		public UITextEffectPlayer()
 		{
@@ -37,10 +37,10 @@ namespace VelteLix
 			}
 
 			_panel = _go.GetComponent<UIPanel>();
-			_textMesh = msgGo.GetComponent<UILabel>();
-			if (_textMesh == null)
+			_label = msgGo.GetComponent<UILabel>();
+			if (_label == null)
 			{
-				Debug.Log("_textMesh is null");
+				Debug.Log("_label is null");
 				return;
 			}
 
@@ -71,9 +71,9 @@ namespace VelteLix
                 return;
 			}
 
-			if (_go == null || _textMesh == null)
+			if (_go == null || _label == null)
 			{
-				Debug.Log("_go or _textMesh is null, _go:" + _go + " _textMesh:" + _textMesh);
+				Debug.Log("_go or _label is null, _go:" + _go + " _label:" + _label);
 				return;
 			}
 
@@ -90,9 +90,9 @@ namespace VelteLix
 
 			_followTransform = followTransform;
 			_height = height;
-			if (_textMesh != null)
+			if (_label != null)
 			{
-				_textMesh.text = str;
+				_label.text = str;
 			}
 
 			if (_followTransform != null)
