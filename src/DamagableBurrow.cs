@@ -33,8 +33,8 @@ public class DamagableBurrow : DamagableItem
                 Debug.Log("=================start2===============");
                 zombieGo.GetComponent<EnemyStatus>().data = StaticGameData.MonsterDatas[zombieMonsterID];
 
-                ZombieAIIdleState idelState = zombieGo.GetComponent<ZombieAIIdleState>();
-                idelState.enabled = true;
+                ZombieAIIdleState idleState = zombieGo.GetComponent<ZombieAIIdleState>();
+                idleState.enabled = true;
             }
         }
     }
