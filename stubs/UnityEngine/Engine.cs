@@ -44,7 +44,8 @@ namespace UnityEngine
 		/// rest goes without callbacks; time goes on.</summary>
 		public static void Reset(ICollection<GameObject> keep)
 		{
-			Func<GameObject, bool> kept = go => keep.Contains(go.transform.root.gameObject);
+			// By reference: Equals holds any two destroyed objects equal, and keep may hold some.
+			Func<GameObject, bool> kept = go => keep.Any(k => ReferenceEquals(k, go.transform.root.gameObject));
 			foreach (var go in objects.Where(o => !kept(o))) { go.destroyed = true; foreach (var c in go.components) c.destroyed = true; }
 			objects.RemoveAll(o => !kept(o));
 			pendingDestroy.Clear();
